@@ -1,0 +1,184 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace PelriBex.Customer
+{
+    public class CustomerDetail : PageBase
+    {
+        protected System.Web.UI.HtmlControls.HtmlHead Head1;
+        protected System.Web.UI.HtmlControls.HtmlForm form2;
+        protected ExtAspNet.PageManager PageManager1;
+        protected ExtAspNet.Form Form1;
+        protected ExtAspNet.Label Customer_Code;
+        protected ExtAspNet.DropDownList Charged;
+        protected ExtAspNet.Label Customer_Name;
+        protected ExtAspNet.Label Customer_ShortName;
+        protected ExtAspNet.DropDownList Customer_Category;
+        protected ExtAspNet.DropDownList Customers_Valuation;
+        protected ExtAspNet.DropDownList Customer_Credit;
+        protected ExtAspNet.TextBox xxx;
+        protected ExtAspNet.DropDownList Customers_Source;
+        protected ExtAspNet.DropDownList Customers_Industry;
+        protected ExtAspNet.Label Keyword;
+        protected ExtAspNet.DropDownList Staff_size;
+        protected ExtAspNet.TextArea Customer_Profile;
+        protected ExtAspNet.Label Customer_phoneNumber;
+        protected ExtAspNet.Label Customer_FaxNumber;
+        protected ExtAspNet.Label Company_Website;
+        protected ExtAspNet.Label Customers_Email;
+        protected ExtAspNet.DropDownList ddlSheng;
+        protected ExtAspNet.DropDownList ddlShi;
+        protected ExtAspNet.DropDownList ddlXian;
+        protected ExtAspNet.NumberBox Zip_code;
+        protected ExtAspNet.Label Customer_Address;
+        protected ExtAspNet.TextArea Customer_Note;
+        protected ExtAspNet.FormRow FormRow15;
+        protected ExtAspNet.Label Created_Date;
+        protected ExtAspNet.Label Modified_Date;
+        protected ExtAspNet.FormRow FormRow16;
+        protected ExtAspNet.Label Label4;
+        protected ExtAspNet.FormRow FormRow17;
+        protected ExtAspNet.Grid Project;
+        protected ExtAspNet.Grid Project1;
+        protected ExtAspNet.Window Window1;
+
+        
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (!IsPostBack)
+            {
+                ElneraComponent.DataAccess.DropdownListDA dda = new ElneraComponent.DataAccess.DropdownListDA();
+
+                Customer_Category.DataSource = dda.GetDropdownList("Customer_Category");
+                Customer_Category.DataBind();
+                Customer_Category.Items.Insert(0, new ExtAspNet.ListItem("——请选择——", "-1"));
+
+                Customers_Source.DataSource = dda.GetDropdownList("Customers_Source");
+                Customers_Source.DataBind();
+                Customers_Source.Items.Insert(0, new ExtAspNet.ListItem("——请选择——", "-1"));
+
+                Customers_Industry.DataSource = dda.GetDropdownList("Customers_Industry"); ;
+                Customers_Industry.DataBind();
+                Customers_Industry.Items.Insert(0, new ExtAspNet.ListItem("——请选择——", "-1"));
+
+                
+                
+                BindGrid();
+                BindGrid2();
+                
+                if (Request.QueryString["code"] != null)
+                {
+                    ElneraComponent.DataAccess.CustomerDA customerda = new ElneraComponent.DataAccess.CustomerDA();
+                    ElneraComponent.Model.EPMS_Customer Customer = customerda.GetCustomer(Request.QueryString["code"]).ToList()[0];
+                    Customer_Name.Text = Customer.Customer_Name;
+                    Customer_ShortName.Text = Customer.Customer_ShortName;
+                    Keyword.Text = Customer.Keyword;
+                    Customer_Profile.Text = Customer.Company_Profile;
+                    Customer_phoneNumber.Text = Customer.Customer_PhoneNumber;
+                    Customer_FaxNumber.Text = Customer.Customer_FaxNumber;
+                    Company_Website.Text = Customer.Company_Website;
+                    Customers_Email.Text = Customer.Customer_Email;
+                    Zip_code.Text = Customer.Zip_code;
+                    Customer_Address.Text = Customer.Company_Address;
+                    Customer_Note.Text = Customer.Customer_Note;
+                    Customer_Code.Text =Customer.Customer_Code;
+
+                    
+                    Customer_Code.Text = Customer.Customer_Code;
+                    Customer_Code.Enabled = false;
+                   
+                    Charged.SelectedValue = Customer.User_LoginName;
+                    Customer_Category.SelectedValue = Customer.Customer_Category.ToString();
+                    
+                    for (int i = 0; i < 4; i++)
+                    {
+                        
+                            if (Customer.Customer_Valuation == i) Customers_Valuation.SelectedValue = i.ToString();
+                        
+                     
+                    }
+                    for (int i = 0; i < 4; i++)
+                    {
+
+                        if (Customer.Customer_Credit == i) Customer_Credit.SelectedValue = i.ToString();
+                    }
+
+                    Customers_Source.SelectedValue = Customer.Customer_Source.ToString();
+                    Customers_Industry.SelectedValue = Customer.Customer_Industry.ToString();
+                    for (int i = 0; i < 6; i++)
+                    {
+                        if (Customer.Staff_size == i) Staff_size.SelectedValue = i.ToString();
+                     
+                    }
+                    ElneraComponent.DataAccess.UserDA uda = new ElneraComponent.DataAccess.UserDA();
+                    Keyword.Text = Customer.Keyword;
+                    Customer_Profile.Text = Customer.Company_Profile.Replace("\r\n", "<br>");
+                    Customer_phoneNumber.Text = Customer.Customer_PhoneNumber;
+                    Customer_FaxNumber.Text = Customer.Customer_FaxNumber;
+                    Company_Website.Text = Customer.Company_Website;
+                    Customers_Email.Text = Customer.Customer_Email;
+                    Zip_code.Text = Customer.Zip_code;
+
+                    if (Request.QueryString["code"] != null)
+                    {
+                        ElneraComponent.DataAccess.CustomerDA customerda2 = new ElneraComponent.DataAccess.CustomerDA();
+                        List<ElneraComponent.Model.EPMS_Contact> contact = customerda2.GetContact(Request.QueryString["code"]).ToList();
+
+                        foreach (ElneraComponent.Model.EPMS_Contact cc in contact)
+                        {
+                            System.Web.UI.WebControls.Literal l = new Literal();
+                            l.Text = "<br/>  <img src='../Images/Contact.png' /> <br/><a href='javascript:Detail(\"" + cc.Contact_Code + "\")'>Name:" + cc.Contact_Name + "</a><br/>Phone:" + cc.Contact_CallNumber + "<br/><a href='tencent://message/?uin=" + cc.Contact_QQ + "'>QQ:" + cc.Contact_QQ + "</a><br/><a href='msnim:chat?contact=" + cc.Contact_MSN + "'>MSN:" + cc.Contact_MSN + "</a>";
+                        
+                        }
+
+                    }
+
+                  
+                   
+                }
+            }
+        }
+        protected void Project1_DataBound(object sender, EventArgs e)
+        {
+        }
+        private void BindGrid()
+        {
+
+            ElneraComponent.DataAccess.ProjectDA pda = new ElneraComponent.DataAccess.ProjectDA();
+            ElneraComponent.DataAccess.CustomerDA cda = new ElneraComponent.DataAccess.CustomerDA();
+            ElneraComponent.Model.EPMS_Customer Customer = cda.GetCustomer(Request.QueryString["code"]).ToList()[0];
+       
+            Project.DataSource = pda.GetProject()
+                .Where(p => p.Customer_Code == Customer.Customer_Code && p.Project_Stage != 3);
+            Project.DataBind();
+        }
+        private void BindGrid2()
+        {
+
+            ElneraComponent.DataAccess.ProjectDA pda = new ElneraComponent.DataAccess.ProjectDA();
+            ElneraComponent.DataAccess.CustomerDA cda = new ElneraComponent.DataAccess.CustomerDA();
+            ElneraComponent.Model.EPMS_Customer Customer = cda.GetCustomer(Request.QueryString["code"]).ToList()[0];
+
+            Project1.DataSource = pda.GetProject()
+                .Where(p => p.Customer_Code == Customer.Customer_Code && p.Project_Stage == 3);
+            Project1.DataBind();
+        }
+
+        protected void Grid1_RowDataBound(object sender, ExtAspNet.GridRowEventArgs e)
+        {
+            ElneraComponent.Model.EPMS_Project project = (ElneraComponent.Model.EPMS_Project)e.DataItem;
+            if (project != null)
+            {
+
+                if (project.Project_Stage == 0) ((object[])e.Values)[1] = "项目跟踪";
+                if (project.Project_Stage == 1) ((object[])e.Values)[1] = "签约实施";
+                if (project.Project_Stage == 2) ((object[])e.Values)[1] = "结项验收";
+                if (project.Project_Stage == 3) ((object[])e.Values)[1] = "项目关闭"; ;
+            }
+        }
+    }
+}

@@ -1,0 +1,16 @@
+namespace PelriBex.Exhibition
+{
+    public partial class ExHallList
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        protected global::ExtAspNet.PageManager PageManager2;
+        protected global::ExtAspNet.Panel Panel7;
+        protected global::ExtAspNet.Form Form5;
+        protected global::ExtAspNet.TwinTriggerBox ttbSearch_Name;
+        protected global::ExtAspNet.Panel Panel2;
+        protected global::ExtAspNet.Toolbar Toolbar2;
+        protected global::ExtAspNet.Button btnExhallAdd;
+        protected global::ExtAspNet.Grid ExHall;
+        protected global::ExtAspNet.Window Window1;
+    }
+}

@@ -1,0 +1,9 @@
+using System.Data.SqlClient;
+
+namespace PelriBex
+{
+    public class SPs
+    {
+
+    }
+}

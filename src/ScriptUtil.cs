@@ -1,0 +1,9 @@
+namespace PelriBex
+{
+	public class ScriptUtil
+	{
+		public ScriptUtil()
+		{
+		}
+	}
+}

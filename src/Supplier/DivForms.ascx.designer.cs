@@ -1,0 +1,8 @@
+namespace PelriBex.Supplier
+{
+    public partial class DivForms
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlGenericControl Divshow;
+        protected global::System.Web.UI.HtmlControls.HtmlGenericControl main;
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using ExtAspNet;
+using log4net;
+
+
+namespace PelriBex
+{
+    public partial class _default : PageBase
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+           
+        }
+    }
+}

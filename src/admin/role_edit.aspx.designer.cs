@@ -1,0 +1,15 @@
+namespace PelriBex.admin
+{
+    public partial class role_edit
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        protected global::ExtAspNet.PageManager PageManager1;
+        protected global::ExtAspNet.SimpleForm SimpleForm1;
+        protected global::ExtAspNet.Toolbar Toolbar1;
+        protected global::ExtAspNet.Button btnClose;
+        protected global::ExtAspNet.ToolbarSeparator ToolbarSeparator1;
+        protected global::ExtAspNet.Button btnSaveClose;
+        protected global::ExtAspNet.TextBox tbxName;
+        protected global::ExtAspNet.TextArea tbxRemark;
+    }
+}
