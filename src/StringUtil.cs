@@ -17,6 +17,15 @@ namespace PelriBex
             return beauty.GetResult();
 
         }
+
+        /// <summary>
+        /// The member of enumType with this name, case-insensitively (e.g. an ExtAspNet Icon named
+        /// in X_Config's HelpList); throws ArgumentException for an unknown name.
+        /// </summary>
+        public static object EnumFromName(System.Type enumType, string name)
+        {
+            return System.Enum.Parse(enumType, name, true);
+        }
     }
 
 

@@ -8,13 +8,10 @@ using PelriBex;
 
 namespace PelriBex
 {
-    public class _default : PageBase
+    public partial class _default : PageBase
     {
         protected System.Web.UI.HtmlControls.HtmlHead Head1;
-        protected System.Web.UI.HtmlControls.HtmlForm form1;
-        protected ExtAspNet.PageManager PageManager1;
         protected ExtAspNet.Window Window1;
-        protected ExtAspNet.SimpleForm SimpleForm1;
         protected ExtAspNet.TextBox tbxUserName;
         protected ExtAspNet.TextBox tbxPassword;
         protected ExtAspNet.Button btnSubmit;
@@ -54,7 +51,8 @@ namespace PelriBex
                     {
                         LoginOnlineUser(user);
                         logger.Info(string.Format("登录成功：用户“{0}”", user.Name));
-                        Session["UserName"] = "张三";
+                        Session["UserName"] = user.RealName;
+                        Session["UserID"] = user.Id;
                         System.Web.Security.FormsAuthentication.RedirectFromLoginPage(userName, true);
                     }
                 }

@@ -10,9 +10,5 @@ namespace PelriBex
 {
     public partial class _default : PageBase
     {
-        protected void Page_Load(object sender, EventArgs e)
-        {
-           
-        }
     }
 }

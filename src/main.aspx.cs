@@ -92,10 +92,13 @@ namespace PelriBex
 
 
         /// <summary>
-        /// Empty, so nothing is loaded after the tree is built on the first request.
+        /// Fills the toolbar texts after the tree is built on the first request.
         /// </summary>
         private void LoadData()
         {
+            txtUser.Text = String.Format("用户：{0}", User.Identity.Name);
+            txtOnlineUserCount.Text = String.Format("在线用户：{0}", GetOnlineCount());
+            txtCurrentTime.Text = String.Format("时间：{0:yyyy-MM-dd HH:mm}", DateTime.Now);
         }
 
         /// <summary>
@@ -308,7 +311,7 @@ namespace PelriBex
             tnUserSettingList.ToolTip = "用户维护";
             tnUserSettingList.Leaf = true;
             tnUserSettingList.Target = "main";
-            tnUserSettingList.NavigateUrl = "~/Admin/UserList.aspx";
+            tnUserSettingList.NavigateUrl = "~/admin/user.aspx";
             tnUserList.Nodes.Add(tnUserSettingList);
 
             //会展
