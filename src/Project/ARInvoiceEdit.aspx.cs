@@ -6,8 +6,8 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using InfoworksComponent.DataAccess;
-using InfoworksComponent.Model;
+using ElneraComponent.DataAccess;
+using ElneraComponent.Model;
 
 namespace PelriBex.Project
 {
