@@ -673,7 +673,7 @@ namespace PelriBex
                 tnProjectQuotationAdd.ToolTip = "新增报价";
                 tnProjectQuotationAdd.Leaf = true;
                 tnProjectQuotationAdd.Target = "main";
-                tnProjectQuotationAdd.NavigateUrl = "~/Project/ProjectQuotationAdd.aspx?pid=2";
+                tnProjectQuotationAdd.NavigateUrl = "~/Project/ProjectQuotationEdit.aspx?pid=2";
                 tnSetting.Nodes.Add(tnProjectQuotationAdd);
 
 

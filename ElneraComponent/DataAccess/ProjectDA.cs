@@ -16,8 +16,6 @@ namespace ElneraComponent.DataAccess
     /// Updates never touch the creation stamp (Created_By, Created_Date), and leave the project link
     /// (Project_ID) and the attachment (Download_Code) as stored when the caller leaves them unset
     /// (0 / null): the edit pages build a fresh entity from the form and do not carry those over.
-    /// An instance remembers the contract lines passed to UpdateOutsourcingDetail /
-    /// UpdateTransportationDetail (see there), so use one instance for one save.
     /// </remarks>
     public class ProjectDA
     {
@@ -29,14 +27,6 @@ namespace ElneraComponent.DataAccess
         private const string OutsourcingDetail = "EPMS_OutsourcingDetail";
         private const string Transportation = "EPMS_Transportation";
         private const string TransportationDetail = "EPMS_TransportationDetail";
-
-        private readonly ProjectLineSet<EPMS_OutsourcingDetail> outsourcingLines = new ProjectLineSet<EPMS_OutsourcingDetail>(
-            OutsourcingDetail, "Outsourcing_Code", Outsourcing,
-            d => d.Outsourcing_Code, (d, code) => d.Outsourcing_Code = code);
-
-        private readonly ProjectLineSet<EPMS_TransportationDetail> transportationLines = new ProjectLineSet<EPMS_TransportationDetail>(
-            TransportationDetail, "Transportation_Code", Transportation,
-            d => d.Transportation_Code, (d, code) => d.Transportation_Code = code);
 
         // ------------------------------------------------------------ projects
 
@@ -209,17 +199,10 @@ namespace ElneraComponent.DataAccess
             return Db.Insert(Outsourcing, outsourcing, "Outsourcing_ID");
         }
 
-        /// <summary>
-        /// Writes the outsourcing contract with this Outsourcing_Code (an unset Project_ID keeps the stored one);
-        /// returns the rows matched. When it matched, the lines held back by UpdateOutsourcingDetail on this
-        /// instance replace the contract's lines.
-        /// </summary>
+        /// <summary>Writes the outsourcing contract with this Outsourcing_Code (an unset Project_ID keeps the stored one); returns the rows matched.</summary>
         public int UpdateOutsourcing(EPMS_Outsourcing outsourcing)
         {
-            int rows = ProjectRecords.Update(Outsourcing, outsourcing, "Outsourcing_Code", ProjectRecords.None, "Project_ID");
-            if (rows > 0)
-                outsourcingLines.Flush(outsourcing.Outsourcing_Code);
-            return rows;
+            return ProjectRecords.Update(Outsourcing, outsourcing, "Outsourcing_Code", ProjectRecords.None, "Project_ID");
         }
 
         /// <summary>Adds a line to an outsourcing contract; returns the rows added.</summary>
@@ -229,16 +212,14 @@ namespace ElneraComponent.DataAccess
         }
 
         /// <summary>
-        /// One line of the new content of a contract's sheet: the first call for a contract on this instance
-        /// removes the contract's stored lines, and every call adds its line, so the contract ends up with
-        /// exactly the lines passed. A line whose Outsourcing_Code is not a stored contract (OutsourcingEdit
-        /// stamps a fresh code on the lines of an edited contract) is held back and saved, under the
-        /// contract's code, by the next successful UpdateOutsourcing on this instance.
-        /// Returns the rows written now (0 when held back).
+        /// Writes the line of the contract with this Outsourcing_Code and Product_Number (its sheet row),
+        /// adding it when the contract has no such line; returns the rows written.
         /// </summary>
         public int UpdateOutsourcingDetail(EPMS_OutsourcingDetail detail)
         {
-            return outsourcingLines.Write(detail);
+            int rows = Db.Execute("UPDATE `EPMS_OutsourcingDetail` SET `Product_Name` = @p0, `Product_Quantity` = @p1, `Product_Cost` = @p2, `Product_Price` = @p3, `Quote_ID` = @p4 WHERE `Outsourcing_Code` = @p5 AND `Product_Number` = @p6",
+                detail.Product_Name, detail.Product_Quantity, detail.Product_Cost, detail.Product_Price, detail.Quote_ID, detail.Outsourcing_Code, detail.Product_Number);
+            return rows > 0 ? rows : AddOutsourcingDetail(detail);
         }
 
         /// <summary>Deletes the outsourcing contract with this code; returns the rows deleted.</summary>
@@ -305,17 +286,10 @@ namespace ElneraComponent.DataAccess
             return Db.Insert(Transportation, transportation, "Transportation_ID");
         }
 
-        /// <summary>
-        /// Writes the transport contract with this Transportation_Code (an unset Project_ID keeps the stored one);
-        /// returns the rows matched. When it matched, the lines held back by UpdateTransportationDetail on this
-        /// instance replace the contract's lines.
-        /// </summary>
+        /// <summary>Writes the transport contract with this Transportation_Code (an unset Project_ID keeps the stored one); returns the rows matched.</summary>
         public int UpdateTransportation(EPMS_Transportation transportation)
         {
-            int rows = ProjectRecords.Update(Transportation, transportation, "Transportation_Code", ProjectRecords.None, "Project_ID");
-            if (rows > 0)
-                transportationLines.Flush(transportation.Transportation_Code);
-            return rows;
+            return ProjectRecords.Update(Transportation, transportation, "Transportation_Code", ProjectRecords.None, "Project_ID");
         }
 
         /// <summary>Adds a line to a transport contract; returns the rows added.</summary>
@@ -325,13 +299,14 @@ namespace ElneraComponent.DataAccess
         }
 
         /// <summary>
-        /// One line of the new content of a transport contract's sheet; works as UpdateOutsourcingDetail
-        /// (replace the contract's lines; a line under an unknown code waits for UpdateTransportation).
-        /// Returns the rows written now (0 when held back).
+        /// Writes the line of the transport contract with this Transportation_Code and TransportationDetail_Item
+        /// (its sheet row), adding it when the contract has no such line; returns the rows written.
         /// </summary>
         public int UpdateTransportationDetail(EPMS_TransportationDetail detail)
         {
-            return transportationLines.Write(detail);
+            int rows = Db.Execute("UPDATE `EPMS_TransportationDetail` SET `TransportationDetail_Product` = @p0, `TransportationDetail_Quantity` = @p1, `TransportationDetail_Cost` = @p2, `TransportationDetail_Insurance` = @p3 WHERE `Transportation_Code` = @p4 AND `TransportationDetail_Item` = @p5",
+                detail.TransportationDetail_Product, detail.TransportationDetail_Quantity, detail.TransportationDetail_Cost, detail.TransportationDetail_Insurance, detail.Transportation_Code, detail.TransportationDetail_Item);
+            return rows > 0 ? rows : AddTransportationDetail(detail);
         }
 
         /// <summary>Deletes the transport contract with this code; returns the rows deleted.</summary>
@@ -413,85 +388,5 @@ namespace ElneraComponent.DataAccess
         {
             return string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
         }
-
-        /// <summary>A copy of an entity (the pages refill one object for every sheet row).</summary>
-        internal static T Copy<T>(T source) where T : new()
-        {
-            T copy = new T();
-            foreach (PropertyInfo pi in typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance))
-            {
-                if (pi.CanRead && pi.CanWrite && pi.GetIndexParameters().Length == 0)
-                    pi.SetValue(copy, pi.GetValue(source, null), null);
-            }
-            return copy;
-        }
-    }
-
-    /// <summary>
-    /// The lines of a header found by code (quote, outsourcing or transport contract), written as a whole:
-    /// the first line written for a code on this instance removes the code's stored lines. Lines whose
-    /// code is no stored header are held until <see cref="Flush"/> names the header they belong to.
-    /// </summary>
-    internal sealed class ProjectLineSet<T> where T : new()
-    {
-        private readonly string table;
-        private readonly string codeColumn;
-        private readonly string headerTable;
-        private readonly Func<T, string> getCode;
-        private readonly Action<T, string> setCode;
-        private readonly HashSet<string> cleared = new HashSet<string>(StringComparer.Ordinal);
-        private readonly List<T> pending = new List<T>();
-
-        internal ProjectLineSet(string table, string codeColumn, string headerTable, Func<T, string> getCode, Action<T, string> setCode)
-        {
-            this.table = table;
-            this.codeColumn = codeColumn;
-            this.headerTable = headerTable;
-            this.getCode = getCode;
-            this.setCode = setCode;
-        }
-
-        internal int Write(T line)
-        {
-            if (line == null) return 0;
-            T copy = ProjectRecords.Copy(line);
-            string code = getCode(copy);
-            if (!string.IsNullOrEmpty(code) && HeaderExists(code))
-            {
-                Clear(code);
-                return Db.Insert(table, copy);
-            }
-            pending.Add(copy);
-            return 0;
-        }
-
-        internal void Flush(string code)
-        {
-            if (pending.Count == 0 || string.IsNullOrEmpty(code)) return;
-            Clear(code);
-            foreach (T line in pending)
-            {
-                setCode(line, code);
-                Db.Insert(table, line);
-            }
-            pending.Clear();
-        }
-
-        private void Clear(string code)
-        {
-            if (cleared.Add(code))
-                Db.Execute("DELETE FROM " + Db.Quote(table) + " WHERE " + Db.Quote(codeColumn) + " = @p0", code);
-        }
-
-        private bool HeaderExists(string code)
-        {
-            return Db.Query<ProjectRowExists>("SELECT 1 AS `N` FROM " + Db.Quote(headerTable) + " WHERE " + Db.Quote(codeColumn) + " = @p0 LIMIT 1", code).Count > 0;
-        }
-    }
-
-    /// <summary>A row of "SELECT 1 AS N ..." (an existence check).</summary>
-    internal sealed class ProjectRowExists
-    {
-        public int N { get; set; }
     }
 }

@@ -8,16 +8,10 @@ namespace ElneraComponent.DataAccess
     /// Quotes: headers (EPMS_QuoteHeader) and their lines (EPMS_QuoteLine), both found by Quote_Code.
     /// The quotes of a project are listed by ProjectDA.GetQuoteHeaderFK.
     /// </summary>
-    /// <remarks>
-    /// An instance remembers the lines passed to UpdateQuoteLine (see there), so use one instance for one save.
-    /// </remarks>
     public class QuoteDA
     {
         private const string Header = "EPMS_QuoteHeader";
         private const string Line = "EPMS_QuoteLine";
-
-        private readonly ProjectLineSet<EPMS_QuoteLine> lines = new ProjectLineSet<EPMS_QuoteLine>(
-            Line, "Quote_Code", Header, l => l.Quote_Code, (l, code) => l.Quote_Code = code);
 
         /// <summary>The quote header with this Quote_Code (zero or one row; the first one added if the code was reused).</summary>
         public List<EPMS_QuoteHeader> GetHeaderByCode(string qcode)
@@ -40,14 +34,10 @@ namespace ElneraComponent.DataAccess
         /// <summary>
         /// Writes the quote header with this Quote_Code; returns the rows matched. The creation stamp is kept,
         /// and so are the project, customer and contact when the caller leaves them unset (0 / null / empty).
-        /// When it matched, lines held back by UpdateQuoteLine on this instance become the quote's lines.
         /// </summary>
         public int UpdateQuoteHeader(EPMS_QuoteHeader header)
         {
-            int rows = ProjectRecords.Update(Header, header, "Quote_Code", ProjectRecords.None, "Project_Id", "Customer_Code", "Contact_Code");
-            if (rows > 0)
-                lines.Flush(header.Quote_Code);
-            return rows;
+            return ProjectRecords.Update(Header, header, "Quote_Code", ProjectRecords.None, "Project_Id", "Customer_Code", "Contact_Code");
         }
 
         /// <summary>Adds a line to a quote; returns the rows added.</summary>
@@ -57,15 +47,15 @@ namespace ElneraComponent.DataAccess
         }
 
         /// <summary>
-        /// One line of the new content of a quote's sheet: the first call for a Quote_Code on this instance
-        /// removes that quote's stored lines, and every call adds its line, so the quote ends up with exactly
-        /// the lines passed, in the order passed. A line whose Quote_Code is no stored quote is held back and
-        /// saved by the next successful UpdateQuoteHeader on this instance, under that header's code.
-        /// Returns the rows written now (0 when held back).
+        /// Writes the line of the quote with this Quote_Code and QuoteLine_Number, adding it when the quote has
+        /// no such line; returns the rows written.
         /// </summary>
         public int UpdateQuoteLine(EPMS_QuoteLine line)
         {
-            return lines.Write(line);
+            int rows = Db.Execute("UPDATE `EPMS_QuoteLine` SET `QuoteCategory_Code1` = @p0, `QuoteCategory_Code2` = @p1, `QuoteCategory_Code3` = @p2, `Description` = @p3, `Unit` = @p4, `Quantity` = @p5, `Price` = @p6, `Amount` = @p7, `UnitQuoteforLastYear` = @p8, `UnitCost` = @p9, `CostAmount` = @p10, `Margin` = @p11, `Remarks` = @p12 WHERE `Quote_Code` = @p13 AND `QuoteLine_Number` = @p14",
+                line.QuoteCategory_Code1, line.QuoteCategory_Code2, line.QuoteCategory_Code3, line.Description, line.Unit, line.Quantity, line.Price, line.Amount,
+                line.UnitQuoteforLastYear, line.UnitCost, line.CostAmount, line.Margin, line.Remarks, line.Quote_Code, line.QuoteLine_Number);
+            return rows > 0 ? rows : AddQuoteLine(line);
         }
     }
 }

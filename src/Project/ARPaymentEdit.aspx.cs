@@ -77,7 +77,7 @@ namespace PelriBex.Project
             armodel.ARPayment_Date = Convert.ToDateTime(Created_Date.Text);
             armodel.ARPayment_Term = Convert.ToInt32(dlPay.SelectedValue);
             armodel.ARPayment_Class = Convert.ToInt32(DropDownList5.SelectedValue);
-            armodel.ARPayment_Amount = Convert.ToInt32(txtMoney.Text);
+            armodel.ARPayment_Amount = Convert.ToDecimal(txtMoney.Text);
             armodel.ARPayment_Note = TextBox3.Text;
             armodel.ARPayment_Number = Convert.ToInt32(ARPayment_Number.SelectedValue);
             armodel.ARPayment_InvoicedOrNot = Convert.ToInt32(ARPayment_InvoicedOrNot.SelectedValue);

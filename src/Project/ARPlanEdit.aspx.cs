@@ -59,7 +59,7 @@ namespace PelriBex.Project
             arp.Contrant_ID = Convert.ToInt32(DropDownList2.SelectedValue);
             arp.ARPlan_Date = Convert.ToDateTime(Created_Date.Text);
             arp.ARPlan_Number = Convert.ToInt32(DropDownList3.SelectedValue);
-            arp.ARPlan_Amount = (decimal)Convert.ToInt32(NumberBox1.Text);
+            arp.ARPlan_Amount = Convert.ToDecimal(NumberBox1.Text);
             arp.ARPlan_PayOrNot = Convert.ToInt32(RadioButtonList1.SelectedValue);
             arp.ARPlan_Note = TextBox3.Text;
             arp.Created_Date = System.DateTime.Now;

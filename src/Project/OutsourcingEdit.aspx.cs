@@ -113,7 +113,7 @@ namespace PelriBex.Project
 
                         outsourcingDetail.Product_Number = i + 1;
 
-                        outsourcingDetail.Outsourcing_Code = unqie;
+                        outsourcingDetail.Outsourcing_Code = Request.QueryString["code"];
 
                         outsourcingDetail.Quote_ID = count;
 

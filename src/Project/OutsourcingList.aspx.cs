@@ -13,8 +13,8 @@ namespace PelriBex.Project {
             if (e.CommandName == "删除") {
                 foreach (ExtAspNet.GridRow gr in Outsourcing.Rows) {
                     if (gr.RowIndex == e.RowIndex) {
-                        int result = new ElneraComponent.DataAccess.ProjectDA().DeleteOutsourcing(Request.QueryString["del"]);
-                        int resultDetail = new ElneraComponent.DataAccess.ProjectDA().DeleteOutsourcingDetail(Request.QueryString["del"]);
+                        int result = new ElneraComponent.DataAccess.ProjectDA().DeleteOutsourcing(gr.Values[0]);
+                        int resultDetail = new ElneraComponent.DataAccess.ProjectDA().DeleteOutsourcingDetail(gr.Values[0]);
                         if (result > 0 && resultDetail > 0) {
                             ExtAspNet.Alert.ShowInTop("删除成功!", "提示", ExtAspNet.MessageBoxIcon.Information);
                             this.BindGrid();
@@ -46,26 +46,26 @@ namespace PelriBex.Project {
 
         protected void OutsourcingName_Trigger1Click(object sender, EventArgs e) {
             Outsourcing_Name.Text = "";
-            Outsourcing.DataSource = da.GetOutsourcing(Convert.ToInt32(Request.QueryString["status"]), Outsourcing_Name.Text,Outsourcing_Number.Text);
+            Outsourcing.DataSource = da.GetOutsourcing(Convert.ToInt32(Request.QueryString["status"] ?? "-1"), Outsourcing_Name.Text,Outsourcing_Number.Text);
             Outsourcing.DataBind();
             Outsourcing_Name.ShowTrigger1 = false;
         }
 
         protected void OutsourcingName_Trigger2Click(object sender, EventArgs e) {
-            Outsourcing.DataSource = da.GetOutsourcing(Convert.ToInt32(Request.QueryString["status"]), Outsourcing_Name.Text, Outsourcing_Number.Text);
+            Outsourcing.DataSource = da.GetOutsourcing(Convert.ToInt32(Request.QueryString["status"] ?? "-1"), Outsourcing_Name.Text, Outsourcing_Number.Text);
             Outsourcing.DataBind();
             Outsourcing_Name.ShowTrigger1 = true;
         }
 
         protected void OutsourcingNumber_Trigger1Click(object sender, EventArgs e) {
             Outsourcing_Number.Text = "";
-            Outsourcing.DataSource = da.GetOutsourcing(Convert.ToInt32(Request.QueryString["status"]), Outsourcing_Name.Text, Outsourcing_Number.Text);
+            Outsourcing.DataSource = da.GetOutsourcing(Convert.ToInt32(Request.QueryString["status"] ?? "-1"), Outsourcing_Name.Text, Outsourcing_Number.Text);
             Outsourcing.DataBind();
             Outsourcing_Number.ShowTrigger1 = false;
         }
 
         protected void OutsourcingNumber_Trigger2Click(object sender, EventArgs e) {
-            Outsourcing.DataSource = da.GetOutsourcing(Convert.ToInt32(Request.QueryString["status"]), Outsourcing_Name.Text, Outsourcing_Number.Text);
+            Outsourcing.DataSource = da.GetOutsourcing(Convert.ToInt32(Request.QueryString["status"] ?? "-1"), Outsourcing_Name.Text, Outsourcing_Number.Text);
             Outsourcing.DataBind();
             Outsourcing_Number.ShowTrigger1 = true;
         }

@@ -272,7 +272,7 @@ namespace PelriBex.Project
                     // Quotes open as a normal page link inside this page's folder, not through the
                     // yj popup. The quote code is HTML-encoded because it is a string placed
                     // inside a single-quoted href attribute.
-                    literal3.Text += "<li><a href='ProjectQuotationDetail.aspx?qcode=" + HttpUtility.HtmlEncode(item.Quote_Code) + "&pid=" + pid + "'>" + HttpUtility.HtmlEncode(item.Quote_Title) + "</a>&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;时间：";
+                    literal3.Text += "<li><a href='ProjectQuotationEdit.aspx?qcode=" + HttpUtility.HtmlEncode(item.Quote_Code) + "&pid=" + pid + "'>" + HttpUtility.HtmlEncode(item.Quote_Title) + "</a>&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;时间：";
                     #region
                     //添加日期提示
                     DateTime readDate = Convert.ToDateTime(item.Modified_Date);

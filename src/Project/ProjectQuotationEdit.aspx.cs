@@ -26,7 +26,7 @@ namespace PelriBex.Project
                     QuoteDA qDA = new QuoteDA();
                     EPMS_QuoteHeader query_qHeader = qDA.GetHeaderByCode(Request.QueryString["qcode"]).ToList()[0];
                     List<EPMS_QuoteLine> qLines = qDA.GetLineByCode(Request.QueryString["qcode"]).ToList();
-                    EPMS_QuoteLine query_qLine = qLines[0];
+                    EPMS_QuoteLine query_qLine;
 
                     Quote_Title.Text = query_qHeader.Quote_Title;
                     Quote_Code.Text = query_qHeader.Quote_Code;
@@ -117,7 +117,7 @@ namespace PelriBex.Project
                 int sheaderRowCount  = da.UpdateQuoteHeader(qHeader);
                 if (sheaderRowCount > 0)
                 {
-                    Alert.ShowInParent("修改成功！", "提示", "self.location='ProjectQuotationDetail.aspx?qcode=" + HttpUtility.JavaScriptStringEncode(HttpUtility.UrlEncode(Quote_Code.Text)) + "';");
+                    Alert.ShowInParent("修改成功！", "提示", "self.location='ProjectQuotationEdit.aspx?qcode=" + HttpUtility.JavaScriptStringEncode(HttpUtility.UrlEncode(Quote_Code.Text)) + "';");
                 }
 
             }
@@ -151,7 +151,7 @@ namespace PelriBex.Project
                 int lheaderRowCount  = da.AddQuoteHeader(qHeader);
                 if (lheaderRowCount > 0)
                 {
-                    Alert.ShowInParent("添加成功！", "提示", "self.location='ProjectQuotationDetail.aspx?qcode=" + HttpUtility.JavaScriptStringEncode(HttpUtility.UrlEncode(Quote_Code.Text)) + "';");
+                    Alert.ShowInParent("添加成功！", "提示", "self.location='ProjectQuotationEdit.aspx?qcode=" + HttpUtility.JavaScriptStringEncode(HttpUtility.UrlEncode(Quote_Code.Text)) + "';");
 
                 }
             }

@@ -66,7 +66,7 @@ namespace PelriBex.Project
             EPMS_TransportationDetail td = new EPMS_TransportationDetail();
 
             // This is fourteen digits, from year through second. It becomes the code of a new
-            // shipment and is written to every detail line saved below.
+            // shipment and of its detail lines.
             string time = System.DateTime.Now.ToString("yyyyMMddHHmmss");
 
             ts.Transportation_Name = Transportation_Name.Text;
@@ -109,7 +109,7 @@ namespace PelriBex.Project
                         // The item number follows the sheet row, not the count of saved lines:
                         // products in rows 0 and 2 give items 1 and 3.
                         td.TransportationDetail_Item = i + 1;
-                        td.Transportation_Code = time;
+                        td.Transportation_Code = Request.QueryString["code"];
                         pd.UpdateTransportationDetail(td);
                     }
                 }
