@@ -202,7 +202,7 @@ namespace ElneraComponent.DataAccess
         /// <summary>Writes the outsourcing contract with this Outsourcing_Code (an unset Project_ID keeps the stored one); returns the rows matched.</summary>
         public int UpdateOutsourcing(EPMS_Outsourcing outsourcing)
         {
-            return ProjectRecords.Update(Outsourcing, outsourcing, "Outsourcing_Code", ProjectRecords.None, "Project_ID");
+            return ProjectRecords.Update(Outsourcing, outsourcing, "Outsourcing_Code", new[] { "Outsourcing_ID" }, "Project_ID");
         }
 
         /// <summary>Adds a line to an outsourcing contract; returns the rows added.</summary>
@@ -289,7 +289,7 @@ namespace ElneraComponent.DataAccess
         /// <summary>Writes the transport contract with this Transportation_Code (an unset Project_ID keeps the stored one); returns the rows matched.</summary>
         public int UpdateTransportation(EPMS_Transportation transportation)
         {
-            return ProjectRecords.Update(Transportation, transportation, "Transportation_Code", ProjectRecords.None, "Project_ID");
+            return ProjectRecords.Update(Transportation, transportation, "Transportation_Code", new[] { "Transportation_ID" }, "Project_ID");
         }
 
         /// <summary>Adds a line to a transport contract; returns the rows added.</summary>
