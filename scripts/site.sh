@@ -75,7 +75,7 @@ CONF
   echo $! > "$RUN/fastcgi.pid"
   nginx -c "$RUN/nginx.conf"
   for _ in $(seq 120); do
-    curl -s -o /dev/null "http://127.0.0.1:$WEB_PORT/default.aspx" && return 0; sleep 1
+    curl -sf -o /dev/null "http://127.0.0.1:$WEB_PORT/default.aspx" && return 0; sleep 1
   done
   echo "site did not start" >&2; return 1
 }

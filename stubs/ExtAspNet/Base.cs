@@ -238,7 +238,7 @@ var EAN = window.EAN || {
     if (how == 'refresh') { location.replace(location.href); }
     else if (how == 'postback') { __doPostBack(d.getAttribute('data-uid'), 'Close'); } },
   owner: function (w) { var fs = document.getElementsByTagName('iframe');
-    for (var i = 0; i < fs.length; i++) { if (fs[i].contentWindow == w) { return fs[i].parentNode.id; } } return null; },
+    for (var i = 0; i < fs.length; i++) { if (fs[i].contentWindow == w && fs[i].parentNode.className == 'x-Window') { return fs[i].parentNode.id; } } return null; },
   activeHide: function (how) { var p = window.parent; if (p && p != window && p.EAN) { var id = p.EAN.owner(window); if (id) { p.EAN.hide(id, how); } } },
   saveState: function (id, ids) { document.getElementById(id).setAttribute('data-state', ids.join(',')); },
   activeWriteBack: function (values) { var p = window.parent; if (!p || p == window || !p.EAN) return;
