@@ -8,7 +8,6 @@ namespace PelriBex.Exhibition
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-            BindGrid();
             ExhibitionDA ED = new ExhibitionDA();
 
             if (!IsPostBack)
@@ -25,7 +24,7 @@ namespace PelriBex.Exhibition
                     if (Success > 0) Alert.ShowInTop("删除成功!", "提示", MessageBoxIcon.Information);
                 }
             }
-
+            BindGrid();
 
         }
 

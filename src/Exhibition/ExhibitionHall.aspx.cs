@@ -78,13 +78,13 @@ namespace PelriBex.Exhibition
                 model.ExHall_ID = Convert.ToInt32(Request.QueryString["id"]);
                 int i = da.UpdateExHall(model);
                 if (i > 0)
-                    ExtAspNet.Alert.ShowInParent("添加成功！", "提示", "self.location='ExhibitionHallDetail.aspx?pid=" + HttpUtility.JavaScriptStringEncode(HttpUtility.UrlEncode(Request.QueryString["pid"])) + "';");
+                    ExtAspNet.Alert.ShowInParent("添加成功！", "提示", "self.location='ExhibitionHallDetail.aspx?id=" + model.ExHall_ID + "';");
             }
             else
             {
                 int i = da.AddExHall(model);
                 if (i > 0)
-                    ExtAspNet.Alert.ShowInParent("添加成功！", "提示", "self.location='ExhibitionHallDetail.aspx?pid=" + HttpUtility.JavaScriptStringEncode(HttpUtility.UrlEncode(Request.QueryString["pid"])) + "';");
+                    ExtAspNet.Alert.ShowInParent("添加成功！", "提示", "self.location='ExhibitionHallDetail.aspx?id=" + model.ExHall_ID + "';");
             }
         }
     }

@@ -17,12 +17,12 @@ namespace PelriBex.Exhibition
             {
                 
                 ExhibitionDA eda=new ExhibitionDA ();
-                ExHall_ID.Items.Insert(0, new ExtAspNet.ListItem("请选择展馆", "0"));
           
                 BindGrid();
                 btnExAdd.OnClientClick  = Window1.GetShowReference("ExhibitionEdit.aspx")  + "return false;";
                 ExHall_ID.DataSource = eda.GetExHall().ToList();
                 ExHall_ID.DataBind();
+                ExHall_ID.Items.Insert(0, new ExtAspNet.ListItem("请选择展馆", "0"));
                 
             }
         }
@@ -44,7 +44,7 @@ namespace PelriBex.Exhibition
 
                     }
                 }
-
+                BindGrid();
             }
         }
         protected void ttbSearch_Trigger1Click(object sender, EventArgs e)
