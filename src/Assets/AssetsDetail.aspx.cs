@@ -16,7 +16,7 @@ namespace PelriBex.Assets
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-            this.Add.OnClientClick = Window1.GetShowReference("/Assets/AssetsParticulars.aspx?id=" + Request.QueryString["id"]);
+            this.Add.OnClientClick = Window1.GetShowReference("~/Assets/AssetsParticulars.aspx?id=" + Request.QueryString["id"]);
             if (!IsPostBack)
             {
                 if (Request.QueryString["id"] != null)
