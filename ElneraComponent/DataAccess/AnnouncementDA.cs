@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using ElneraComponent.Database;
 using ElneraComponent.Model;
@@ -14,6 +15,13 @@ namespace ElneraComponent.DataAccess
         {
             return Db.Query<EPMS_Announcement>("SELECT * FROM `EPMS_Announcement` WHERE `Announcement_ID` = @p0", id)
                 .FirstOrDefault();
+        }
+
+        /// <summary>Every announcement, the newest first.</summary>
+        public List<EPMS_Announcement> GetAnnouncement()
+        {
+            return Db.Query<EPMS_Announcement>(
+                "SELECT * FROM `EPMS_Announcement` ORDER BY `Announcement_CreateDate` DESC, `Announcement_ID` DESC");
         }
 
         /// <summary>Adds an announcement; returns the rows added.</summary>

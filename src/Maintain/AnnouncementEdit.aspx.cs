@@ -201,7 +201,7 @@ namespace PelriBex.Maintain
             EPMS_Announcement Adetail = new EPMS_Announcement();
             AnnouncementDA sda = new AnnouncementDA();
             Adetail.Announcement_Title = Announcement_Title.Text;
-            Adetail.X_User = 1;
+            Adetail.X_User = new UserDA().GetUserLogin(User.Identity.Name)[0].User_ID;
             Adetail.Announcement_Content = Announcement_Content.Text;
             Adetail.Announcement_CreateDate = Convert.ToDateTime(Announcement_CreateDate.Text);
             string PreContractUsers = "";
