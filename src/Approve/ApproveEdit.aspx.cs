@@ -108,7 +108,7 @@ namespace PelriBex.Approve
                 foreach (ElneraComponent.Model.EPMS_Approve a in approve1.ToList())
                 {
                     ElneraComponent.Model.EPMS_User user = (from c in da.GetUserLogin(a.Login_Name) select c).ToList()[0];
-                    lit.Text = lit.Text + @"<input name='btn' title='上级添加' type='button' class='ButtonTop' onClick='top(" + a.Approve_Code + @",""t"")' />&nbsp;<input name='btn'  title='同级添加' type='button' class='ButtonRight' onClick='row(" + a.Approve_Code + @",""r"")' />&nbsp;<input name='btn' type='button'  title='删除' class='ButtonDelete' onClick='del(" + a.Approve_ID + @")' />【" + (from c in da.GetDepartId(user.Depart_ID) select c).ToList()[0].Depart_Name + "】--" + user.Chs_Name;
+                    lit.Text = lit.Text + @"<input name='btn' title='上级添加' type='button' class='ButtonTop' onClick='up(" + a.Approve_Code + @",""t"")' />&nbsp;<input name='btn'  title='同级添加' type='button' class='ButtonRight' onClick='row(" + a.Approve_Code + @",""r"")' />&nbsp;<input name='btn' type='button'  title='删除' class='ButtonDelete' onClick='del(" + a.Approve_ID + @")' />【" + (from c in da.GetDepartId(user.Depart_ID) select c.Depart_Name).FirstOrDefault() + "】--" + user.Chs_Name;
 
                     parent = a.Approve_Code;
                 }
