@@ -350,6 +350,7 @@ namespace ExtAspNet
                     if (RowCommand != null) RowCommand(this, new GridCommandEventArgs { RowIndex = row, ColumnIndex = col, CommandName = name });
                     break;
                 case "RowClick":
+                    SelectedRowIndexArray = new[] { int.Parse(a[1]) };
                     if (RowClick != null) RowClick(this, new GridRowClickEventArgs { RowIndex = int.Parse(a[1]) });
                     break;
             }
