@@ -3,6 +3,7 @@
 <html>
 <head id="Head1" runat="server">
     <meta charset="utf-8" /><title>审批流程</title>
+    <style>.ButtonTop, .ButtonRight, .ButtonDelete { width: 18px; height: 18px; } .ButtonTop { background: #9cf; } .ButtonRight { background: #9c9; } .ButtonDelete { background: #f99; }</style>
     <script>
         function up(code, s) { EAN.show('Window1', 'UserSelect.aspx?id=' + code + '&s=' + s, '选择人员'); }
         function row(code, s) { up(code, s); }
