@@ -16,7 +16,7 @@
                     <ext:BoundField DataField="TreeLevel" HeaderText="层级" />
                     <ext:BoundField DataField="SortIndex" HeaderText="排序" />
                     <ext:BoundField DataField="Remark" HeaderText="备注" />
-                    <ext:WindowField Text="编辑" WindowID="Window1" Title="编辑部门" DataIFrameUrlFields="Id" DataIFrameUrlFormatString="~/admin/dept_edit.aspx?id={0}" />
+                    <ext:WindowField Text="编辑" WindowID="Window1" DataIFrameUrlFields="Id" DataIFrameUrlFormatString="~/admin/dept_edit.aspx?id={0}" />
                     <ext:LinkButtonField Text="删除" CommandName="Delete" ConfirmText="确定删除此部门？" />
                 </Columns>
             </ext:Grid>

@@ -1,12 +1,9 @@
 using System;
-using System.Linq;
 using System.Web;
 using System.Web.UI;
-using System.Web.UI.HtmlControls;
 using ExtAspNet;
 using System.Reflection;
 using log4net;
-using System.Web.UI.WebControls;
 using SubSonic;
 namespace PelriBex.admin
 {
@@ -20,7 +17,6 @@ namespace PelriBex.admin
                 LoadData();
             }
         }
-        #region LoadData
         private void LoadData()
         {
             Grid1.SortColumnIndex = 0;
@@ -28,8 +24,6 @@ namespace PelriBex.admin
             Grid1.PageSize = XConfigHelper.PageSize;
             BindGrid();
         }
-        #endregion
-        #region BindGrid
         private void BindGrid()
         {
             SqlQuery query = new Select().From<XLog>();
@@ -54,35 +48,26 @@ namespace PelriBex.admin
             Grid1.DataSource = logs;
             Grid1.DataBind();
         }
-        #endregion
-        #region protected void ttbSearchMessage_Trigger2Click(object sender, EventArgs e)
         protected void ttbSearchMessage_Trigger2Click(object sender, EventArgs e)
         {
             this.ttbSearchMessage.ShowTrigger1 = true;
             BindGrid();
         }
-        #endregion
-        #region protected void ttbSearchMessage_Trigger1Click(object sender, EventArgs e)
         protected void ttbSearchMessage_Trigger1Click(object sender, EventArgs e)
         {
             this.ttbSearchMessage.Text = String.Empty;
             this.ttbSearchMessage.ShowTrigger1 = false;
             BindGrid();
         }
-        #endregion
-        #region protected void Grid1_Sort(object sender, GridSortEventArgs e)
         protected void Grid1_Sort(object sender, GridSortEventArgs e)
         {
             Grid1.SortColumnIndex = e.ColumnIndex;
             BindGrid();
         }
-        #endregion
-        #region protected void Grid1_PageIndexChange(object sender, GridPageEventArgs e)
         protected void Grid1_PageIndexChange(object sender, GridPageEventArgs e)
         {
             Grid1.PageIndex = e.NewPageIndex;
             BindGrid();
         }
-        #endregion
     }
 }

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Web;
-using System.Web.UI;
 using ExtAspNet;
 using System.Reflection;
 using log4net;
@@ -24,7 +22,6 @@ namespace PelriBex.admin
             btnClose.OnClientClick = ActiveWindow.GetConfirmHidePostBackReference();
             BindDDL();
         }
-        #region 绑定下拉列表 private void BindDDL()
         private void BindDDL()
         {
             XMenuCollection xMenuCollection = new Select().From<XMenu>().OrderAsc(XMenu.SortIndexColumn.ColumnName).ExecuteAsCollection<XMenuCollection>();
@@ -40,8 +37,6 @@ namespace PelriBex.admin
             ddlParent.DataBind();
             ddlParent.SelectedValue = "0";
         }
-        #endregion
-        #region 保存 SaveItem
         private void SaveItem()
         {
             XMenu item = new XMenu();
@@ -52,7 +47,6 @@ namespace PelriBex.admin
             item.ParentMenuId = Convert.ToInt32(ddlParent.SelectedValue);
             item.Save(User.Identity.Name);
         }
-        #endregion
         //保存
         protected void btnSaveClose_Click(object sender, EventArgs e)
         {

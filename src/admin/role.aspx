@@ -22,7 +22,7 @@
                     <ext:BoundField DataField="Id" SortField="Id" HeaderText="ID" />
                     <ext:BoundField DataField="Name" SortField="Name" HeaderText="名称" />
                     <ext:BoundField DataField="Remark" HeaderText="备注" />
-                    <ext:WindowField Text="编辑" WindowID="Window1" Title="编辑角色" DataIFrameUrlFields="Id" DataIFrameUrlFormatString="~/admin/role_edit.aspx?id={0}" />
+                    <ext:WindowField Text="编辑" WindowID="Window1" DataIFrameUrlFields="Id" DataIFrameUrlFormatString="~/admin/role_edit.aspx?id={0}" />
                     <ext:LinkButtonField Text="删除" CommandName="Delete" ConfirmText="确定删除此角色？" />
                 </Columns>
             </ext:Grid>

@@ -25,8 +25,8 @@
                     <ext:BoundField DataField="Gender" HeaderText="性别" />
                     <ext:CheckBoxField DataField="Enabled" SortField="Enabled" CommandName="Enabled" RenderAsStaticField="false" HeaderText="启用" />
                     <ext:BoundField DataField="Email" HeaderText="邮箱" />
-                    <ext:WindowField Text="查看" WindowID="Window1" Title="查看用户" DataIFrameUrlFields="Id" DataIFrameUrlFormatString="~/admin/user_view.aspx?id={0}" />
-                    <ext:WindowField Text="编辑" WindowID="Window1" Title="编辑用户" DataIFrameUrlFields="Id" DataIFrameUrlFormatString="~/admin/user_edit.aspx?id={0}" />
+                    <ext:WindowField Text="查看" WindowID="Window1" DataIFrameUrlFields="Id" DataIFrameUrlFormatString="~/admin/user_view.aspx?id={0}" />
+                    <ext:WindowField Text="编辑" WindowID="Window1" DataIFrameUrlFields="Id" DataIFrameUrlFormatString="~/admin/user_edit.aspx?id={0}" />
                     <ext:LinkButtonField Text="删除" CommandName="Delete" ConfirmText="确定删除此用户？" />
                 </Columns>
             </ext:Grid>
