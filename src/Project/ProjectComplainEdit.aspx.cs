@@ -6,9 +6,9 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using InfoworksComponent.DataAccess;
-using InfoworksComponent.Model;
-using InfoworksComponent;
+using ElneraComponent.DataAccess;
+using ElneraComponent.Model;
+using ElneraComponent;
 
 namespace PelriBex.Project
 {
