@@ -19,6 +19,11 @@ namespace PelriBex.Project
                 ProjectAfterSalesDA pda = new ProjectAfterSalesDA();
                 UserDA uda = new UserDA();
                 EPMS_Complain ec = pda.GetComplainId(Convert.ToInt32(Request.QueryString["id"])).ToList()[0];
+                txtLoginname.DataSource = uda.GetUserChsName();
+                txtLoginname.DataBind();
+                dpdCustomerUserCode.DataSource = new CustomerDA().GetContact(new ProjectDA().GetProjectId(Convert.ToInt32(Request.QueryString["pid"])).Select(p => p.Customer_Code).FirstOrDefault());
+                dpdCustomerUserCode.DataBind();
+                dpdCustomerUserCode.Items.Insert(0, new ExtAspNet.ListItem("匿名", "0"));
 
                 txtComplainName.Text = ec.Complain_Name;
                 //问题检讨人姓名
@@ -65,15 +70,15 @@ namespace PelriBex.Project
 
                 txtSolveDetails.Text = ec.Complain_SolveDetails;
 
-                if (ec.Complain_CustomerUserCode == "0")
+                if (ec.Complain_Status == 0)
                 {
                     rbtComplainStatus.Items[0].Selected = true;
                 }
-                if (ec.Complain_CustomerUserCode == "1")
+                if (ec.Complain_Status == 1)
                 {
                     rbtComplainStatus.Items[1].Selected = true;
                 }
-                if (ec.Complain_CustomerUserCode == "2")
+                if (ec.Complain_Status == 2)
                 {
                     rbtComplainStatus.Items[2].Selected = true;
                 }

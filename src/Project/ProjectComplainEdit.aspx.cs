@@ -30,6 +30,9 @@ namespace PelriBex.Project
                 var model = new UserDA();
                 txtLoginname.DataSource = model.GetUserChsName().ToList();
                 txtLoginname.DataBind();
+                dpdCustomerUserCode.DataSource = new CustomerDA().GetContact(pd.GetProjectId(Convert.ToInt32(Request.QueryString["pid"])).Select(p => p.Customer_Code).FirstOrDefault());
+                dpdCustomerUserCode.DataBind();
+                dpdCustomerUserCode.Items.Insert(0, new ExtAspNet.ListItem("匿名", "0"));
 
 
                 if (Request.QueryString["action"] == "modify")
@@ -41,7 +44,7 @@ namespace PelriBex.Project
 
                         var userde = new UserDA();
 
-                        EPMS_Complain modle = mode.GetComplainId(Convert.ToInt32(Request.QueryString["pid"])).ToList()[0];
+                        EPMS_Complain modle = mode.GetComplainId(Convert.ToInt32(Request.QueryString["id"])).ToList()[0];
 
                         //投诉题目
                         txtComplainName.Text = modle.Complain_Name;
@@ -115,7 +118,7 @@ namespace PelriBex.Project
                         if (modle.Complain_Time == 47) { dpdComplainTime.SelectedValue = "23：30"; }
                         
                         //投诉客户接收人
-                        dpdCustomerUserCode.SelectedValue = userde.GetContact_NameByCustomer_Code(Convert.ToInt32(modle.Complain_CustomerUserCode)).ToList()[0].Contact_Name;
+                        dpdCustomerUserCode.SelectedValue = modle.Complain_CustomerUserCode;
                         
                         //投诉等级
                         if (modle.Complain_level == 0) { Rbtnlevel.Items[0].Selected = true; }
