@@ -63,21 +63,9 @@ namespace ElneraComponent.DataAccess
             return Db.Insert(Summary, summary, "Summary_Id");
         }
 
-        /// <summary>
-        /// Writes the summary with this Summary_Id; returns the rows matched. Without a Summary_Id (0) it writes
-        /// the project's first summary, GetSummaryFK(Project_Id)[0], which is the one ProjectSummaryEdit shows
-        /// in modify mode (the id it then receives).
-        /// </summary>
+        /// <summary>Writes the summary with this Summary_Id; returns the rows matched.</summary>
         public int UpSummary(EPMS_Summary summary)
         {
-            if (summary == null) return 0;
-            if (summary.Summary_Id == 0)
-            {
-                List<EPMS_Summary> first = Db.Query<EPMS_Summary>(
-                    "SELECT `Summary_Id` FROM `EPMS_Summary` WHERE `Project_Id` = @p0 ORDER BY `Summary_Id` LIMIT 1", summary.Project_Id);
-                if (first.Count == 0) return 0;
-                summary.Summary_Id = first[0].Summary_Id;
-            }
             return ProjectRecords.Update(Summary, summary, "Summary_Id", ProjectRecords.None, "Project_Id");
         }
 

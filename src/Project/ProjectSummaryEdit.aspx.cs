@@ -123,6 +123,7 @@ namespace PelriBex.Project
             {
                 if (Request.QueryString["Pid"] != null)
                 {                 
+                    summary.Summary_Id = project.GetSummaryFK(summary.Project_Id).ToList()[0].Summary_Id;
                     // Session "UserName" must be set, or this throws.
                     summary.Modified_By = Session["UserName"].ToString();
                     summary.Modified_Date = DateTime.Now;
