@@ -77,6 +77,12 @@ namespace ElneraComponent.DataAccess
             return Db.Query<EPMS_ToDo>("SELECT * FROM `EPMS_ToDo` WHERE `Project_Id` = @p0 ORDER BY `ToDo_Id`", pid);
         }
 
+        /// <summary>The to-dos of one person (User_ChsName) with this ToDo_Status, by start.</summary>
+        public List<EPMS_ToDo> GetToDoByUser(string chsName, int status)
+        {
+            return Db.Query<EPMS_ToDo>("SELECT * FROM `EPMS_ToDo` WHERE `User_ChsName` = @p0 AND `ToDo_Status` = @p1 ORDER BY `ToDo_StartDate`, `ToDo_StartTime`, `ToDo_Id`", chsName, status);
+        }
+
         /// <summary>The to-do with this ToDo_Id (zero or one row).</summary>
         public List<EPMS_ToDo> GetToDoId(int id)
         {

@@ -392,6 +392,7 @@ namespace PelriBex.Project
 
             if ((Request.QueryString["action"] == "modify") && (ett.Project_Id == Convert.ToInt32(Request.QueryString["Pid"])))
             {
+                ett.ToDo_Id = Convert.ToInt32(Request.QueryString["id"]);
                 ett.Project_Id = Convert.ToInt32(Request.QueryString["Pid"]);
                 ett.Modified_By = Session["UserName"].ToString();
                 ett.Modified_Date = DateTime.Now;
