@@ -29,7 +29,7 @@ namespace PelriBex.Calendar
         public void EventStore_SubmitData(object sender, StoreSubmitDataEventArgs e)
         {
             List<Event> events = e.Object<Event>();
-            Ext.Net.Calendar.Demo.EventsViewer viewer = (Ext.Net.Calendar.Demo.EventsViewer)this.Page.LoadControl("~/AppSystem/ExtSystem/XWORKS01/Calendar/EventsViewer.ascx");
+            Ext.Net.Calendar.Demo.EventsViewer viewer = (Ext.Net.Calendar.Demo.EventsViewer)this.Page.LoadControl("~/Ext/Net/Calendar/Demo/EventsViewer.ascx");
             viewer.Render(events);
         }
 
@@ -40,7 +40,7 @@ namespace PelriBex.Calendar
 
         public void SaveAll(List<Event> events)
         {
-            Ext.Net.Calendar.Demo.EventsViewer viewer = (Ext.Net.Calendar.Demo.EventsViewer)UserControlRenderer.LoadControl("~/AppSystem/ExtSystem/XWORKS01/Calendar/EventsViewer.ascx");
+            Ext.Net.Calendar.Demo.EventsViewer viewer = (Ext.Net.Calendar.Demo.EventsViewer)UserControlRenderer.LoadControl("~/Ext/Net/Calendar/Demo/EventsViewer.ascx");
             viewer.Render(events);
         }
 

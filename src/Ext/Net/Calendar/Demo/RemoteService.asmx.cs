@@ -20,7 +20,7 @@ namespace Ext.Net.Calendar.Demo
         [WebMethod]
         public void SaveAll(List<Event> events)
         {
-            EventsViewer viewer = (EventsViewer)UserControlRenderer.LoadControl("/Examples/Calendar/Overview/Shared/Common/EventsViewer.ascx");
+            EventsViewer viewer = (EventsViewer)UserControlRenderer.LoadControl("~/Ext/Net/Calendar/Demo/EventsViewer.ascx");
             viewer.Render(events);
         }
     }

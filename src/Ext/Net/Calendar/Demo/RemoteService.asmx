@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="RemoteService.asmx.cs" Class="Ext.Net.Calendar.Demo.RemoteService" %>
