@@ -1,0 +1,183 @@
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace PelriBex.Tests;
+
+/// <summary>Complaints, summaries, to-dos (edit, detail, activity fields, my lists) and the calendar.</summary>
+public class AfterSalesTests
+{
+    [Fact]
+    public void Complaint_is_added_then_reopened_in_edit_and_detail_and_modified()
+    {
+        var site = Site.LoggedIn();
+        string pid = Pid(), name = "投诉" + U();
+        WebPage add = site.Get($"Project/ProjectComplainEdit.aspx?pid={pid}&action=add");
+        Assert.Equal("0", add.Field("dpdCustomerUserCode"));
+        site.Post(add, "btnsave", "", ("txtComplainName", name), ("DropDownList2", "1"), ("txtComplainDate", "2027-01-15"),
+            ("dpdComplainTime", "18"), ("Rbtnlevel", "0"), ("rbtComplainStatus", "2"), ("dpdSolvePeriod", "3"), ("txtNote", "n1"));
+        int id = FindId(site, "Project/ProjectComplainDetail.aspx?id={0}&pid=" + pid, name);
+
+        WebPage edit = site.Get($"Project/ProjectComplainEdit.aspx?id={id}&pid={pid}&action=modify");
+        WebPage detail = site.Get($"Project/ProjectComplainDetail.aspx?id={id}&pid={pid}");
+        foreach (WebPage p in new[] { edit, detail })
+            Assert.Equal(new[] { name, "admin", "1", "2027-01-15", "18", "0", "0", "2", "3", "n1" },
+                new[] { "txtComplainName", "txtLoginname", "DropDownList2", "txtComplainDate", "dpdComplainTime", "dpdCustomerUserCode",
+                    "Rbtnlevel", "rbtComplainStatus", "dpdSolvePeriod", "txtNote" }.Select(p.Field));
+
+        Assert.Equal("修改成功!", Alert(site.Post(edit, "btnsave", "", ("txtComplainName", name + "改"), ("dpdComplainTime", "47"))));
+        detail = site.Get($"Project/ProjectComplainDetail.aspx?id={id}&pid={pid}");
+        Assert.Equal(new[] { name + "改", "47", "2" }, new[] { "txtComplainName", "dpdComplainTime", "rbtComplainStatus" }.Select(detail.Field));
+    }
+
+    [Fact]
+    public void Summary_is_added_shown_and_modified()
+    {
+        var site = Site.LoggedIn();
+        string pid = Pid(), name = "总结" + U();
+        WebPage add = site.Get($"Project/ProjectSummaryEdit.aspx?pid={pid}&action=add");
+        Assert.Equal("添加成功!", Alert(site.Post(add, "btnsave", "", ("txtSumaryName", name), ("ddlCustomerCredit", "4"), ("ddlLogistic", "5"), ("taService", "好"))));
+        int id = FindId(site, "Project/ProjectSummaryDetail.aspx?id={0}&pid=" + pid, name);
+        WebPage detail = site.Get($"Project/ProjectSummaryDetail.aspx?id={id}&pid={pid}");
+        Assert.Equal(new[] { "4", "0", "5", "好" }, new[] { "ddlCustomerCredit", "ddlDesign", "ddlLogistic", "taService" }.Select(detail.Field));
+
+        WebPage edit = site.Get($"Project/ProjectSummaryEdit.aspx?pid={pid}&action=modify");
+        Assert.Equal(name, edit.Field("txtSumaryName"));
+        Assert.Equal("修改成功!", Alert(site.Post(edit, "btnsave", "", ("ddlDesign", "2"))));
+        Assert.Equal(new[] { "4", "2" }, new[] { "ddlCustomerCredit", "ddlDesign" }.Select(site.Get($"Project/ProjectSummaryDetail.aspx?id={id}&pid={pid}").Field));
+    }
+
+    [Fact]
+    public void Summary_modify_updates_the_first_summary_it_shows_and_leaves_the_others()
+    {
+        var site = Site.LoggedIn();
+        string pid = Pid(), first = "总结" + U(), second = "总结" + U();
+        foreach (string n in new[] { first, second })
+            site.Post(site.Get($"Project/ProjectSummaryEdit.aspx?pid={pid}&action=add"), "btnsave", "", ("txtSumaryName", n));
+        site.Post(site.Get($"Project/ProjectSummaryEdit.aspx?pid={pid}&action=modify"), "btnsave", "", ("txtSumaryName", first + "改"));
+        int id = FindId(site, "Project/ProjectSummaryDetail.aspx?id={0}&pid=" + pid, first + "改");
+        Assert.Equal(second, site.Get($"Project/ProjectSummaryDetail.aspx?id={id + 1}&pid={pid}").Field("txtSumaryName"));
+    }
+
+    [Fact]
+    public void ToDo_is_added_listed_from_the_tree_by_state_and_modified()
+    {
+        var site = Site.LoggedIn();
+        Assert.Contains("/Project/ToDoList.aspx?page=2", site.Get("main.aspx").Text);
+        string pid = Pid(), name = "待办" + U(), today = DateTime.Today.ToString("yyyy-MM-dd");
+        int id = AddToDo(site, pid, name, today, "0");
+        Assert.DoesNotContain(site.Get("Project/ToDoList.aspx?page=1").Rows("Grid1"), r => r[1] == name);
+
+        WebPage edit = site.Get($"Project/ToDoEdit.aspx?id={id}&pid={pid}&action=modify");
+        Assert.Equal(new[] { name, "admin", today, "0", "20", "1", "0" },
+            new[] { "txtToDoName", "dpdChsName", "DPStartDate", "dpdStartTime", "dpdToDoTime", "dpdType", "rtbStatus" }.Select(edit.Field));
+        Assert.Equal("修改成功!", Alert(site.Post(edit, "btnSave", "", ("rtbStatus", "1"))));
+        Assert.DoesNotContain(site.Get("Project/ToDoList.aspx?page=2").Rows("Grid1"), r => r[1] == name);
+        Assert.Contains(site.Get("Project/ToDoList.aspx?page=3").Rows("Grid1"), r => r[1] == name);
+
+        string later = DateTime.Today.AddDays(3).ToString("yyyy-MM-dd"), soon = "待办" + U();
+        AddToDo(site, pid, soon, later, "0");
+        Assert.Contains(site.Get("Project/ToDoList.aspx?page=1").Rows("Grid1"), r => r[1] == soon && r[2] == later);
+    }
+
+    [Fact]
+    public void ToDo_detail_counts_views_by_its_owner_and_an_edit_keeps_the_count()
+    {
+        var site = Site.LoggedIn();
+        string pid = Pid(), name = "待办" + U();
+        int id = AddToDo(site, pid, name, DateTime.Today.ToString("yyyy-MM-dd"), "0");
+        WebPage detail = site.Get($"Project/ToDoDetail.aspx?id={id}&pid={pid}");
+        Assert.Equal(new[] { name, "管理员", "20" }, new[] { "txtToDoName", "dpdChsName", "dpdToDoTime" }.Select(detail.Field));
+        Assert.Contains(">未结束<", detail.Html);
+        site.Get($"Project/ToDoDetail.aspx?id={id}&pid={pid}");
+        site.Post(site.Get($"Project/ToDoEdit.aspx?id={id}&pid={pid}&action=modify"), "btnSave", "", ("txtNote", "x"));
+        Assert.Equal("2", site.Get("Project/ToDoList.aspx?page=2").Rows("Grid1").Single(r => r[1] == name)[4]);
+    }
+
+    [Fact]
+    public void ToDo_from_a_requirement_jump_starts_with_its_title_and_type_then_saves()
+    {
+        var site = Site.LoggedIn();
+        string title = "需求" + U();
+        WebPage jump = site.Get($"Project/ToDoEdit.aspx?pid={Pid()}&staus=jump&tittle={title}");
+        Assert.Equal(new[] { title, "0" }, new[] { "txtToDoName", "dpdType" }.Select(jump.Field));
+        Assert.Equal("添加成功!", Alert(site.Post(jump, "btnSave", "", ("DPStartDate", "2027-01-01"), ("DPToDoDate", "2027-01-02"))));
+    }
+
+    [Fact]
+    public void Activity_fields_dialog_writes_its_choice_back_and_closes()
+    {
+        var site = Site.LoggedIn();
+        WebPage edit = site.Get($"Project/ToDoEdit.aspx?pid={Pid()}&action=add");
+        Assert.Equal("-1", edit.Field("DDL1"));
+        WebPage dialog = site.Get("Project/ToDoEditDropdownList.aspx?count=-1");
+        Assert.Contains("EAN.activeWriteBack(['']);EAN.activeHide('');", site.Post(dialog, "Btn_Save").Html);
+    }
+
+    [Fact]
+    public void Calendar_shows_its_store_renders_submitted_events_and_runs_ShowMsg()
+    {
+        var site = Site.LoggedIn();
+        WebPage page = site.Get("Calendar/Calendar.aspx");
+        Assert.Contains("x-calendar-events", page.Html);
+        string title = "日程" + U();
+        WebPage submitted = site.Post(page, "", "", ("EventStore1_data", "[{\"Title\":\"" + title + "\",\"StartDate\":\"2027-02-01T09:30\"}]"));
+        Assert.Matches(new Regex("x-dataview.*?" + title + "</td>\\s*<td>2027-02-01 09:30", RegexOptions.Singleline), submitted.Html);
+        string msg = "消息" + U();
+        Assert.Contains(msg, site.Post(page, "", "", ("__directmethod", "CompanyX.ShowMsg"), ("__directmethodargs", "[\"" + msg + "\"]")).Html);
+    }
+
+    [Fact]
+    public void Calendar_remote_service_answers_GetEvents_and_SaveAll_over_HTTP()
+    {
+        HttpClient http = LoggedInClient();
+        Assert.Contains("<GetEventsResult", Soap(http, "GetEvents", "<start xsi:nil=\"true\"/><end xsi:nil=\"true\"/>"));
+        Assert.Contains("<SaveAllResponse", Soap(http, "SaveAll", "<events><Event><Title>t</Title></Event></events>"));
+    }
+
+    static string U() => Guid.NewGuid().ToString("N")[..8];
+
+    static string Pid() => Random.Shared.Next(100000, 999999999).ToString();
+
+    static string Alert(WebPage page) => Regex.Match(page.Html, @"alert\('([^']*)'\)").Groups[1].Value;
+
+    /// <summary>The id of the record whose detail page shows the text (these records are numbered from 1 and never deleted).</summary>
+    static int FindId(Site site, string detailFormat, string text)
+    {
+        for (int id = 1; ; id++)
+            if (site.Get(string.Format(detailFormat, id)).Html.Contains(text)) return id;
+    }
+
+    /// <summary>Adds a to-do for admin (10:00 to 10:00 the next day) with the status; returns its id from "my in-progress/not-started" list.</summary>
+    static int AddToDo(Site site, string pid, string name, string start, string status)
+    {
+        WebPage add = site.Get($"Project/ToDoEdit.aspx?pid={pid}&action=add");
+        Assert.Equal("添加成功!", Alert(site.Post(add, "btnSave", "", ("txtToDoName", name), ("DPStartDate", start), ("dpdStartTime", "0"),
+            ("DPToDoDate", DateTime.Parse(start).AddDays(1).ToString("yyyy-MM-dd")), ("dpdToDoTime", "20"), ("dpdType", "1"), ("rtbStatus", status))));
+        string page = DateTime.Parse(start) > DateTime.Now ? "1" : "2";
+        string html = site.Get("Project/ToDoList.aspx?page=" + page).Text;
+        return int.Parse(Regex.Match(html, @"<td>" + name + @"</td>.*?ToDoDetail\.aspx\?id=(\d+)", RegexOptions.Singleline).Groups[1].Value);
+    }
+
+    static HttpClient LoggedInClient()
+    {
+        var http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = Site.Base };
+        var login = new WebPage(new Uri(Site.Base, "default.aspx"), http.GetStringAsync("default.aspx").Result);
+        var fields = login.Fields.Where(f => !f.Key.StartsWith("__EVENT") && !f.Key.StartsWith("tbx")).Append(new("__EVENTTARGET", "btnSubmit"))
+            .Append(new("tbxUserName", "admin")).Append(new("tbxPassword", "admin"));
+        http.PostAsync("default.aspx", new FormUrlEncodedContent(fields)).Result.EnsureSuccessStatusCode();
+        return http;
+    }
+
+    static string Soap(HttpClient http, string method, string body)
+    {
+        var content = new StringContent("<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\" " +
+            "xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\"><soap:Body><" + method + " xmlns=\"http://tempuri.org/\">" + body +
+            "</" + method + "></soap:Body></soap:Envelope>", Encoding.UTF8, "text/xml");
+        content.Headers.Add("SOAPAction", "\"http://tempuri.org/" + method + "\"");
+        HttpResponseMessage response = http.PostAsync("Ext/Net/Calendar/Demo/RemoteService.asmx", content).Result;
+        string text = response.Content.ReadAsStringAsync().Result;
+        Assert.True(response.IsSuccessStatusCode, text);
+        return text;
+    }
+}
