@@ -55,8 +55,8 @@ public class AfterSalesTests
         foreach (string n in new[] { first, second })
             site.Post(site.Get($"Project/ProjectSummaryEdit.aspx?pid={pid}&action=add"), "btnsave", "", ("txtSumaryName", n));
         site.Post(site.Get($"Project/ProjectSummaryEdit.aspx?pid={pid}&action=modify"), "btnsave", "", ("txtSumaryName", first + "改"));
-        int id = FindId(site, "Project/ProjectSummaryDetail.aspx?id={0}&pid=" + pid, first + "改");
-        Assert.Equal(second, site.Get($"Project/ProjectSummaryDetail.aspx?id={id + 1}&pid={pid}").Field("txtSumaryName"));
+        string detail = "Project/ProjectSummaryDetail.aspx?id={0}&pid=" + pid;
+        Assert.True(FindId(site, detail, first + "改") < FindId(site, detail, second));
     }
 
     [Fact]
