@@ -56,6 +56,22 @@ namespace ElneraComponent.DataAccess
             return GetCustomer(code);
         }
 
+        /// <summary>Adds a customer; returns the rows added.</summary>
+        public int AddCustomer(EPMS_Customer customer)
+        {
+            return Db.Insert(Customer, customer, "Customer_ID");
+        }
+
+        /// <summary>Writes every field of the customer with this Customer_Code; returns the rows matched.</summary>
+        public int UpdateCustomer(EPMS_Customer customer)
+        {
+            return Db.Update(Customer, customer, "Customer_Code",
+                "Customer_Name", "Customer_ShortName", "Customer_Category", "Customer_Valuation", "Customer_Credit",
+                "Customer_Source", "Customer_Industry", "Staff_size", "Keyword", "Company_Profile", "Customer_PhoneNumber",
+                "Customer_FaxNumber", "Company_Website", "Customer_Email", "Zip_code", "Company_Address", "Customer_Note",
+                "User_LoginName");
+        }
+
         /// <summary>Deletes the customer with this Customer_ID; returns the rows deleted.</summary>
         public int DeleteCustomer(int id)
         {

@@ -49,6 +49,21 @@ namespace ElneraComponent.DataAccess
             return Db.Query<EPMS_Supplier>(sql.ToString(), args.ToArray());
         }
 
+        /// <summary>Adds a supplier (the dates take their defaults); returns the rows added.</summary>
+        public int AddSupplier(EPMS_Supplier supplier)
+        {
+            return Db.Insert("EPMS_Supplier", supplier, "Supplier_ID");
+        }
+
+        /// <summary>Writes the fields of the supplier with this Supplier_Code (not its dates); returns the rows matched.</summary>
+        public int UpdateSupplier(EPMS_Supplier supplier)
+        {
+            return Db.Update("EPMS_Supplier", supplier, "Supplier_Code",
+                "Supplier_Name", "Supplier_ShortName", "Supplier_Credit", "Supplier_Industry", "Staff_size", "Keyword",
+                "Company_Profile", "Supplier_PhoneNumber", "Supplier_FaxNumber", "Company_Website", "Supplier_Email",
+                "Zip_code", "Company_Address", "Supplier_Note", "User_LoginName");
+        }
+
         /// <summary>Deletes the supplier with this Supplier_ID; returns the rows deleted.</summary>
         public int DeleteSupplier(int id)
         {
@@ -77,8 +92,7 @@ namespace ElneraComponent.DataAccess
 
         /// <summary>
         /// Writes the fields of the supplier contact with this SupplierContact_Code; returns the rows matched.
-        /// The contact stays with its supplier: Supplier_Code is not written (the edit page fills it from the query
-        /// string, which in modify mode holds the contact's code).
+        /// The contact stays with its supplier: Supplier_Code is not written.
         /// </summary>
         public int UpdateSupplierContact(EPMS_SupplierContact contact)
         {

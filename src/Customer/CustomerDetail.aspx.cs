@@ -132,6 +132,7 @@ namespace PelriBex.Customer
                         {
                             System.Web.UI.WebControls.Literal l = new Literal();
                             l.Text = "<br/>  <img src='../Images/Contact.png' /> <br/><a href='javascript:Detail(\"" + cc.Contact_Code + "\")'>Name:" + cc.Contact_Name + "</a><br/>Phone:" + cc.Contact_CallNumber + "<br/><a href='tencent://message/?uin=" + cc.Contact_QQ + "'>QQ:" + cc.Contact_QQ + "</a><br/><a href='msnim:chat?contact=" + cc.Contact_MSN + "'>MSN:" + cc.Contact_MSN + "</a>";
+                            FormRow17.Controls.Add(l);
                         
                         }
 

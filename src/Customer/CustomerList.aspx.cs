@@ -55,7 +55,7 @@ namespace PelriBex.Customer
 
         protected void btnIcon_Click(object sender, EventArgs e) 
         {
-            Response.Redirect("~/AppSystem/ExtSystem/XWORKS01/Customer/CustomerAdvancedSearch.aspx");
+            Response.Redirect("~/Customer/CustomerAdvancedSearch.aspx");
         }
 
         protected void DropDownList1_SelectedIndexChanged(object sender, EventArgs e)
@@ -129,7 +129,7 @@ namespace PelriBex.Customer
                 {
                     if (item == gr.RowIndex)
                     {
-                        aaa = aaa + gr.Values[0] + ",";
+                        aaa = aaa + gr.Values[1] + ",";
                     }
                 }
             }

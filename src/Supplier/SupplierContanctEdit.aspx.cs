@@ -83,7 +83,7 @@ namespace PelriBex.Supplier
         }
 
         /// <summary>
-        /// Both modify and add use the code from the query string as the supplier link.
+        /// Add uses the code from the query string as the supplier link; modify keeps the contact's code.
         /// </summary>
         protected void Save_Click(object sender, EventArgs e)
         {
@@ -119,10 +119,8 @@ namespace PelriBex.Supplier
             // query value.
             if (Request.QueryString["action"] == "modify" && modeSupplierContact.Supplier_Code == Request.QueryString["code"])
             {
-                modeSupplierContact.Supplier_Code = Request.QueryString["code"];
-                // "hh" is the 12-hour clock, so codes made at the same time morning and afternoon
-                // are the same, and two saves within one second also get the same code.
-                modeSupplierContact.SupplierContact_Code = System.DateTime.Now.ToString("yyyyMMddhhmmss");//供应联系人编码由系统自动生成
+                modeSupplierContact.Supplier_Code = Supplier_Code.Text;
+                modeSupplierContact.SupplierContact_Code = Request.QueryString["code"];
                 int EditPageCountSupplierContact = SuppilerContact.UpdateSupplierContact(modeSupplierContact);
                 // The success alert shows only when at least one row changed; otherwise the page
                 // does nothing visible.
@@ -134,7 +132,7 @@ namespace PelriBex.Supplier
             else
             {
                 modeSupplierContact.Supplier_Code = Request.QueryString["code"];
-                modeSupplierContact.SupplierContact_Code = System.DateTime.Now.ToString("yyyyMMddhhmmss");//供应联系人编码由系统自动生成
+                modeSupplierContact.SupplierContact_Code = System.DateTime.Now.ToString("yyyyMMddHHmmss");//供应联系人编码由系统自动生成
 
                 int insertPageCountSupplierContact = SuppilerContact.AddSupplierContact(modeSupplierContact);
                 if (insertPageCountSupplierContact > 0)

@@ -72,6 +72,7 @@ namespace PelriBex.Supplier
                         {
                             Literal lit = new Literal();
                             lit.Text = "<br/>  <img src='../Images/Contact.png' /> <br/><a href='javascript:Detail(\"" + contact.SupplierContact_Code + "\")'>Name:" + contact.SupplierContact_Name + "</a><br/>Phone:" + contact.SupplierContact_CallNumber + "<br/><a href='tencent://message/?uin=" + contact.SupplierContact_QQ + "'>QQ:" + contact.SupplierContact_QQ + "</a><br/><a href='msnim:chat?contact=" + contact.SupplierContact_MSN + "'>MSN:" + contact.SupplierContact_MSN + "</a>";
+                            FormRow17.Controls.Add(lit);
                         }
 
                     }

@@ -64,7 +64,7 @@ namespace PelriBex.Supplier
 
         protected void btnIcon_Click(object sender, EventArgs e)
         {
-            Response.Redirect("~/AppSystem/ExtSystem/XWORKS01/Supplier/SupplierAdvancedSearch.aspx");
+            Response.Redirect("~/Supplier/SupplierAdvancedSearch.aspx");
         }
         protected void DropDownList1_SelectedIndexChanged(object sender, EventArgs e)
         {
