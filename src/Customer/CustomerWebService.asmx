@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="CustomerWebService.asmx.cs" Class="PelriBex.Customer.CustomerWebService" %>

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="SupplierWebService.asmx.cs" Class="PelriBex.Supplier.SupplierWebService" %>
