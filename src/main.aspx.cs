@@ -613,7 +613,7 @@ namespace PelriBex
                 tnProjectCompetitors.ToolTip = "竞争对手";
                 tnProjectCompetitors.Leaf = true;
                 tnProjectCompetitors.Target = "main";
-                tnProjectCompetitors.NavigateUrl = "~/Project/ProjectCompetitors.aspx";
+                tnProjectCompetitors.NavigateUrl = "~/Project/ProjectCompetitorsEdit.aspx";
                 tnSetting.Nodes.Add(tnProjectCompetitors);
 
 

@@ -60,8 +60,8 @@ namespace PelriBex.Project
                 Exhibition_Name.DataSource = exhibitionDA.GetExhibition().ToList();
                 Exhibition_Name.DataBind();
 
-                //获取当前选中的展会
-                EPMS_Exhibition epmsExhibition = exhibitionDA.GetExhibitionById(Convert.ToInt32(Exhibition_Name.SelectedValue)).ToList()[0];
+                //获取项目的展会
+                EPMS_Exhibition epmsExhibition = exhibitionDA.GetExhibitionByName(epmsProject.Exhibition_Name).ToList()[0];
 
                 //根据展会表里的展馆ID 获取对应的展馆地址
                 EPMS_ExHall epmsExHall = exhibitionDA.GetExHallById(epmsExhibition.ExHall_ID).ToList()[0];
@@ -115,9 +115,8 @@ namespace PelriBex.Project
                     Project_Date.Text = Convert.ToDateTime(epmsProject.Project_Date).ToString("yyyy年MM月dd日");
                     Project_StartDate.Text = Convert.ToDateTime(epmsProject.Project_StartDate).ToString("yyyy年MM月dd日");
                     Project_EndDate.Text = Convert.ToDateTime(epmsProject.Project_EndDate).ToString("yyyy年MM月dd日");
-                    // Assigning SelectedValue here only changes the selection in the list. The
-                    // hall labels set just below still come from epmsExHall, which was loaded
-                    // earlier from the default selection.
+                    // The hall labels set just below come from epmsExHall, the hall of the
+                    // project's exhibition.
                     Exhibition_Name.SelectedValue = epmsProject.Exhibition_Name;
                     Exhibition_Position.Text = epmsProject.Exhibition_Position;
                     ExHall_Name.Text = epmsExHall.ExHall_Name;

@@ -24,7 +24,7 @@ namespace PelriBex.Project
                     string[] ss = Request.QueryString["count"].Split(new char[] { ',' });
                     for (int i = 0; i < ss.ToList<string>().Count() - 1; i++)
                     {
-                        Customer_Name.Items.Add(cda.GetCustomerCode(ss.ToList<string>()[i]).ToList()[0].Customer_Name, i.ToString());
+                        Customer_Name.Items.Add(cda.GetCustomerCode(ss.ToList<string>()[i]).ToList()[0].Customer_Name, ss.ToList<string>()[i]);
                     }
                     Customer_Name.DataBind();
                 }
@@ -56,7 +56,7 @@ namespace PelriBex.Project
                 if (Request.QueryString["pid"] != null)
                 {
                     EPMS_Project epms_project = pda.GetProjectId(Convert.ToInt32(Request.QueryString["pid"])).ToList()[0];
-                    EPMS_Exhibition epms_exhibition = eda.GetExhibitionById(Convert.ToInt32(epms_project.Exhibition_Name)).ToList()[0];
+                    EPMS_Exhibition epms_exhibition = eda.GetExhibitionByName(epms_project.Exhibition_Name).ToList()[0];
                     EPMS_ExHall epms_exhall = eda.GetExHallById(epms_exhibition.ExHall_ID).ToList()[0];
                     Exhibition_Address.Text =epms_exhall.ExHall_Address;
                     ExHall_Name.Text=epms_exhall.ExHall_Name;

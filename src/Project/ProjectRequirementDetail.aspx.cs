@@ -139,7 +139,7 @@ namespace PelriBex.Project
                 }
                 this.div7.Controls.Add(liLight);
 
-                string[] material = projectRequirement.ProjectRequirement_Color.Split(',');
+                string[] material = projectRequirement.ProjectRequirement_Material.Split(',');
                 Literal liMaterial = new Literal();
                 foreach (string item in material)
                 {

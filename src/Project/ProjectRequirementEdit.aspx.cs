@@ -232,11 +232,12 @@ namespace PelriBex.Project {
                     userDA.AddDownload(download);
                     s.Download_Code = downloadCode;
                     filePath = Server.MapPath(filePath);
+                    Directory.CreateDirectory(Path.GetDirectoryName(filePath));
                     ProjectRequirement_FileName.SaveAs(filePath);
                 }
             }
             s.Modified_Date = DateTime.Now;
-            s.Modified_By = "demo_user";
+            s.Modified_By = Session["UserName"].ToString();
             if (Request.QueryString["action"] == "modify")
             {
                 if (Request.QueryString["id"] != null)
@@ -252,7 +253,7 @@ namespace PelriBex.Project {
             else
             {
                 s.Project_ID = Convert.ToInt32(Request.QueryString["pid"]);
-                s.Created_By = "demo_user";
+                s.Created_By = Session["UserName"].ToString();
                 s.Created_Date = DateTime.Now;
                 int result = p.AddProjectRequirement(s);
                 if (result > 0)
@@ -345,6 +346,7 @@ namespace PelriBex.Project {
                     userDA.AddDownload(download);
                     s.Download_Code = downloadCode;
                     filePath = Server.MapPath(filePath);
+                    Directory.CreateDirectory(Path.GetDirectoryName(filePath));
                     ProjectRequirement_FileName.SaveAs(filePath);
                 }
             }
@@ -356,7 +358,7 @@ namespace PelriBex.Project {
             int result = p.AddProjectRequirement(s);
             if (result > 0)
             {
-                PageContext.Redirect("ToDoEdit.aspx?pid=" + Request.QueryString["pid"] + "&staus = jump&tittle=" + ProjectRequirement_Name.Text);
+                PageContext.Redirect("ToDoEdit.aspx?pid=" + Request.QueryString["pid"] + "&staus=jump&tittle=" + ProjectRequirement_Name.Text);
             }
         }
     }

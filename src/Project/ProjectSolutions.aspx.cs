@@ -49,6 +49,7 @@ namespace PelriBex.Project {
                     download.Download_Code = ext;
                     userDA.AddDownload(download);
                     s.Download_Code = ext;
+                    Directory.CreateDirectory(Server.MapPath("~/Uploading/"));
                     ProjectSolutions_FileName.SaveAs(Server.MapPath(uploadPath));
                 }
             }

@@ -1,0 +1,24 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="ProjectCompetitorsEdit.aspx.cs" Inherits="PelriBex.Project.ProjectCompetitorsEdit" %>
+<!DOCTYPE html>
+<html>
+<head id="Head1" runat="server">
+    <meta charset="utf-8" />
+    <title>竞争对手</title>
+</head>
+<body>
+    <form id="form1" runat="server">
+        <ext:PageManager ID="PageManager1" runat="server" />
+        <ext:Form ID="Form2" runat="server">
+            <ext:FormRow ID="FormRow1" runat="server"><ext:TextBox ID="ProjectCompetitors_CompanyName" runat="server" Label="公司名称" /></ext:FormRow>
+            <ext:FormRow ID="FormRow2" runat="server"><ext:TextBox ID="ProjectCompetitors_Amount" runat="server" Label="报价金额" /></ext:FormRow>
+            <ext:FormRow ID="FormRow3" runat="server"><ext:DropDownList ID="ProjectCompetitors_Competitiveness" runat="server" Label="竞争力"><ext:ListItem Text="弱" Value="0" /><ext:ListItem Text="中" Value="1" /><ext:ListItem Text="强" Value="2" /></ext:DropDownList></ext:FormRow>
+            <ext:FormRow ID="FormRow4" runat="server"><ext:TextArea ID="ProjectCompetitors_Advantages" runat="server" Label="优势" /></ext:FormRow>
+            <ext:FormRow ID="FormRow5" runat="server"><ext:TextArea ID="ProjectCompetitors_Inferior" runat="server" Label="劣势" /></ext:FormRow>
+            <ext:FormRow ID="FormRow6" runat="server"><ext:TextArea ID="ProjectCompetitors_Content" runat="server" Label="方案内容" /></ext:FormRow>
+            <ext:FormRow ID="FormRow7" runat="server"><ext:TextArea ID="ProjectCompetitors_Strategy" runat="server" Label="应对策略" /></ext:FormRow>
+            <ext:FormRow ID="FormRow8" runat="server"><ext:TextArea ID="ProjectCompetitors_Remarks" runat="server" Label="备注" /></ext:FormRow>
+            <ext:FormRow ID="FormRow9" runat="server"><ext:Button ID="black" runat="server" Text="保存" OnClick="Save_Click" /></ext:FormRow>
+        </ext:Form>
+    </form>
+</body>
+</html>
