@@ -1,5 +1,3 @@
-using System.Net.Http.Headers;
-using System.Reflection;
 using System.Text.RegularExpressions;
 
 namespace PelriBex.Tests;
@@ -68,7 +66,11 @@ public class ProjectTests
         WebPage detail = site.Get("Project/ProjectRequirementDetail.aspx?id=" + id + "&pid=" + pid);
         Assert.All(new[] { "2.辅色调", "4.钢木结构", ">plan.txt<" }, t => Assert.Contains(t, detail.Html));
         Assert.DoesNotContain("2.木质结构", detail.Html);
-        Assert.Matches("Download.aspx\\?id=\\d{19}\"", detail.Html);
+        // The attachment's link sends the stored file under its name.
+        var file = site.Raw("Download.aspx?id=" + Regex.Match(detail.Html, "Download.aspx\\?id=(\\d{19})\"").Groups[1].Value);
+        Assert.Equal("文件内容", file.Content.ReadAsStringAsync().Result);
+        Assert.Contains("attachment", file.Content.Headers.ContentDisposition?.ToString() ?? file.Headers.ToString());
+        Assert.Contains("plan.txt", file.Content.Headers.ContentDisposition?.ToString() ?? file.Headers.ToString());
 
         WebPage edit = site.Get("Project/ProjectRequirementEdit.aspx?id=" + id + "&action=modify");
         Assert.Contains("name=\"ProjectRequirement_Color$1\" checked=\"checked\"", edit.Html);
@@ -196,21 +198,7 @@ public class ProjectTests
         return name;
     }
 
-    /// <summary>Posts the form with one file as multipart/form-data, as a browser does.</summary>
-    static WebPage Upload(Site site, WebPage page, string target, string fileField, string fileName, params (string Name, string Value)[] fields)
-    {
-        var http = (HttpClient)typeof(Site).GetField("http", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(site);
-        var content = new MultipartFormDataContent();
-        foreach (var f in page.Fields.Where(f => f.Key != "__EVENTTARGET" && !fields.Any(x => x.Name == f.Key)).Concat(fields.Select(x => KeyValuePair.Create(x.Name, x.Value))))
-            content.Add(new StringContent(f.Value), f.Key);
-        content.Add(new StringContent(target), "__EVENTTARGET");
-        var file = new ByteArrayContent("文件内容"u8.ToArray());
-        file.Headers.ContentType = new MediaTypeHeaderValue("application/octet-stream");
-        content.Add(file, fileField, fileName);
-        var response = http.PostAsync(new Uri(page.Url, page.Action), content).Result;
-        string html = response.Content.ReadAsStringAsync().Result;
-        Assert.True(response.IsSuccessStatusCode, html);
-        Assert.DoesNotContain("Server Error in", html);
-        return new WebPage(response.RequestMessage.RequestUri, html);
-    }
+    /// <summary>Posts the form with one file, as a browser does.</summary>
+    static WebPage Upload(Site site, WebPage page, string target, string fileField, string fileName, params (string Name, string Value)[] fields) =>
+        site.PostFile(page, target, fileField, fileName, "文件内容"u8.ToArray(), fields);
 }

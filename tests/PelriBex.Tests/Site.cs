@@ -79,13 +79,30 @@ public class Site
     public WebPage Get(string path) => Read(http.GetAsync(new Uri(Base, path)).Result);
 
     /// <summary>Posts the page's form back as __doPostBack(target, argument) would, with the given fields changed.</summary>
-    public WebPage Post(WebPage page, string target, string argument = "", params (string Name, string Value)[] fields)
+    public WebPage Post(WebPage page, string target, string argument = "", params (string Name, string Value)[] fields) =>
+        Read(http.PostAsync(new Uri(page.Url, page.Action), new FormUrlEncodedContent(FormValues(page, target, argument, fields))).Result);
+
+    /// <summary>Posts the form as multipart/form-data with one file, as a browser does with a file input.</summary>
+    public WebPage PostFile(WebPage page, string target, string fileField, string fileName, byte[] data, params (string Name, string Value)[] fields)
+    {
+        var content = new MultipartFormDataContent();
+        foreach (var f in FormValues(page, target, "", fields)) content.Add(new StringContent(f.Value), f.Key);
+        var file = new ByteArrayContent(data);
+        file.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/octet-stream");
+        content.Add(file, fileField, fileName);
+        return Read(http.PostAsync(new Uri(page.Url, page.Action), content).Result);
+    }
+
+    /// <summary>The response itself, for what is not a page (files, web services).</summary>
+    public HttpResponseMessage Raw(string path) => http.GetAsync(new Uri(Base, path)).Result;
+
+    private static List<KeyValuePair<string, string>> FormValues(WebPage page, string target, string argument, (string Name, string Value)[] fields)
     {
         var values = page.Fields.Where(f => f.Key != "__EVENTTARGET" && f.Key != "__EVENTARGUMENT" && !fields.Any(x => x.Name == f.Key)).ToList();
         values.Add(new("__EVENTTARGET", target));
         values.Add(new("__EVENTARGUMENT", argument));
         values.AddRange(fields.Where(f => f.Value != null).Select(f => new KeyValuePair<string, string>(f.Name, f.Value)));
-        return Read(http.PostAsync(new Uri(page.Url, page.Action), new FormUrlEncodedContent(values)).Result);
+        return values;
     }
 
     private static WebPage Read(HttpResponseMessage response)
