@@ -232,7 +232,6 @@ namespace PelriBex.Project {
                     userDA.AddDownload(download);
                     s.Download_Code = downloadCode;
                     filePath = Server.MapPath(filePath);
-                    Directory.CreateDirectory(Path.GetDirectoryName(filePath));
                     ProjectRequirement_FileName.SaveAs(filePath);
                 }
             }
@@ -346,7 +345,6 @@ namespace PelriBex.Project {
                     userDA.AddDownload(download);
                     s.Download_Code = downloadCode;
                     filePath = Server.MapPath(filePath);
-                    Directory.CreateDirectory(Path.GetDirectoryName(filePath));
                     ProjectRequirement_FileName.SaveAs(filePath);
                 }
             }

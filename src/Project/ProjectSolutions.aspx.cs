@@ -49,7 +49,6 @@ namespace PelriBex.Project {
                     download.Download_Code = ext;
                     userDA.AddDownload(download);
                     s.Download_Code = ext;
-                    Directory.CreateDirectory(Server.MapPath("~/Uploading/"));
                     ProjectSolutions_FileName.SaveAs(Server.MapPath(uploadPath));
                 }
             }
