@@ -22,7 +22,7 @@
             <ext:DatePicker ID="Project_Date" runat="server" Label="项目日期" />
             <ext:DatePicker ID="Project_StartDate" runat="server" Label="开始日期" />
             <ext:DatePicker ID="Project_EndDate" runat="server" Label="结束日期" />
-            <ext:TwinTriggerBox ID="Exhibition_Name" runat="server" Label="展会" OnTrigger1Click="Exhibition_Name_Trigger1Click" OnTrigger2Click="key3_Click" />
+            <ext:TwinTriggerBox ID="Exhibition_Name" runat="server" Label="展会" Required="true" OnTrigger1Click="Exhibition_Name_Trigger1Click" OnTrigger2Click="key3_Click" />
             <ext:TextBox ID="ExHall_Name" runat="server" Label="展馆" />
             <ext:TextBox ID="Exhibition_Address" runat="server" Label="展馆地址" />
             <ext:TextBox ID="Exhibition_Position" runat="server" Label="展位" />
