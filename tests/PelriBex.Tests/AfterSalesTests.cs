@@ -8,20 +8,23 @@ namespace PelriBex.Tests;
 public class AfterSalesTests
 {
     [Fact]
-    public void Complaint_is_added_then_reopened_in_edit_and_detail_and_modified()
+    public void Complaint_to_a_contact_of_the_projects_customer_is_added_then_reopened_in_edit_and_detail_and_modified()
     {
         var site = Site.LoggedIn();
-        string pid = Pid(), name = "投诉" + U();
+        string customer = CustomerSupplierTests.AddCustomer(site, "客户" + U()), contact = "联系人" + U(), name = "投诉" + U();
+        CustomerSupplierTests.AddContact(site, customer, contact);
+        string pid = ProjectTests.NewProject(site, "项目" + U(), customer: customer);
         WebPage add = site.Get($"Project/ProjectComplainEdit.aspx?pid={pid}&action=add");
-        Assert.Equal("0", add.Field("dpdCustomerUserCode"));
-        site.Post(add, "btnsave", "", ("txtComplainName", name), ("DropDownList2", "1"), ("txtComplainDate", "2027-01-15"),
-            ("dpdComplainTime", "18"), ("Rbtnlevel", "0"), ("rbtComplainStatus", "2"), ("dpdSolvePeriod", "3"), ("txtNote", "n1"));
-        int id = FindId(site, "Project/ProjectComplainDetail.aspx?id={0}&pid=" + pid, name);
+        string cid = Regex.Match(add.Html, "<option value=\"(\\d+)\">" + contact + "<").Groups[1].Value;
+        Assert.Equal(new[] { "0", cid }, add.Options("dpdCustomerUserCode"));
+        site.Post(add, "btnsave", "", ("txtComplainName", name), ("DropDownList2", "1"), ("txtComplainDate", "2027-01-15"), ("dpdComplainTime", "18"),
+            ("dpdCustomerUserCode", cid), ("Rbtnlevel", "0"), ("rbtComplainStatus", "2"), ("dpdSolvePeriod", "3"), ("txtNote", "n1"));
+        string id = ProjectTests.Id(site, pid, "ProjectComplain", name);
 
         WebPage edit = site.Get($"Project/ProjectComplainEdit.aspx?id={id}&pid={pid}&action=modify");
         WebPage detail = site.Get($"Project/ProjectComplainDetail.aspx?id={id}&pid={pid}");
         foreach (WebPage p in new[] { edit, detail })
-            Assert.Equal(new[] { name, "admin", "1", "2027-01-15", "18", "0", "0", "2", "3", "n1" },
+            Assert.Equal(new[] { name, "admin", "1", "2027-01-15", "18", cid, "0", "2", "3", "n1" },
                 new[] { "txtComplainName", "txtLoginname", "DropDownList2", "txtComplainDate", "dpdComplainTime", "dpdCustomerUserCode",
                     "Rbtnlevel", "rbtComplainStatus", "dpdSolvePeriod", "txtNote" }.Select(p.Field));
 
@@ -34,10 +37,10 @@ public class AfterSalesTests
     public void Summary_is_added_shown_and_modified()
     {
         var site = Site.LoggedIn();
-        string pid = Pid(), name = "总结" + U();
+        string pid = ProjectTests.NewProject(site, "项目" + U()), name = "总结" + U();
         WebPage add = site.Get($"Project/ProjectSummaryEdit.aspx?pid={pid}&action=add");
         Assert.Equal("添加成功!", Alert(site.Post(add, "btnsave", "", ("txtSumaryName", name), ("ddlCustomerCredit", "4"), ("ddlLogistic", "5"), ("taService", "好"))));
-        int id = FindId(site, "Project/ProjectSummaryDetail.aspx?id={0}&pid=" + pid, name);
+        string id = ProjectTests.Id(site, pid, "ProjectSummary", name);
         WebPage detail = site.Get($"Project/ProjectSummaryDetail.aspx?id={id}&pid={pid}");
         Assert.Equal(new[] { "4", "0", "5", "好" }, new[] { "ddlCustomerCredit", "ddlDesign", "ddlLogistic", "taService" }.Select(detail.Field));
 
@@ -51,12 +54,11 @@ public class AfterSalesTests
     public void Summary_modify_updates_the_first_summary_it_shows_and_leaves_the_others()
     {
         var site = Site.LoggedIn();
-        string pid = Pid(), first = "总结" + U(), second = "总结" + U();
+        string pid = ProjectTests.NewProject(site, "项目" + U()), first = "总结" + U(), second = "总结" + U();
         foreach (string n in new[] { first, second })
             site.Post(site.Get($"Project/ProjectSummaryEdit.aspx?pid={pid}&action=add"), "btnsave", "", ("txtSumaryName", n));
         site.Post(site.Get($"Project/ProjectSummaryEdit.aspx?pid={pid}&action=modify"), "btnsave", "", ("txtSumaryName", first + "改"));
-        string detail = "Project/ProjectSummaryDetail.aspx?id={0}&pid=" + pid;
-        Assert.True(FindId(site, detail, first + "改") < FindId(site, detail, second));
+        Assert.True(int.Parse(ProjectTests.Id(site, pid, "ProjectSummary", first + "改")) < int.Parse(ProjectTests.Id(site, pid, "ProjectSummary", second)));
     }
 
     [Fact]
@@ -105,13 +107,18 @@ public class AfterSalesTests
     }
 
     [Fact]
-    public void Activity_fields_dialog_writes_its_choice_back_and_closes()
+    public void Activity_fields_dialog_shows_a_dropdown_per_field_and_writes_the_choice_back()
     {
         var site = Site.LoggedIn();
+        string name = "活动" + U();
+        var (_, activity, field, value) = ExhibitionAssetsMaintainTests.AddActivity(site, name);
         WebPage edit = site.Get($"Project/ToDoEdit.aspx?pid={Pid()}&action=add");
         Assert.Equal("-1", edit.Field("DDL1"));
-        WebPage dialog = site.Get("Project/ToDoEditDropdownList.aspx?count=-1");
-        Assert.Contains("EAN.activeWriteBack(['']);EAN.activeHide('');", site.Post(dialog, "Btn_Save").Html);
+        Assert.Contains("/Project/ToDoEditDropdownList.aspx?count=" + activity + "'", site.Post(edit, "DDL1", "", ("DDL1", activity)).Text);
+        WebPage dialog = site.Get("Project/ToDoEditDropdownList.aspx?count=" + activity);
+        Assert.Single(Regex.Matches(dialog.Html, "<select "));
+        Assert.Equal(new[] { value }, dialog.Options("DropDownList" + field));
+        Assert.Contains("EAN.activeWriteBack(['字段" + name + " 是 值" + name + "。", site.Post(dialog, "Btn_Save").Html);
     }
 
     [Fact]
@@ -141,15 +148,8 @@ public class AfterSalesTests
 
     static string Alert(WebPage page) => Regex.Match(page.Html, @"alert\('([^']*)'\)").Groups[1].Value;
 
-    /// <summary>The id of the record whose detail page shows the text (these records are numbered from 1 and never deleted).</summary>
-    static int FindId(Site site, string detailFormat, string text)
-    {
-        for (int id = 1; ; id++)
-            if (site.Get(string.Format(detailFormat, id)).Html.Contains(text)) return id;
-    }
-
     /// <summary>Adds a to-do for admin (10:00 to 10:00 the next day) with the status; returns its id from "my in-progress/not-started" list.</summary>
-    static int AddToDo(Site site, string pid, string name, string start, string status)
+    internal static int AddToDo(Site site, string pid, string name, string start, string status)
     {
         WebPage add = site.Get($"Project/ToDoEdit.aspx?pid={pid}&action=add");
         Assert.Equal("添加成功!", Alert(site.Post(add, "btnSave", "", ("txtToDoName", name), ("DPStartDate", start), ("dpdStartTime", "0"),

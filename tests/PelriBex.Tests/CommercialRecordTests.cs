@@ -104,13 +104,14 @@ public class CommercialRecordTests
     public void AR_plan_is_added_with_cents_viewed_and_modified_from_its_detail()
     {
         var site = Site.LoggedIn();
-        string pid = Pid(), note = "plan" + U();
+        string pid = ProjectTests.NewProject(site, "项目" + U()), note = "plan" + U();
         WebPage add = site.Get("Project/ARPlanEdit.aspx?pid=" + pid + "&action=add");
         WebPage added = site.Post(add, "Button1", "", ("Created_Date", "2027-03-01"), ("NumberBox1", "1234.56"), ("TextBox3", note), ("DropDownList2", "3"));
         Assert.Contains("添加成功！", added.Html);
         Assert.Contains("self.location='ProjectDetail.aspx?pid=" + pid + "'", added.Html);
-        int id = FindId(site, "Project/ARPlanDetail.aspx?id={0}&pid=" + pid, note);
+        string id = ProjectTests.Id(site, pid, "ARPlan", "￥1234.56");
         WebPage detail = site.Get($"Project/ARPlanDetail.aspx?id={id}&pid={pid}");
+        Assert.Contains(note, detail.Html);
         Assert.Contains("<span id=\"ARPlan_Amount\">1234.56</span>", detail.Html);
 
         WebPage modify = site.Post(detail, "Button1");
@@ -123,11 +124,12 @@ public class CommercialRecordTests
     public void AR_payment_is_added_with_cents_viewed_and_modified_from_its_detail()
     {
         var site = Site.LoggedIn();
-        string pid = Pid(), note = "pay" + U();
+        string pid = ProjectTests.NewProject(site, "项目" + U()), note = "pay" + U();
         WebPage add = site.Get("Project/ARPaymentEdit.aspx?pid=" + pid + "&action=add");
         Assert.Equal("添加成功！", Alert(site.Post(add, "btnSave", "", ("Created_Date", "2027-03-01"), ("txtMoney", "99.95"), ("TextBox3", note), ("dlPay", "2"))));
-        int id = FindId(site, "Project/ARPaymentDetail.aspx?id={0}&pid=" + pid, note);
+        string id = ProjectTests.Id(site, pid, "ARPayment", "￥99.95");
         WebPage detail = site.Get($"Project/ARPaymentDetail.aspx?id={id}&pid={pid}");
+        Assert.Contains(note, detail.Html);
         Assert.Contains("<span id=\"ARPayment_Amount\">99.95</span>", detail.Html);
 
         WebPage modify = site.Post(detail, "lbtnModfiy");
@@ -140,12 +142,13 @@ public class CommercialRecordTests
     public void AR_invoice_is_added_viewed_and_modified_from_its_detail()
     {
         var site = Site.LoggedIn();
-        string pid = Pid(), note = "inv" + U();
+        string pid = ProjectTests.NewProject(site, "项目" + U()), note = "inv" + U();
         WebPage add = site.Get("Project/ARInvoiceEdit.aspx?pid=" + pid + "&action=add");
         Assert.Equal("添加成功！", Alert(site.Post(add, "btnSave", "", ("Created_Date", "2027-03-02"), ("ARInvoice_Amount", "500.25"),
             ("ARInvoice_InvoiceNo", "NO1"), ("ARInvoice_Note", note), ("ARInvoice_Class", "2"))));
-        int id = FindId(site, "Project/ARInvoiceDetail.aspx?id={0}&pid=" + pid, note);
+        string id = ProjectTests.Id(site, pid, "ARInvoice", "￥500.25");
         WebPage detail = site.Get($"Project/ARInvoiceDetail.aspx?id={id}&pid={pid}");
+        Assert.Contains(note, detail.Html);
         Assert.Contains("<span id=\"ARInvoice_Amount\">500.25</span>", detail.Html);
 
         WebPage modify = site.Post(detail, "lbtnModfiy");
@@ -186,20 +189,13 @@ public class CommercialRecordTests
         values.Select((v, c) => (Name: "FpSpread1$" + row + "$" + c, Value: v)).Where(x => x.Value != null).ToArray();
 
     /// <summary>Adds an outsourcing contract with one product line; returns its code.</summary>
-    static string AddOutsourcing(Site site, string name, string number, string status)
+    internal static string AddOutsourcing(Site site, string name, string number, string status, string pid = null)
     {
         Thread.Sleep(1100); // the contract code is the time to the second
-        WebPage add = site.Get("Project/OutsourcingEdit.aspx?pid=" + Pid() + "&action=add");
+        WebPage add = site.Get("Project/OutsourcingEdit.aspx?pid=" + (pid ?? Pid()) + "&action=add");
         WebPage added = site.Post(add, "btnSubmitForm1", "", Cells(0, "展板", "2", "150.5", null, null, "200").Concat(new[] { ("Outsourcing_Name", name),
             ("Outsourcing_Number", number), ("Outsourcing_Status", status), ("Delivery_Mail", "200000"), ("Delivery_Date", "2027-01-15") }).ToArray());
         Assert.Equal("添加成功！", Alert(added));
         return Regex.Match(added.Html, @"OutsourcingDetail\.aspx\?code=(\d+)").Groups[1].Value;
-    }
-
-    /// <summary>The id of the record whose detail page shows the text (receivables are numbered from 1 and never deleted).</summary>
-    static int FindId(Site site, string detailFormat, string text)
-    {
-        for (int id = 1; ; id++)
-            if (site.Get(string.Format(detailFormat, id)).Html.Contains(text)) return id;
     }
 }

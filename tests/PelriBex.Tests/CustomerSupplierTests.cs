@@ -23,27 +23,33 @@ public class CustomerSupplierTests
         Assert.Contains("/Customer/CustomerEdit.aspx?code=" + code, list.Text);
         Assert.Contains("/Customer/CustomerDetail.aspx?code=" + code, list.Text);
 
-        // The first column (Customer_ID) is what the delete uses; the project page gets the codes.
+        // The first column (Customer_ID) is what the delete uses; the project page gets the codes and offers those customers.
         list = site.Post(list, "btnCheckSelection", "", ("Customer$sel", "0"));
-        Assert.Contains("ProjectEdit.aspx?count=" + code + ",", list.Text);
+        WebPage project = site.Get(Regex.Match(list.Text, "'/(Project/ProjectEdit\\.aspx\\?count=" + code + ",)'").Groups[1].Value);
+        Assert.Equal(new[] { "-1", code }, project.Options("Customer_Name"));
+        Assert.Contains(">" + name + "改<", project.Html);
         list = site.Post(list, "Customer", "Command$0$6");
         Assert.Contains("删除成功!", list.Text);
         Assert.Empty(list.Rows("Customer"));
         Assert.Empty(SearchCustomers(site, name));
     }
 
-    // The category list is kept by Maintain/DropDownList.aspx (another folder), so the test posts List_IDs.
+    // The category is an entry of the list "Customer_Category" added on Maintain/DropDownList.aspx.
     [Fact]
     public void Category_dropdown_narrows_the_name_search_to_that_category()
     {
         var site = Site.LoggedIn();
         string prefix = Unique("类别");
-        string a = AddCustomer(site, prefix + "A", category: "901");
-        AddCustomer(site, prefix + "B", category: "902");
+        site.Post(site.Post(site.Get("Maintain/DropDownList.aspx"), "dp", "", ("dp", "2")), "Button2", "", ("Category", prefix));
+        string category = Regex.Match(site.Get("Customer/CustomerEdit.aspx").Html, "<option value=\"(\\d+)\">" + prefix + "<").Groups[1].Value;
+        string a = AddCustomer(site, prefix + "A", category: category);
+        AddCustomer(site, prefix + "B");
         WebPage list = site.Post(site.Get("Customer/CustomerList.aspx"), "ttbSearch_Name", "Trigger2", ("ttbSearch_Name", prefix));
         Assert.Equal(2, list.Rows("Customer").Count);
-        list = site.Post(list, "Customer_Category", "", ("Customer_Category", "901"));
-        Assert.Equal(a, Assert.Single(list.Rows("Customer"))[2]);
+        Assert.Contains(category, list.Options("Customer_Category"));
+        list = site.Post(list, "Customer_Category", "", ("Customer_Category", category));
+        string[] row = Assert.Single(list.Rows("Customer"));
+        Assert.Equal((a, prefix), (row[2], row[5]));
     }
 
     [Fact]
@@ -201,7 +207,7 @@ public class CustomerSupplierTests
     private static List<string[]> SearchCustomers(Site site, string name) =>
         site.Post(site.Get("Customer/CustomerList.aspx"), "ttbSearch_Name", "Trigger2", ("ttbSearch_Name", name)).Rows("Customer");
 
-    private static string AddCustomer(Site site, string name, string keyword = "", string category = "-1")
+    internal static string AddCustomer(Site site, string name, string keyword = "", string category = "-1")
     {
         WebPage saved = site.Post(site.Get("Customer/CustomerEdit.aspx"), "Save", "",
             ("Customer_Name", name), ("Keyword", keyword), ("Customer_Category", category));
@@ -219,7 +225,7 @@ public class CustomerSupplierTests
     }
 
     // Adds a contact through the edit page and reads its code from the parent's detail page.
-    private static string AddContact(Site site, string customerCode, string name)
+    internal static string AddContact(Site site, string customerCode, string name)
     {
         NextSecond();
         WebPage saved = site.Post(site.Get("Customer/ContactEdit.aspx?code=" + customerCode), "Save", "",

@@ -199,7 +199,7 @@ public class ExhibitionAssetsMaintainTests
     public void Activities_take_fields_and_fields_take_values()
     {
         string name = "活动" + U();
-        var (page, activity, field, value) = AddActivity(name);
+        var (page, activity, field, value) = AddActivity(site, name);
         page = site.Post(page, "DropList", Arg(RowHtml(page, "值" + name), "修改"));
         page = site.Post(page, "Button9", "", ("Drop", "值改" + name));
         Assert.Equal("值改" + name, page.Rows("DropList").Single()[1]);
@@ -213,7 +213,7 @@ public class ExhibitionAssetsMaintainTests
     public void WebForm1_opens_one_dropdown_per_field_of_an_activity_and_WebForm2_saves_the_choice()
     {
         string name = "活动" + U();
-        var (_, activity, field, value) = AddActivity(name);
+        var (_, activity, field, value) = AddActivity(site, name);
         WebPage form1 = site.Get("WebForm1.aspx");
         Assert.Equal("-1", form1.Options("DDL1")[0]);
         Assert.Contains("WebForm2.aspx?count=" + activity, site.Post(form1, "DDL1", "", ("DDL1", activity)).Text);
@@ -262,7 +262,7 @@ public class ExhibitionAssetsMaintainTests
         return site.Post(edit, "List", Arg(RowHtml(edit, ">admin<"), "选中"));
     }
 
-    private (WebPage, string, string, string) AddActivity(string name)
+    internal static (WebPage, string, string, string) AddActivity(Site site, string name)
     {
         WebPage page = site.Post(site.Get("Maintain/DropDownList.aspx"), "dp", "", ("dp", "3"));
         page = site.Post(page, "Button3", "", ("ActivityFid", name));

@@ -52,6 +52,25 @@ public class ProjectTests
         Assert.Matches("yj\\(\"Project/ProjectCompetitorsDetail.aspx\\?id=\\d+&pid=" + pid + "\",\"竞争对手详细\"\\)'>" + competitor + "</a>", detail.Text);
         foreach (string page in new[] { "ProjectRequirementEdit", "ProjectSolutions", "ProjectCompetitorsEdit", "ToDoEdit" })
             Assert.Contains("EAN.show('Window1','/Project/" + page + ".aspx?pid=" + pid + "&action=add'", detail.Text);
+
+        // The records of quotes, contracts, receivables and after-sales, each added on its edit page, listed with a link that opens it.
+        string n = U();
+        void Add(string page, string button, params (string, string)[] fields) => site.Post(site.Get($"Project/{page}.aspx?pid={pid}&action=add"), button, "", fields);
+        Add("ProjectQuotationEdit", "btnSubmitForm1", ("Quote_Title", "报价" + n), ("Quote_Code", "Q" + n), ("Quote_Amount", "1"));
+        CommercialRecordTests.AddOutsourcing(site, "外包" + n, "N" + n, "0", pid);
+        Add("TransportationEdit", "btnSubmitForm1", ("Transportation_Name", "运输" + n), ("Transportation_LoadingTime", "2027-02-01"), ("Transportation_UnloadingTime", "2027-02-03"));
+        Add("ARPlanEdit", "Button1", ("Created_Date", "2027-03-01"), ("NumberBox1", "11.25"));
+        Add("ARPaymentEdit", "btnSave", ("Created_Date", "2027-03-01"), ("txtMoney", "22.5"));
+        Add("ARInvoiceEdit", "btnSave", ("Created_Date", "2027-03-01"), ("ARInvoice_Amount", "33.75"));
+        Add("ProjectComplainEdit", "btnsave", ("txtComplainName", "投诉" + n), ("txtComplainDate", "2027-01-15"));
+        Add("ProjectSummaryEdit", "btnsave", ("txtSumaryName", "总结" + n));
+        AfterSalesTests.AddToDo(site, pid, "待办" + n, DateTime.Today.ToString("yyyy-MM-dd"), "0");
+        detail = site.Get("Project/ProjectDetail.aspx?pid=" + pid);
+        string Open(string link) => site.Get("Project/" + Regex.Match(detail.Text, link).Groups[1].Value).Text;
+        Assert.Contains("报价" + n, Open($"href='(ProjectQuotationEdit\\.aspx\\?qcode=Q{n}&pid={pid})'>报价{n}<"));
+        foreach (var (page, text, shown) in new[] { ("Outsourcing", "外包" + n, "外包" + n), ("Transportation", "运输" + n, "运输" + n), ("ARPlan", "￥11.25", ">11.25<"),
+            ("ARPayment", "￥22.50", ">22.50<"), ("ARInvoice", "￥33.75", ">33.75<"), ("ProjectComplain", "投诉" + n, "投诉" + n), ("ProjectSummary", "总结" + n, "总结" + n), ("ToDo", "待办" + n, "待办" + n) })
+            Assert.Contains(shown, Open($"yj\\(\"Project/({page}Detail\\.aspx\\?id=\\d+&pid={pid}[^\"]*)\",\"[^\"]+\"\\)'>{text}<"));
     }
 
     [Fact]
@@ -151,11 +170,11 @@ public class ProjectTests
     static string U() => Guid.NewGuid().ToString("N")[..8];
 
     /// <summary>The id in the project detail's link to the record named so.</summary>
-    static string Id(Site site, string pid, string page, string name) =>
+    internal static string Id(Site site, string pid, string page, string name) =>
         Regex.Match(site.Get("Project/ProjectDetail.aspx?pid=" + pid).Text, page + "Detail.aspx\\?id=(\\d+)&pid=" + pid + "\",\"[^\"]+\"\\)'>" + name).Groups[1].Value;
 
     /// <summary>Adds a project through ProjectEdit as the pickers fill it; returns its id (from the list).</summary>
-    static string NewProject(Site site, string name, string stage = null, string customer = null, string exhibition = null)
+    internal static string NewProject(Site site, string name, string stage = null, string customer = null, string exhibition = null)
     {
         WebPage saved = site.Post(site.Get("Project/ProjectEdit.aspx"), "btnSubmitForm1", "", Form(site, name, stage ?? Stage(site, 1), customer ?? Customer(site), exhibition ?? Exhibition(site)));
         Assert.Contains("top.alert('添加成功!');EAN.activeHide('refresh');", saved.Text);
