@@ -96,7 +96,7 @@ case "${1:-}" in
     install_deps; build; stop_all; rm -rf "$RUN/db"; start_db
     trap stop_all EXIT
     start_site
-    PELRIBEX_URL="http://127.0.0.1:$WEB_PORT/" dotnet test "$ROOT/tests/PelriBex.Tests/PelriBex.Tests.csproj" -nologo --logger "console;verbosity=normal" ;;
+    PELRIBEX_URL="http://127.0.0.1:$WEB_PORT/" PELRIBEX_DB="Server=127.0.0.1;Port=$DB_PORT;Database=pelribex;User ID=app;Password=app" dotnet test "$ROOT/tests/PelriBex.Tests/PelriBex.Tests.csproj" -nologo --logger "console;verbosity=normal" ;;
   stop) stop_all ;;
   *) echo "usage: $0 start|test|stop" >&2; exit 2 ;;
 esac

@@ -122,11 +122,21 @@ public class AfterSalesTests
     }
 
     [Fact]
-    public void Calendar_shows_its_store_renders_submitted_events_and_runs_ShowMsg()
+    public void Calendar_shows_the_stored_events_renders_submitted_events_and_runs_ShowMsg()
     {
         var site = Site.LoggedIn();
+        // No page writes EPMS_Calendar, so the row the calendar shows is put there directly.
+        string stored = "库日程" + U();
+        using (var db = new MySqlConnector.MySqlConnection(Environment.GetEnvironmentVariable("PELRIBEX_DB") ?? "Server=127.0.0.1;Port=3307;Database=pelribex;User ID=app;Password=app"))
+        {
+            db.Open();
+            var insert = new MySqlConnector.MySqlCommand("INSERT INTO EPMS_Calendar (Calendar_Title, Calendar_StartDate, Calendar_EndDate) VALUES (@t, '2027-03-01 10:00', '2027-03-01 11:00')", db);
+            insert.Parameters.AddWithValue("@t", stored);
+            insert.ExecuteNonQuery();
+        }
         WebPage page = site.Get("Calendar/Calendar.aspx");
         Assert.Contains("x-calendar-events", page.Html);
+        Assert.Contains(stored, page.Html);
         string title = "日程" + U();
         WebPage submitted = site.Post(page, "", "", ("EventStore1_data", "[{\"Title\":\"" + title + "\",\"StartDate\":\"2027-02-01T09:30\"}]"));
         Assert.Matches(new Regex("x-dataview.*?" + title + "</td>\\s*<td>2027-02-01 09:30", RegexOptions.Singleline), submitted.Html);
