@@ -1,4 +1,3 @@
-using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -147,9 +146,9 @@ public class AfterSalesTests
     [Fact]
     public void Calendar_remote_service_answers_GetEvents_and_SaveAll_over_HTTP()
     {
-        HttpClient http = LoggedInClient();
-        Assert.Contains("<GetEventsResult", Soap(http, "GetEvents", "<start xsi:nil=\"true\"/><end xsi:nil=\"true\"/>"));
-        Assert.Contains("<SaveAllResponse", Soap(http, "SaveAll", "<events><Event><Title>t</Title></Event></events>"));
+        var site = Site.LoggedIn();
+        Assert.Contains("<GetEventsResult", Soap(site, "GetEvents", "<start xsi:nil=\"true\"/><end xsi:nil=\"true\"/>"));
+        Assert.Contains("<SaveAllResponse", Soap(site, "SaveAll", "<events><Event><Title>t</Title></Event></events>"));
     }
 
     static string U() => Guid.NewGuid().ToString("N")[..8];
@@ -169,23 +168,13 @@ public class AfterSalesTests
         return int.Parse(Regex.Match(html, @"<td>" + name + @"</td>.*?ToDoDetail\.aspx\?id=(\d+)", RegexOptions.Singleline).Groups[1].Value);
     }
 
-    static HttpClient LoggedInClient()
-    {
-        var http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = Site.Base };
-        var login = new WebPage(new Uri(Site.Base, "default.aspx"), http.GetStringAsync("default.aspx").Result);
-        var fields = login.Fields.Where(f => !f.Key.StartsWith("__EVENT") && !f.Key.StartsWith("tbx")).Append(new("__EVENTTARGET", "btnSubmit"))
-            .Append(new("tbxUserName", "admin")).Append(new("tbxPassword", "admin"));
-        http.PostAsync("default.aspx", new FormUrlEncodedContent(fields)).Result.EnsureSuccessStatusCode();
-        return http;
-    }
-
-    static string Soap(HttpClient http, string method, string body)
+    static string Soap(Site site, string method, string body)
     {
         var content = new StringContent("<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\" " +
             "xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\"><soap:Body><" + method + " xmlns=\"http://tempuri.org/\">" + body +
             "</" + method + "></soap:Body></soap:Envelope>", Encoding.UTF8, "text/xml");
         content.Headers.Add("SOAPAction", "\"http://tempuri.org/" + method + "\"");
-        HttpResponseMessage response = http.PostAsync("Ext/Net/Calendar/Demo/RemoteService.asmx", content).Result;
+        HttpResponseMessage response = site.Raw("Ext/Net/Calendar/Demo/RemoteService.asmx", content);
         string text = response.Content.ReadAsStringAsync().Result;
         Assert.True(response.IsSuccessStatusCode, text);
         return text;

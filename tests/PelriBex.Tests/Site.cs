@@ -93,8 +93,9 @@ public class Site
         return Read(http.PostAsync(new Uri(page.Url, page.Action), content).Result);
     }
 
-    /// <summary>The response itself, for what is not a page (files, web services).</summary>
-    public HttpResponseMessage Raw(string path) => http.GetAsync(new Uri(Base, path)).Result;
+    /// <summary>The response itself, for what is not a page (files, web services); with content it is a POST.</summary>
+    public HttpResponseMessage Raw(string path, HttpContent content = null) =>
+        (content == null ? http.GetAsync(new Uri(Base, path)) : http.PostAsync(new Uri(Base, path), content)).Result;
 
     private static List<KeyValuePair<string, string>> FormValues(WebPage page, string target, string argument, (string Name, string Value)[] fields)
     {
