@@ -62,6 +62,7 @@ http {
   server {
     listen 127.0.0.1:$WEB_PORT;
     root $ROOT/src;
+    charset utf-8;
     location / {
       fastcgi_pass 127.0.0.1:$FCGI_PORT;
       include /etc/nginx/fastcgi_params;

@@ -171,7 +171,7 @@ namespace ExtAspNet
         protected override void RenderContent(HtmlTextWriter w)
         {
             PostBack("Close");
-            w.Write("<div id=\"" + ClientID + "\" data-uid=\"" + Attr(UniqueID) + "\" class=\"x-Window\" style=\"display:" + (Popup && IFrameUrl.Length > 0 ? "block" : "none") +
+            w.Write("<div id=\"" + ClientID + "\" data-uid=\"" + Attr(UniqueID) + "\"" + (Close != null ? " data-close=\"1\"" : "") + " class=\"x-Window\" style=\"display:" + (Popup && IFrameUrl.Length > 0 ? "block" : "none") +
                 ";position:fixed;left:5%;top:5%;width:90%;height:85%;background:#fff;border:1px solid #888;z-index:10\">" +
                 "<div class=\"x-title\"><span>" + Html(Title) + "</span> <a href=\"javascript:;\" onclick=\"EAN.hide('" + ClientID + "','')\">×</a></div>" +
                 "<iframe style=\"width:100%;height:92%;border:0\" src=\"" + Attr(IFrameUrl.Length > 0 ? ResolveUrl(IFrameUrl) : "about:blank") + "\"></iframe></div>");

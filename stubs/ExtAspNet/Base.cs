@@ -236,7 +236,7 @@ var EAN = window.EAN || {
   hide: function (id, how) { var d = document.getElementById(id); d.style.display = 'none';
     d.getElementsByTagName('iframe')[0].src = 'about:blank';
     if (how == 'refresh') { location.replace(location.href); }
-    else if (how == 'postback') { __doPostBack(d.getAttribute('data-uid'), 'Close'); } },
+    else if (how == 'postback' || d.getAttribute('data-close')) { __doPostBack(d.getAttribute('data-uid'), 'Close'); } },
   owner: function (w) { var fs = document.getElementsByTagName('iframe');
     for (var i = 0; i < fs.length; i++) { if (fs[i].contentWindow == w && fs[i].parentNode.className == 'x-Window') { return fs[i].parentNode.id; } } return null; },
   activeHide: function (how) { var p = window.parent; if (p && p != window && p.EAN) { var id = p.EAN.owner(window); if (id) { p.EAN.hide(id, how); } } },

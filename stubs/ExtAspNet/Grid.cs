@@ -123,7 +123,7 @@ namespace ExtAspNet
 
         internal override string Render(GridRow row, int column)
         {
-            string click = (string.IsNullOrEmpty(ConfirmText) ? "" : "if(!confirm(" + Script.Js(ConfirmText) + ")){return false;}") +
+            string click = "event.stopPropagation();" + (string.IsNullOrEmpty(ConfirmText) ? "" : "if(!confirm(" + Script.Js(ConfirmText) + ")){return false;}") +
                 Grid.PostBack("Command$" + row.RowIndex + "$" + column);
             return "<a href=\"javascript:;\" onclick=\"" + HttpUtility.HtmlAttributeEncode(click) + "\">" + HttpUtility.HtmlEncode(row.Values[column]) + "</a>";
         }

@@ -175,6 +175,7 @@ public class CommercialRecordTests
         {
             Assert.Contains("href=\"" + url + "\"", shell);
             site.Get(url.TrimStart('/'));
+            Assert.Equal("utf-8", site.Raw(url.TrimStart('/')).Content.Headers.ContentType.CharSet);
         }
     }
 

@@ -203,10 +203,16 @@ public class ExhibitionAssetsMaintainTests
         page = site.Post(page, "DropList", Arg(RowHtml(page, "值" + name), "修改"));
         page = site.Post(page, "Button9", "", ("Drop", "值改" + name));
         Assert.Equal("值改" + name, page.Rows("DropList").Single()[1]);
-        page = site.Post(page, "FieldList", Arg(RowHtml(page, "字段" + name), "删除"));
+        page = site.Post(page, "FieldList", Arg(RowHtml(page, "字段" + name), "修改"));
+        page = site.Post(page, "Button9", "", ("Field", "字段改" + name));
+        Assert.Equal("字段改" + name, page.Rows("FieldList").Single()[2]);
+        page = site.Post(page, "FieldList", Arg(RowHtml(page, "字段改" + name), "删除"));
         Assert.Empty(page.Rows("FieldList"));
-        page = site.Post(page, "ActivityList", Arg(RowHtml(page, name), "删除"));
-        Assert.DoesNotContain(page.Rows("ActivityList"), r => r[2] == name);
+        page = site.Post(page, "ActivityList", Arg(RowHtml(page, name), "修改"));
+        page = site.Post(page, "Button9", "", ("ActivityFid", "改" + name));
+        Assert.Contains(page.Rows("ActivityList"), r => r[2] == "改" + name);
+        page = site.Post(page, "ActivityList", Arg(RowHtml(page, "改" + name), "删除"));
+        Assert.DoesNotContain(page.Rows("ActivityList"), r => r[2] == "改" + name);
     }
 
     [Fact]
