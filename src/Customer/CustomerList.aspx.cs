@@ -72,7 +72,7 @@ namespace PelriBex.Customer
             }
             else
             {
-                this.Customer.DataSource = da.GetCustomer().Skip(InPageSize * (InPageIndex - 1)).Take(InPageSize);
+                this.Customer.DataSource = da.GetCustomer();
             }
             this.Customer.DataBind();
         }
@@ -133,7 +133,7 @@ namespace PelriBex.Customer
                     }
                 }
             }
-            btnCheckSelection.OnClientClick = Window1.GetShowReference("../Project/ProjectEdit.aspx" + "?count=" + aaa );
+            PageContext.RegisterStartupScript(Window1.GetShowReference("../Project/ProjectEdit.aspx" + "?count=" + aaa));
         }
     }
 }

@@ -20,8 +20,6 @@ namespace PelriBex.Supplier
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            // Pages are 1-based and default to 1. With page=3 and InPageSize 10, BindGrid skips 20
-            // rows and takes 10.
             InPageIndex = Request.QueryString["page"] != null ? Convert.ToInt32(Request.QueryString["page"].ToString()) : 1;
 
             if (!IsPostBack)
@@ -77,10 +75,10 @@ namespace PelriBex.Supplier
             // runs. Any other value goes through the filtered overload.
             if (DropDownList1.SelectedValue == "0" && ttbSearch_Name.Text == "" && ttbSearch_Keyword.Text == "")
                 this.Supplier.DataSource =
-                    dao.GetSupplier().Skip(InPageSize * (InPageIndex - 1)).Take(InPageSize);
+                    dao.GetSupplier();
             else
                 this.Supplier.DataSource =
-                    dao.GetSupplier(DropDownList1.SelectedValue.ToString(), ttbSearch_Name.Text, ttbSearch_Keyword.Text).Skip(InPageSize * (InPageIndex - 1)).Take(InPageSize);
+                    dao.GetSupplier(DropDownList1.SelectedValue.ToString(), ttbSearch_Name.Text, ttbSearch_Keyword.Text);
 
             this.Supplier.DataBind();
         }
