@@ -7,7 +7,7 @@
 <ext:PageManager ID="PageManager1" runat="server" />
 <ext:Form ID="Form1" runat="server">
 <ext:Label ID="Customer_Code" runat="server" Label="客户编号" />
-<ext:DropDownList ID="Charged" runat="server" Label="负责人" />
+<ext:DropDownList ID="Charged" runat="server" Label="负责人" DataTextField="Chs_Name" DataValueField="Login_Name" />
 <ext:Label ID="Customer_Name" runat="server" Label="客户名称" />
 <ext:Label ID="Customer_ShortName" runat="server" Label="简称" />
 <ext:DropDownList ID="Customer_Category" runat="server" Label="客户类别" DataTextField="List_Name" DataValueField="List_ID" />

@@ -115,6 +115,8 @@ namespace PelriBex.Customer
                      
                     }
                     ElneraComponent.DataAccess.UserDA uda = new ElneraComponent.DataAccess.UserDA();
+                    Charged.DataSource = uda.GetUserChsName();
+                    Charged.DataBind();
                     Keyword.Text = Customer.Keyword;
                     Customer_Profile.Text = Customer.Company_Profile.Replace("\r\n", "<br>");
                     Customer_phoneNumber.Text = Customer.Customer_PhoneNumber;
@@ -154,7 +156,7 @@ namespace PelriBex.Customer
             ElneraComponent.Model.EPMS_Customer Customer = cda.GetCustomer(Request.QueryString["code"]).ToList()[0];
        
             Project.DataSource = pda.GetProject()
-                .Where(p => p.Customer_Code == Customer.Customer_Code && p.Project_Stage != 3);
+                .Where(p => p.Customer_Code == Customer.Customer_Code && Stage(p.Project_Stage) != 3);
             Project.DataBind();
         }
         private void BindGrid2()
@@ -165,8 +167,14 @@ namespace PelriBex.Customer
             ElneraComponent.Model.EPMS_Customer Customer = cda.GetCustomer(Request.QueryString["code"]).ToList()[0];
 
             Project1.DataSource = pda.GetProject()
-                .Where(p => p.Customer_Code == Customer.Customer_Code && p.Project_Stage == 3);
+                .Where(p => p.Customer_Code == Customer.Customer_Code && Stage(p.Project_Stage) == 3);
             Project1.DataBind();
+        }
+
+        // A project's stage is a List_ID of the Project_Stage list; its position there (0..3) is what counts, as ProjectList reads it.
+        private int Stage(int listId)
+        {
+            return new ElneraComponent.DataAccess.DropdownListDA().GetDropdownList("Project_Stage").FindIndex(s => s.List_ID == listId);
         }
 
         protected void Grid1_RowDataBound(object sender, ExtAspNet.GridRowEventArgs e)
@@ -174,11 +182,12 @@ namespace PelriBex.Customer
             ElneraComponent.Model.EPMS_Project project = (ElneraComponent.Model.EPMS_Project)e.DataItem;
             if (project != null)
             {
+                int stage = Stage(project.Project_Stage);
 
-                if (project.Project_Stage == 0) ((object[])e.Values)[1] = "项目跟踪";
-                if (project.Project_Stage == 1) ((object[])e.Values)[1] = "签约实施";
-                if (project.Project_Stage == 2) ((object[])e.Values)[1] = "结项验收";
-                if (project.Project_Stage == 3) ((object[])e.Values)[1] = "项目关闭"; ;
+                if (stage == 0) ((object[])e.Values)[1] = "项目跟踪";
+                if (stage == 1) ((object[])e.Values)[1] = "签约实施";
+                if (stage == 2) ((object[])e.Values)[1] = "结项验收";
+                if (stage == 3) ((object[])e.Values)[1] = "项目关闭"; ;
             }
         }
     }
