@@ -17,6 +17,7 @@ namespace PelriBex.Customer
     {
           protected void Page_Load(object sender, EventArgs e)
         {
+            this.blank.OnClientClick = ActiveWindow.GetHideReference();
             if (Request.QueryString["code"] != null)
             {
                 EPMS_Contact contact = new CustomerDA().GetContactCode(Request.QueryString["code"]).ToList()[0];

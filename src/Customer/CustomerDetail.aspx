@@ -32,6 +32,7 @@
 <ext:FormRow ID="FormRow15" runat="server"><ext:Label ID="Created_Date" runat="server" Label="创建时间" /><ext:Label ID="Modified_Date" runat="server" Label="修改时间" /></ext:FormRow>
 <ext:FormRow ID="FormRow16" runat="server"><ext:Label ID="Label4" runat="server" Text="联系人" /></ext:FormRow>
 <ext:FormRow ID="FormRow17" runat="server" />
+<a href="javascript:EAN.show('Window1', 'ContactEdit.aspx?code=<%= Request.QueryString["code"] %>', '新增联系人')">新增联系人</a>
 </ext:Form>
 <ext:Grid ID="Project" runat="server" Title="进行中的项目" OnRowDataBound="Grid1_RowDataBound"><Columns><ext:BoundField DataField="Project_Name" HeaderText="项目名称" /><ext:BoundField DataField="Project_Stage" HeaderText="阶段" /></Columns></ext:Grid>
 <ext:Grid ID="Project1" runat="server" Title="已关闭的项目" OnRowDataBound="Grid1_RowDataBound" OnDataBound="Project1_DataBound"><Columns><ext:BoundField DataField="Project_Name" HeaderText="项目名称" /><ext:BoundField DataField="Project_Stage" HeaderText="阶段" /></Columns></ext:Grid>

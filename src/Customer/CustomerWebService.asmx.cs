@@ -36,7 +36,7 @@ namespace PelriBex.Customer
         public string[] CustomerKeyWords(string prefixText, int count)
         {
             CustomerDA vda = new CustomerDA();
-            return vda.GetCustomer().Where(p => p.Customer_Name.Contains(prefixText)).Take(count).Select(p => p.Customer_Name).ToArray();
+            return vda.GetCustomer().Where(p => p.Keyword.Contains(prefixText)).Take(count).Select(p => p.Keyword).ToArray();
         }
     }
 }

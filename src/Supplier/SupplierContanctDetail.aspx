@@ -57,6 +57,7 @@
 <ext:FormRow ID="FormRow16" runat="server">
 <ext:Button ID="blank" runat="server" Text="关闭" EnablePostBack="false" />
 </ext:FormRow>
+<a href="SupplierContanctEdit.aspx?action=modify&code=<%= Request.QueryString["code"] %>">修改</a>
 </ext:Form>
 </form>
 </body>

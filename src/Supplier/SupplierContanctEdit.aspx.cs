@@ -74,8 +74,7 @@ namespace PelriBex.Supplier
                     if (Request.QueryString["code"] != null)//新增状态下供应商编号出现
                     {
                         var Supplier = new SupplierDA();
-                        // Shows the text form of the result list, not a field from it.
-                        Supplier_Code.Text = Supplier.GetSupplier(Request.QueryString["code"]).ToList().ToString();//获取供方编号
+                        Supplier_Code.Text = Supplier.GetSupplier(Request.QueryString["code"]).ToList()[0].Supplier_Code;//获取供方编号
 
                     }
                 }

@@ -28,6 +28,7 @@
 <ext:FormRow ID="FormRow15" runat="server"><ext:Label ID="Created_Date" runat="server" Label="创建时间" /><ext:Label ID="Modified_Date" runat="server" Label="修改时间" /></ext:FormRow>
 <ext:FormRow ID="FormRow16" runat="server"><ext:Label ID="Label4" runat="server" Text="联系人" /></ext:FormRow>
 <ext:FormRow ID="FormRow17" runat="server" />
+<a href="SupplierContanctEdit.aspx?code=<%= Request.QueryString["code"] %>">新增联系人</a>
 </ext:Form>
 <ext:Button ID="btnSubmitForm1" runat="server" Text="关闭" EnablePostBack="false" />
 </form>

@@ -27,7 +27,7 @@ namespace PelriBex.Supplier
         public string[] SupplierKeyWords(string prefixText, int count)
         {
             ElneraComponent.DataAccess.SupplierDA da = new ElneraComponent.DataAccess.SupplierDA();
-            return (from p in da.GetSupplier() where p.Supplier_Name.Contains(prefixText) select p).Take(count).Select(p => p.Supplier_Name).ToArray();
+            return (from p in da.GetSupplier() where p.Keyword.Contains(prefixText) select p).Take(count).Select(p => p.Keyword).ToArray();
         }
     }
 }
