@@ -10,28 +10,44 @@ public class CustomerSupplierTests
     {
         var site = Site.LoggedIn();
         string name = Unique("客户"), kw = Unique("kw");
-        string code = AddCustomer(site, name, kw);
+        string code = AddCustomer(site, name, kw), other = AddCustomer(site, Unique("客户"), kw);
 
         WebPage edit = site.Get("Customer/CustomerEdit.aspx?code=" + code);
         Assert.Equal(kw, edit.Field("Keyword"));
         Assert.Contains("修改成功!", site.Post(edit, "Save", "", ("Customer_Name", name + "改")).Text);
 
         WebPage list = site.Post(site.Get("Customer/CustomerList.aspx"), "ttbSearch_Keyword", "Trigger2", ("ttbSearch_Keyword", kw));
-        string[] row = Assert.Single(list.Rows("Customer"));
-        Assert.Equal(new[] { code, name + "改", kw }, row[2..5]);
+        Assert.Equal(new[] { other, code }, list.Rows("Customer").Select(r => r[2]));
+        Assert.Equal(new[] { code, name + "改", kw }, list.Rows("Customer")[1][2..5]);
         Assert.Contains("EAN.show('Window1','/Customer/CustomerEdit.aspx','客户')", list.Text);
         Assert.Contains("/Customer/CustomerEdit.aspx?code=" + code, list.Text);
         Assert.Contains("/Customer/CustomerDetail.aspx?code=" + code, list.Text);
 
-        // The first column (Customer_ID) is what the delete uses; the project page gets the codes and offers those customers.
-        list = site.Post(list, "btnCheckSelection", "", ("Customer$sel", "0"));
-        WebPage project = site.Get(Regex.Match(list.Text, "'/(Project/ProjectEdit\\.aspx\\?count=" + code + ",)'").Groups[1].Value);
-        Assert.Equal(new[] { "-1", code }, project.Options("Customer_Name"));
+        // The first column (Customer_ID) is what the delete uses; the first click opens the project page, which offers the ticked customers.
+        list = site.Post(list, "btnCheckSelection", "", ("Customer$sel", "0,1"));
+        WebPage project = site.Get(Regex.Match(list.Text, "<script[^>]*>\\s*(?://<!\\[CDATA\\[)?\\s*EAN.show\\('Window1','/(Project/ProjectEdit\\.aspx\\?count=" + other + "," + code + ",)'").Groups[1].Value);
+        Assert.Equal(new[] { "-1", other, code }, project.Options("Customer_Name"));
         Assert.Contains(">" + name + "改<", project.Html);
-        list = site.Post(list, "Customer", "Command$0$6");
+        list = site.Post(list, "Customer", "Command$1$6");
         Assert.Contains("删除成功!", list.Text);
-        Assert.Empty(list.Rows("Customer"));
+        Assert.Equal(other, Assert.Single(list.Rows("Customer"))[2]);
         Assert.Empty(SearchCustomers(site, name));
+    }
+
+    // Lists run newest first: the first of eleven added sits past the first page, reached through the pager, listed in full or searched.
+    [Fact]
+    public void Lists_reach_every_row_through_the_pager_in_full_and_searched()
+    {
+        var site = Site.LoggedIn();
+        string prefix = Unique("翻页");
+        foreach (var (grid, add) in new (string, Func<string, string>)[] { ("Customer", n => AddCustomer(site, n)), ("Supplier", n => AddSupplier(site, n)) })
+        {
+            string first = add(prefix + "00");
+            for (int i = 1; i <= 10; i++) add(prefix + i.ToString("00"));
+            WebPage list = site.Get($"{grid}/{grid}List.aspx");
+            Assert.True(Paged(site, list, grid, first));
+            Assert.True(Paged(site, site.Post(list, "ttbSearch_Name", "Trigger2", ("ttbSearch_Name", prefix)), grid, first));
+        }
     }
 
     // The category is an entry of the list "Customer_Category" added on Maintain/DropDownList.aspx.
@@ -52,19 +68,26 @@ public class CustomerSupplierTests
         Assert.Equal((a, prefix), (row[2], row[5]));
     }
 
+    // A project's stage is the List_ID of a Project_Stage entry; the fourth entry (ProjectEdit lists a blank first) closes it.
     [Fact]
-    public void Customer_detail_shows_its_fields_empty_project_grids_and_its_contacts()
+    public void Customer_detail_shows_its_fields_owner_projects_by_stage_position_and_contacts()
     {
         var site = Site.LoggedIn();
-        string name = Unique("客户"), contact = Unique("联系人");
+        string name = Unique("客户"), contact = Unique("联系人"), project = Unique("项目");
         string code = AddCustomer(site, name, "detailkw");
+        site.Post(site.Get("Customer/CustomerEdit.aspx?code=" + code), "Save", "", ("Charged", "admin"));
         AddContact(site, code, contact);
+        List<string> stages;
+        while ((stages = site.Get("Project/ProjectEdit.aspx").Options("Project_Stage")).Count <= 4)
+            site.Post(site.Get("Maintain/DropDownList.aspx"), "Button1", "", ("Stage", Unique("阶段")));
+        ProjectTests.NewProject(site, project, stages[4], code);
         WebPage detail = site.Get("Customer/CustomerDetail.aspx?code=" + code);
         Assert.Contains(">" + name + "<", detail.Html);
         Assert.Contains(">detailkw<", detail.Html);
+        Assert.Contains("<option value=\"admin\" selected=\"selected\">管理员</option>", detail.Html);
         Assert.Contains("Name:" + contact + "</a>", detail.Html);
         Assert.Empty(detail.Rows("Project"));
-        Assert.Empty(detail.Rows("Project1"));
+        Assert.Equal(new[] { project, "项目关闭" }, Assert.Single(detail.Rows("Project1")));
     }
 
     [Fact]
@@ -73,11 +96,13 @@ public class CustomerSupplierTests
         var site = Site.LoggedIn();
         string customer = AddCustomer(site, Unique("客户")), name = Unique("联系人");
         string code = AddContact(site, customer, name);
-        WebPage edit = site.Get("Customer/ContactEdit.aspx?action=modify&code=" + code);
+        WebPage view = site.Get("Customer/ContactDetail.aspx?code=" + code);
+        Assert.Contains("onclick=\"EAN.activeHide('');\">关闭<", view.Text);
+        WebPage edit = Follow(site, view, "href=\"(ContactEdit\\.aspx\\?action=modify&code=" + code + ")\"");
         Assert.Equal("1", edit.Field("Contact_Sex"));
         Assert.Contains("修改成功!", site.Post(edit, "Save", "", ("Contact_Name", name + "改"), ("Contact_QQ", "10086")).Text);
 
-        WebPage view = site.Get("Customer/ContactDetail.aspx?code=" + code);
+        view = site.Get("Customer/ContactDetail.aspx?code=" + code);
         Assert.Contains(">" + name + "改<", view.Html);
         Assert.Contains(">" + customer + "<", view.Html);
         Assert.Contains(">10086<", view.Html);
@@ -140,7 +165,7 @@ public class CustomerSupplierTests
         var site = Site.LoggedIn();
         string supplier = AddSupplier(site, Unique("供应商")), name = Unique("联系人");
         string code = AddSupplierContact(site, supplier, name);
-        WebPage edit = site.Get("Supplier/SupplierContanctEdit.aspx?action=modify&code=" + code);
+        WebPage edit = Follow(site, site.Get("Supplier/SupplierContanctDetail.aspx?code=" + code), "href=\"(SupplierContanctEdit\\.aspx\\?action=modify&code=" + code + ")\"");
         Assert.Equal(supplier, edit.Field("Supplier_Code"));
         NextSecond();
         Assert.Contains("修改成功!", site.Post(edit, "Save", "", ("SupplierContact_Name", name + "改")).Text);
@@ -154,16 +179,17 @@ public class CustomerSupplierTests
     }
 
     [Fact]
-    public void Name_suggestion_services_answer_over_http()
+    public void Name_and_keyword_suggestion_services_answer_over_http()
     {
         var site = Site.LoggedIn();
-        string name = Unique("建议");
-        AddCustomer(site, name);
-        AddSupplier(site, name);
-        string Call(string url) => site.Post(new WebPage(new Uri(Site.Base, url), ""), "", "", ("prefixText", name[..6]), ("count", "5")).Html;
-        Assert.Contains("<string>" + name + "</string>", Call("Customer/CustomerWebService.asmx/CustomerNameWords"));
-        Assert.Contains("<string>" + name + "</string>", Call("Customer/CustomerWebService.asmx/CustomerKeyWords"));
-        Assert.Contains("<string>" + name + "</string>", Call("Supplier/SupplierWebService.asmx/SupplierNameWords"));
+        string name = Unique("建议"), kw = Unique("kw");
+        AddCustomer(site, name, kw);
+        AddSupplier(site, name, kw);
+        string Call(string url, string prefix) => site.Post(new WebPage(new Uri(Site.Base, url), ""), "", "", ("prefixText", prefix), ("count", "5")).Html;
+        Assert.Contains("<string>" + name + "</string>", Call("Customer/CustomerWebService.asmx/CustomerNameWords", name[..6]));
+        Assert.Contains("<string>" + kw + "</string>", Call("Customer/CustomerWebService.asmx/CustomerKeyWords", kw[..8]));
+        Assert.Contains("<string>" + name + "</string>", Call("Supplier/SupplierWebService.asmx/SupplierNameWords", name[..6]));
+        Assert.Contains("<string>" + kw + "</string>", Call("Supplier/SupplierWebService.asmx/SupplierKeyWords", kw[..8]));
     }
 
     [Fact]
@@ -202,6 +228,11 @@ public class CustomerSupplierTests
         Assert.Contains("<form", site.Get("Customer/CustomerADvSearch.aspx").Html);
     }
 
+    // Whether a page of the grid, as its pager reaches them, holds the row of this code.
+    private static bool Paged(Site site, WebPage list, string grid, string code) =>
+        Enumerable.Range(0, (int.Parse(Regex.Match(list.Html, "共 (\\d+) 条").Groups[1].Value) + 9) / 10)
+            .Any(p => site.Post(list, grid, "Page$" + p).Rows(grid).Any(r => r[2] == code));
+
     private static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N")[..8];
 
     private static List<string[]> SearchCustomers(Site site, string name) =>
@@ -224,11 +255,12 @@ public class CustomerSupplierTests
         return Assert.Single(list.Rows("Supplier"))[2];
     }
 
-    // Adds a contact through the edit page and reads its code from the parent's detail page.
+    // Adds a contact through the parent's detail page's 新增联系人 and reads its code from that detail page.
     internal static string AddContact(Site site, string customerCode, string name)
     {
         NextSecond();
-        WebPage saved = site.Post(site.Get("Customer/ContactEdit.aspx?code=" + customerCode), "Save", "",
+        WebPage add = Follow(site, site.Get("Customer/CustomerDetail.aspx?code=" + customerCode), "EAN.show\\('Window1', '(ContactEdit\\.aspx\\?code=" + customerCode + ")', '新增联系人'\\)");
+        WebPage saved = site.Post(add, "Save", "",
             ("Contact_Name", name), ("Contact_Sex", "1"), ("Contact_Category", "0"));
         Assert.Contains("添加成功!", saved.Text);
         return ContactCode(site.Get("Customer/CustomerDetail.aspx?code=" + customerCode), name);
@@ -237,7 +269,9 @@ public class CustomerSupplierTests
     private static string AddSupplierContact(Site site, string supplierCode, string name)
     {
         NextSecond();
-        WebPage saved = site.Post(site.Get("Supplier/SupplierContanctEdit.aspx?code=" + supplierCode), "Save", "",
+        WebPage add = Follow(site, site.Get("Supplier/SupplierDetail.aspx?code=" + supplierCode), "href=\"(SupplierContanctEdit\\.aspx\\?code=" + supplierCode + ")\">新增联系人<");
+        Assert.Equal(supplierCode, add.Field("Supplier_Code"));
+        WebPage saved = site.Post(add, "Save", "",
             ("SupplierContact_Name", name), ("SupplierContact_Sex", "1"), ("SupplierContact_Category", "0"));
         Assert.Contains("添加成功!", saved.Text);
         return ContactCode(site.Get("Supplier/SupplierDetail.aspx?code=" + supplierCode), name);
@@ -245,6 +279,10 @@ public class CustomerSupplierTests
 
     // Contact codes are the save time to the second: a new second keeps two contacts from sharing one.
     private static void NextSecond() => Thread.Sleep(1001 - DateTime.Now.Millisecond);
+
+    // Opens the link (relative to the page) that the pattern's first group captures in the page's text.
+    private static WebPage Follow(Site site, WebPage page, string pattern) =>
+        site.Get(new Uri(page.Url, Regex.Match(page.Text, pattern).Groups[1].Value).ToString());
 
     private static string ContactCode(WebPage detail, string name) =>
         Regex.Match(detail.Html, "Detail\\(\"(\\w+)\"\\)'>Name:" + Regex.Escape(name) + "<").Groups[1].Value;
