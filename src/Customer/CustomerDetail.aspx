@@ -7,7 +7,7 @@
 <ext:PageManager ID="PageManager1" runat="server" />
 <ext:Form ID="Form1" runat="server">
 <ext:Label ID="Customer_Code" runat="server" Label="客户编号" />
-<ext:DropDownList ID="Charged" runat="server" Label="负责人" />
+<ext:DropDownList ID="Charged" runat="server" Label="负责人" DataTextField="Chs_Name" DataValueField="Login_Name" />
 <ext:Label ID="Customer_Name" runat="server" Label="客户名称" />
 <ext:Label ID="Customer_ShortName" runat="server" Label="简称" />
 <ext:DropDownList ID="Customer_Category" runat="server" Label="客户类别" DataTextField="List_Name" DataValueField="List_ID" />
@@ -32,6 +32,7 @@
 <ext:FormRow ID="FormRow15" runat="server"><ext:Label ID="Created_Date" runat="server" Label="创建时间" /><ext:Label ID="Modified_Date" runat="server" Label="修改时间" /></ext:FormRow>
 <ext:FormRow ID="FormRow16" runat="server"><ext:Label ID="Label4" runat="server" Text="联系人" /></ext:FormRow>
 <ext:FormRow ID="FormRow17" runat="server" />
+<a href="javascript:EAN.show('Window1', 'ContactEdit.aspx?code=<%= Request.QueryString["code"] %>', '新增联系人')">新增联系人</a>
 </ext:Form>
 <ext:Grid ID="Project" runat="server" Title="进行中的项目" OnRowDataBound="Grid1_RowDataBound"><Columns><ext:BoundField DataField="Project_Name" HeaderText="项目名称" /><ext:BoundField DataField="Project_Stage" HeaderText="阶段" /></Columns></ext:Grid>
 <ext:Grid ID="Project1" runat="server" Title="已关闭的项目" OnRowDataBound="Grid1_RowDataBound" OnDataBound="Project1_DataBound"><Columns><ext:BoundField DataField="Project_Name" HeaderText="项目名称" /><ext:BoundField DataField="Project_Stage" HeaderText="阶段" /></Columns></ext:Grid>
