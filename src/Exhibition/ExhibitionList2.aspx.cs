@@ -49,6 +49,7 @@ namespace PelriBex.Exhibition
         }
         protected void ttbSearch_Trigger1Click(object sender, EventArgs e)
         {
+            ttbSearch_Keyword.Text = string.Empty;
             BindGrid();
             ttbSearch_Keyword.ShowTrigger1 = false;
 
@@ -61,6 +62,7 @@ namespace PelriBex.Exhibition
         }
         protected void ttbSearchName_Trigger1Click(object sender, EventArgs e)
         {
+            ttbSearch_Name.Text = string.Empty;
             BindGrid();
             ttbSearch_Name.ShowTrigger1 = false;
 

@@ -47,6 +47,7 @@ namespace PelriBex.Exhibition
         }
         protected void ttbSearch_Trigger1Click(object sender, EventArgs e)
         {
+            ttbSearch_Keyword.Text = string.Empty;
             BindGrid();
             ttbSearch_Keyword.ShowTrigger1 = false;
         }
@@ -59,6 +60,7 @@ namespace PelriBex.Exhibition
 
         protected void ttbSearchName_Trigger1Click(object sender, EventArgs e)
         {
+            ttbSearch_Name.Text = string.Empty;
             BindGrid();
             ttbSearch_Name.ShowTrigger1 = false;
         }

@@ -49,6 +49,10 @@ public class ExhibitionAssetsMaintainTests
         Assert.Equal(hall, detail.Field("ExHall_ID"));
         WebPage edit = site.Get(Url(RowHtml(list, name), "编辑"));
         Assert.Contains("修改成功！", site.Post(edit, "btnSave", "", ("Ex_Organizer", "主办" + name)).Html);
+        AddExhibition("展" + U(), hall);
+        WebPage cleared = site.Post(list, "ttbSearch_Name", "Trigger1");
+        Assert.Equal("", cleared.Field("ttbSearch_Name"));
+        Assert.True(cleared.Rows("Exhibition").Count > 1);
         list = site.Post(list, "ttbSearch_Keyword", "Trigger2", ("ttbSearch_Name", ""), ("ttbSearch_Keyword", "主办" + name));
         Assert.Equal(row[0], list.Rows("Exhibition").Single()[0]);
 
@@ -66,6 +70,10 @@ public class ExhibitionAssetsMaintainTests
         string id = picker.Rows("Grid1").Single()[1];
         Assert.Equal(name, site.Get("Exhibition/ExHallSelect.aspx?count=" + id).Rows("Grid1").Single()[2]);
         WebPage picked = site.Post(picker, "New1", "", ("Grid1$sel", "0"));
+        AddExhibition("展" + U(), hall);
+        WebPage cleared = site.Post(picker, "ttbSearch_Name", "Trigger1");
+        Assert.Equal("", cleared.Field("ttbSearch_Name"));
+        Assert.True(cleared.Rows("Grid1").Count > 1);
         Assert.Contains($"EAN.activeWriteBack(['{name}','{hallName}','地址{hallName}']);EAN.activeHide('');", picked.Html);
     }
 
