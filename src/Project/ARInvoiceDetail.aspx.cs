@@ -52,9 +52,9 @@ namespace PelriBex.Project
 
                     ARInvoice_Note.Text = arinvoice.ARInvoice_Note;
 
-                    Created_By.Text = Session["UserName"].ToString();
+                    Created_By.Text = arinvoice.Created_By;
 
-                    Modified_By.Text = Session["UserName"].ToString();
+                    Modified_By.Text = arinvoice.Modified_By;
 
                     Created_Date.Text = arinvoice.Created_Date.ToString();
 

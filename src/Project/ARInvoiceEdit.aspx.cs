@@ -39,6 +39,7 @@ namespace PelriBex.Project
                     ARInvoice_Amount.Text = m.ARInvoice_Amount.ToString();
                     ARInvoice_InvoiceNo.Text = m.ARInvoice_InvoiceNo;
                     Created_Date.SelectedDate = m.ARInvoice_Date;
+                    ARInvoice_Number.SelectedValue = m.ARInvoice_Number.ToString();
                     User_LoginName.SelectedValue = m.User_LoginName;
                     if (m.ARInvoice_PayOrNot == 0)
                         ARInvoice_PayOrNot.SelectedValue = "0";

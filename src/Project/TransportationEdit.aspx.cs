@@ -75,6 +75,7 @@ namespace PelriBex.Project
             ts.User_LoginName = User_LoginName.Text;
             ts.Transportation_Company = Transportation_Company.Text;
             ts.Transportation_Linkman = Transportation_Linkman.Text;
+            ts.Truck_Size = Convert.ToInt32(Truck_Size.SelectedValue);
             ts.Transportation_Desparture = Transportation_Desparture.Text;
             ts.Transportation_Destination = Transportation_Destination.Text;
             ts.Transportation_LoadingTime = Convert.ToDateTime(Transportation_LoadingTime.Text);

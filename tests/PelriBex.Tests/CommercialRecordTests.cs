@@ -82,7 +82,7 @@ public class CommercialRecordTests
         Thread.Sleep(1100); // the contract code is the time to the second
         WebPage add = site.Get("Project/TransportationEdit.aspx?pid=" + Pid() + "&action=add");
         WebPage added = site.Post(add, "btnSubmitForm1", "", Cells(0, "展架", "5", "300", "20.5").Concat(new[] { ("Transportation_Name", name),
-            ("Transportation_Number", number), ("Transportation_Status", "2"), ("Transportation_LoadingTime", "2027-02-01"), ("Transportation_UnloadingTime", "2027-02-03") }).ToArray());
+            ("Transportation_Number", number), ("Transportation_Status", "2"), ("Truck_Size", "2"), ("Transportation_LoadingTime", "2027-02-01"), ("Transportation_UnloadingTime", "2027-02-03") }).ToArray());
         string code = Regex.Match(added.Html, @"TransportationDetail\.aspx\?code=(\d+)").Groups[1].Value;
         Assert.Equal("320.5", site.Get("Project/TransportationDetail.aspx?code=" + code).Field("FpSpread1$0$4"));
 
@@ -90,6 +90,7 @@ public class CommercialRecordTests
         Assert.Equal("修改成功！", Alert(site.Post(edit, "btnSubmitForm1", "", Cells(0, null, null, "310"))));
         WebPage detail = site.Get("Project/TransportationDetail.aspx?code=" + code);
         Assert.Equal(new[] { "310.00", "330.5", code, "" }, new[] { "0$2", "0$4", "0$5", "1$0" }.Select(c => detail.Field("FpSpread1$" + c)));
+        Assert.Equal("2", detail.Field("Truck_Size"));
 
         WebPage list = site.Get("Project/TransportationList.aspx?status=2");
         Assert.Contains(list.Rows("Transportation"), r => r[0] == code);
@@ -145,16 +146,22 @@ public class CommercialRecordTests
         string pid = ProjectTests.NewProject(site, "项目" + U()), note = "inv" + U();
         WebPage add = site.Get("Project/ARInvoiceEdit.aspx?pid=" + pid + "&action=add");
         Assert.Equal("添加成功！", Alert(site.Post(add, "btnSave", "", ("Created_Date", "2027-03-02"), ("ARInvoice_Amount", "500.25"),
-            ("ARInvoice_InvoiceNo", "NO1"), ("ARInvoice_Note", note), ("ARInvoice_Class", "2"))));
+            ("ARInvoice_InvoiceNo", "NO1"), ("ARInvoice_Note", note), ("ARInvoice_Class", "2"), ("ARInvoice_Number", "5"))));
         string id = ProjectTests.Id(site, pid, "ARInvoice", "￥500.25");
         WebPage detail = site.Get($"Project/ARInvoiceDetail.aspx?id={id}&pid={pid}");
         Assert.Contains(note, detail.Html);
         Assert.Contains("<span id=\"ARInvoice_Amount\">500.25</span>", detail.Html);
 
         WebPage modify = site.Post(detail, "lbtnModfiy");
-        Assert.Equal("2", modify.Field("ARInvoice_Class"));
+        Assert.Equal(("2", "5"), (modify.Field("ARInvoice_Class"), modify.Field("ARInvoice_Number")));
         Assert.Equal("修改成功！", Alert(site.Post(modify, "btnSave", "", ("ARInvoice_InvoiceNo", "NO2"))));
-        Assert.Contains("<span id=\"ARInvoice_InvoiceNo\">NO2</span>", site.Get($"Project/ARInvoiceDetail.aspx?id={id}&pid={pid}").Html);
+        detail = site.Get($"Project/ARInvoiceDetail.aspx?id={id}&pid={pid}");
+        Assert.Contains("<span id=\"ARInvoice_InvoiceNo\">NO2</span>", detail.Html);
+        Assert.Equal("5", detail.Field("ARInvoice_Number"));
+        // Another user sees the stored creator, not themselves.
+        string user = "u" + U();
+        site.Post(site.Get("admin/user_new.aspx"), "btnSaveClose", "", ("tbxName", user), ("tbxRealName", "实名" + user), ("tbxPassword", "pw"));
+        Assert.Contains("<span id=\"Created_By\">管理员</span>", Site.LoggedIn(user, "pw").Get($"Project/ARInvoiceDetail.aspx?id={id}&pid={pid}").Html);
     }
 
     [Fact]
