@@ -20,6 +20,7 @@
             <ext:FormRow ID="FormRow13" runat="server"><ext:Label ID="Created_Date" runat="server" Label="创建" /><ext:Label ID="Modified_Date" runat="server" Label="修改" /></ext:FormRow>
             <ext:FormRow ID="FormRow9" runat="server"><ext:Button ID="black" runat="server" Text="关闭" EnablePostBack="false" /></ext:FormRow>
         </ext:Form>
+        <a href="ProjectCompetitorsEdit.aspx?id=<%: Request.QueryString["id"] %>&amp;pid=<%: Request.QueryString["pid"] %>&amp;action=modify">修改</a>
     </form>
 </body>
 </html>

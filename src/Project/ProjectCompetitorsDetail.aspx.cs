@@ -19,6 +19,7 @@ namespace PelriBex.Project
                 EPMS_ProjectCompetitors epc = pda.GetProjectCompetitorsId(Convert.ToInt32(Request.QueryString["id"])).ToList()[0];
                 ProjectCompetitors_CompanyName.Text = epc.ProjectCompetitors_CompanyName;
                 ProjectCompetitors_Amount.Text = epc.ProjectCompetitors_Amount.ToString();
+                ProjectCompetitors_Competitiveness.SelectedValue = epc.ProjectCompetitors_Competitiveness.ToString();
 
                 ProjectCompetitors_Advantages.Text = epc.ProjectCompetitors_Advantages.Replace("\r\n", "<br>");
                 ProjectCompetitors_Inferior.Text = epc.ProjectCompetitors_Inferior.Replace("\r\n", "<br>"); ;

@@ -28,6 +28,7 @@ namespace PelriBex.Project
                     EPMS_ProjectCompetitors model = pDal.GetProjectCompetitorsId(Convert.ToInt32(Request.QueryString["id"])).ToList()[0];
                     ProjectCompetitors_CompanyName.Text = model.ProjectCompetitors_CompanyName;
                     ProjectCompetitors_Amount.Text = model.ProjectCompetitors_Amount.ToString();
+                    ProjectCompetitors_Competitiveness.SelectedValue = model.ProjectCompetitors_Competitiveness.ToString();
                     ProjectCompetitors_Advantages.Text = model.ProjectCompetitors_Advantages;
                     ProjectCompetitors_Inferior.Text = model.ProjectCompetitors_Inferior;
                     ProjectCompetitors_Content.Text = model.ProjectCompetitors_Content;

@@ -73,6 +73,7 @@
                 <ext:Button ID="btnsave" runat="server" Text="关闭" OnClick="btnsave_Click" />
             </ext:FormRow>
         </ext:Form>
+        <a href="ProjectComplainEdit.aspx?id=<%: Request.QueryString["id"] %>&amp;pid=<%: Request.QueryString["pid"] %>&amp;action=modify">修改</a>
     </form>
 </body>
 </html>

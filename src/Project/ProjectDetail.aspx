@@ -40,6 +40,7 @@
                 <ext:TextArea ID="Project_StageNote" runat="server" Label="阶段说明" />
                 <ext:TextArea ID="Project_Note" runat="server" Label="备注" />
             </ext:Form>
+            <a href="ProjectEdit.aspx?pid=<%: Request.QueryString["pid"] %>&amp;action=modify">修改</a>
             <ext:Panel ID="Panel5" runat="server" Title="待办任务">
                 <ext:Toolbar ID="Toolbar5" runat="server">
                     <ext:Button ID="New14" runat="server" Text="新增待办" EnablePostBack="false" />

@@ -22,8 +22,9 @@
             <ext:FormRow ID="FormRow11" runat="server"><ext:ContentPanel ID="ContentPanel10" runat="server"><asp:Label ID="Label10" runat="server" Text="附件：" /><asp:Label ID="download" runat="server" /> <asp:HyperLink ID="HyperLink2" runat="server" Visible="false" Text="下载" /></ext:ContentPanel></ext:FormRow>
             <ext:FormRow ID="FormRow12" runat="server"><ext:TextArea ID="ProjectDetails_Note" runat="server" Label="说明" Readonly="true" /></ext:FormRow>
             <ext:FormRow ID="FormRow13" runat="server"><ext:ContentPanel ID="ContentPanel11" runat="server">创建：<asp:Label ID="Created_Date" runat="server" /> 修改：<asp:Label ID="Modified_Date" runat="server" /></ext:ContentPanel></ext:FormRow>
-            <ext:FormRow ID="FormRow14" runat="server"><ext:Button ID="back" runat="server" Text="返回" EnablePostBack="false" OnClientClick="history.back();" /></ext:FormRow>
+            <ext:FormRow ID="FormRow14" runat="server"><ext:Button ID="back" runat="server" Text="返回" EnablePostBack="false" /></ext:FormRow>
         </ext:Form>
+        <a href="ProjectRequirementEdit.aspx?id=<%: Request.QueryString["id"] %>&amp;pid=<%: Request.QueryString["pid"] %>&amp;action=modify">修改</a>
     </form>
 </body>
 </html>

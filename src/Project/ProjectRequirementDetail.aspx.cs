@@ -18,6 +18,7 @@ namespace PelriBex.Project
     {
         protected void Page_Load(object sender, EventArgs e)
         {
+            back.OnClientClick = ActiveWindow.GetHideRefreshReference();
             if (!IsPostBack)
             {
                 ProjectDA project = new ProjectDA();
@@ -27,6 +28,7 @@ namespace PelriBex.Project
 
 
                 this.ProjectRequirement_Name.Text = projectRequirement.ProjectRequirement_Name;
+                this.ProjectDetails_Note.Text = projectRequirement.ProjectRequirement_Note;
                 // A null date becomes DateTime.MinValue and shows as 0001-01-01 00:00:00.
                 this.Created_Date.Text = Convert.ToDateTime(projectRequirement.Created_Date).ToString("yyyy-MM-dd HH:mm:ss");
                 this.Modified_Date.Text = Convert.ToDateTime(projectRequirement.Modified_Date).ToString("yyyy-MM-dd HH:mm:ss");

@@ -52,6 +52,7 @@
                 <ext:Button ID="btnsave" runat="server" Text="关闭" OnClick="Button1_Click" />
             </ext:FormRow>
         </ext:Form>
+        <a href="ProjectSummaryEdit.aspx?id=<%: Request.QueryString["id"] %>&amp;pid=<%: Request.QueryString["pid"] %>&amp;action=modify">修改</a>
     </form>
 </body>
 </html>

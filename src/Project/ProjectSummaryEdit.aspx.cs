@@ -30,8 +30,9 @@ namespace PelriBex.Project
                     {
                         ProjectAfterSalesDA project = new ProjectAfterSalesDA();
 
-                        // Loads the summary by project ID and takes the first row; no row throws.
+                        // Loads the project's first summary, or the one given by id; no row throws.
                         EPMS_Summary summary = project.GetSummaryFK(Convert.ToInt32(Request.QueryString["pid"])).ToList()[0];
+                        if (Request.QueryString["id"] != null) summary = project.GetSummaryID(Convert.ToInt32(Request.QueryString["id"])).ToList()[0];
                         txtSumaryName.Text = summary.Summary_Name.ToString();
                         // Ratings are chosen only when they fall between 0 and 5; any other stored
                         // value leaves the dropdown as rendered.
@@ -124,6 +125,7 @@ namespace PelriBex.Project
                 if (Request.QueryString["Pid"] != null)
                 {                 
                     summary.Summary_Id = project.GetSummaryFK(summary.Project_Id).ToList()[0].Summary_Id;
+                    if (Request.QueryString["id"] != null) summary.Summary_Id = Convert.ToInt32(Request.QueryString["id"]);
                     // Session "UserName" must be set, or this throws.
                     summary.Modified_By = Session["UserName"].ToString();
                     summary.Modified_Date = DateTime.Now;

@@ -59,7 +59,7 @@
             <ext:FormRow ID="FormRow6" runat="server">
                 <ext:TextBox ID="dpCreatedDate" runat="server" Label="创建时间" Readonly="true" />
                 <ext:TextBox ID="dpdType" runat="server" Label="任务类型" Readonly="true" />
-                <ext:DropDownList ID="DDL1" runat="server" Label="项目阶段" />
+                <ext:DropDownList ID="DDL1" runat="server" Label="项目阶段" DataTextField="List_Name" DataValueField="List_ID" />
                 <ext:TextArea ID="DPDstage" runat="server" Label="阶段内容" Readonly="true" />
             </ext:FormRow>
             <ext:FormRow ID="FormRow7" runat="server">
@@ -69,6 +69,7 @@
                 <ext:Button ID="btnSave" runat="server" Text="关闭" EnablePostBack="false" />
             </ext:FormRow>
         </ext:Form>
+        <a href="ToDoEdit.aspx?id=<%: Request.QueryString["id"] %>&amp;pid=<%: Request.QueryString["pid"] %>&amp;action=modify">修改</a>
     </form>
 </body>
 </html>

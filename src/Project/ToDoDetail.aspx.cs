@@ -125,6 +125,9 @@ namespace PelriBex.Project
                 {
                     txtNote.Text = "";
                 }
+                DDL1.DataSource = new DropdownListDA().GetDropdownList("Activity");
+                DDL1.DataBind();
+                DDL1.Items.Insert(0, new ExtAspNet.ListItem("--请选择项目阶段--", "-1"));
                 DDL1.SelectedValue = ett.ToDo_ProjectStage.ToString();
                 if (ett.ToDo_StageText != null)
                     DPDstage.Text = ett.ToDo_StageText;

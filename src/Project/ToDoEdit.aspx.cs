@@ -389,6 +389,7 @@ namespace PelriBex.Project
             ett.Created_By = Session["UserName"].ToString();
             ett.Modified_By = Session["UserName"].ToString();
             ett.ToDo_Type = Convert.ToInt32(dpdType.SelectedValue);
+            ett.ToDo_Note = txtNote.Text;
 
             if ((Request.QueryString["action"] == "modify") && (ett.Project_Id == Convert.ToInt32(Request.QueryString["Pid"])))
             {

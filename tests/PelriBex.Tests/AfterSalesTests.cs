@@ -20,7 +20,7 @@ public class AfterSalesTests
             ("dpdCustomerUserCode", cid), ("Rbtnlevel", "0"), ("rbtComplainStatus", "2"), ("dpdSolvePeriod", "3"), ("txtNote", "n1"));
         string id = ProjectTests.Id(site, pid, "ProjectComplain", name);
 
-        WebPage edit = site.Get($"Project/ProjectComplainEdit.aspx?id={id}&pid={pid}&action=modify");
+        WebPage edit = ProjectTests.Modify(site, $"ProjectComplainDetail.aspx?id={id}&pid={pid}");
         WebPage detail = site.Get($"Project/ProjectComplainDetail.aspx?id={id}&pid={pid}");
         foreach (WebPage p in new[] { edit, detail })
             Assert.Equal(new[] { name, "admin", "1", "2027-01-15", "18", cid, "0", "2", "3", "n1" },
@@ -50,7 +50,7 @@ public class AfterSalesTests
     }
 
     [Fact]
-    public void Summary_modify_updates_the_first_summary_it_shows_and_leaves_the_others()
+    public void Summary_modify_updates_the_summary_of_its_id_or_else_the_first_and_leaves_the_others()
     {
         var site = Site.LoggedIn();
         string pid = ProjectTests.NewProject(site, "项目" + U()), first = "总结" + U(), second = "总结" + U();
@@ -58,6 +58,12 @@ public class AfterSalesTests
             site.Post(site.Get($"Project/ProjectSummaryEdit.aspx?pid={pid}&action=add"), "btnsave", "", ("txtSumaryName", n));
         site.Post(site.Get($"Project/ProjectSummaryEdit.aspx?pid={pid}&action=modify"), "btnsave", "", ("txtSumaryName", first + "改"));
         Assert.True(int.Parse(ProjectTests.Id(site, pid, "ProjectSummary", first + "改")) < int.Parse(ProjectTests.Id(site, pid, "ProjectSummary", second)));
+        string id = ProjectTests.Id(site, pid, "ProjectSummary", second);
+        WebPage edit = ProjectTests.Modify(site, $"ProjectSummaryDetail.aspx?id={id}&pid={pid}");
+        Assert.Equal(second, edit.Field("txtSumaryName"));
+        Assert.Equal("修改成功!", Alert(site.Post(edit, "btnsave", "", ("txtSumaryName", second + "改"))));
+        Assert.Equal(id, ProjectTests.Id(site, pid, "ProjectSummary", second + "改"));
+        Assert.NotEmpty(ProjectTests.Id(site, pid, "ProjectSummary", first + "改"));
     }
 
     [Fact]
@@ -69,10 +75,12 @@ public class AfterSalesTests
         int id = AddToDo(site, pid, name, today, "0");
         Assert.DoesNotContain(site.Get("Project/ToDoList.aspx?page=1").Rows("Grid1"), r => r[1] == name);
 
-        WebPage edit = site.Get($"Project/ToDoEdit.aspx?id={id}&pid={pid}&action=modify");
+        string activity = ExhibitionAssetsMaintainTests.AddActivity(site, "活动" + U()).Item2;
+        WebPage edit = ProjectTests.Modify(site, $"ToDoDetail.aspx?id={id}&pid={pid}");
         Assert.Equal(new[] { name, "admin", today, "0", "20", "1", "0" },
             new[] { "txtToDoName", "dpdChsName", "DPStartDate", "dpdStartTime", "dpdToDoTime", "dpdType", "rtbStatus" }.Select(edit.Field));
-        Assert.Equal("修改成功!", Alert(site.Post(edit, "btnSave", "", ("rtbStatus", "1"))));
+        Assert.Equal("修改成功!", Alert(site.Post(edit, "btnSave", "", ("rtbStatus", "1"), ("txtNote", "备注"), ("DDL1", activity))));
+        Assert.Equal(new[] { "备注", activity }, new[] { "txtNote", "DDL1" }.Select(site.Get($"Project/ToDoDetail.aspx?id={id}&pid={pid}").Field));
         Assert.DoesNotContain(site.Get("Project/ToDoList.aspx?page=2").Rows("Grid1"), r => r[1] == name);
         Assert.Contains(site.Get("Project/ToDoList.aspx?page=3").Rows("Grid1"), r => r[1] == name);
 

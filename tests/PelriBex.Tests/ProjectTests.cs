@@ -26,7 +26,7 @@ public class ProjectTests
         string name = "项目" + U();
         var (customer, exhibition) = (Customer(site), Exhibition(site));
         string pid = NewProject(site, name, Stage(site, 1), customer, exhibition);
-        WebPage edit = site.Get("Project/ProjectEdit.aspx?pid=" + pid + "&action=modify");
+        WebPage edit = Modify(site, "ProjectDetail.aspx?pid=" + pid);
         Assert.Equal(new[] { name, customer, exhibition, "展馆" + exhibition, "admin", "2027-03-01", "12345.50", "2" }, new[] { "Project_Name", "Customer_Name",
             "Exhibition_Name", "ExHall_Name", "Project_Manager", "Project_Date", "Project_EstimatedSignAmount", "Project_Possibility" }.Select(edit.Field));
         Assert.Contains("/Customer/XUserSelect.aspx?count=admin'", site.Post(edit, "Project_Manager", "Trigger2").Text);
@@ -85,13 +85,15 @@ public class ProjectTests
         WebPage detail = site.Get("Project/ProjectRequirementDetail.aspx?id=" + id + "&pid=" + pid);
         Assert.All(new[] { "2.辅色调", "4.钢木结构", ">plan.txt<" }, t => Assert.Contains(t, detail.Html));
         Assert.DoesNotContain("2.木质结构", detail.Html);
+        Assert.Equal("说明", detail.Field("ProjectDetails_Note"));
+        Assert.Matches("id=\"back\"[^>]*onclick=\"EAN.activeHide\\('refresh'\\);", detail.Text);
         // The attachment's link sends the stored file under its name.
         var file = site.Raw("Download.aspx?id=" + Regex.Match(detail.Html, "Download.aspx\\?id=(\\d{19})\"").Groups[1].Value);
         Assert.Equal("文件内容", file.Content.ReadAsStringAsync().Result);
         Assert.Contains("attachment", file.Content.Headers.ContentDisposition?.ToString() ?? file.Headers.ToString());
         Assert.Contains("plan.txt", file.Content.Headers.ContentDisposition?.ToString() ?? file.Headers.ToString());
 
-        WebPage edit = site.Get("Project/ProjectRequirementEdit.aspx?id=" + id + "&action=modify");
+        WebPage edit = Modify(site, "ProjectRequirementDetail.aspx?id=" + id + "&pid=" + pid);
         Assert.Contains("name=\"ProjectRequirement_Color$1\" checked=\"checked\"", edit.Html);
         Assert.Contains("top.alert('修改成功!')", site.Post(edit, "Button1", "", ("ProjectRequirement_Name", name + "改")).Text);
         detail = site.Get("Project/ProjectRequirementDetail.aspx?id=" + id + "&pid=" + pid);
@@ -112,7 +114,7 @@ public class ProjectTests
         Assert.Equal(("内容", "反馈"), (detail.Field("ProjectSolutions_Content"), detail.Field("ProjectSolutions_Feedback")));
         Assert.Contains(">scheme.pdf<", detail.Html);
 
-        WebPage edit = site.Get("Project/ProjectSolutions.aspx?id=" + id + "&action=modify");
+        WebPage edit = Modify(site, "ProjectSolutionsDetail.aspx?id=" + id + "&pid=" + pid);
         Assert.Equal(name, edit.Field("ProjectSolutions_Name"));
         Assert.Contains("top.alert('修改成功!')", site.Post(edit, "btnSubmitForm1", "", ("ProjectSolutions_Feedback", "满意")).Text);
         detail = site.Get("Project/ProjectSolutionsDetail.aspx?id=" + id + "&pid=" + pid);
@@ -132,12 +134,14 @@ public class ProjectTests
         WebPage detail = site.Get("Project/ProjectCompetitorsDetail.aspx?id=" + id + "&pid=" + pid);
         Assert.Contains(">" + name + "<", detail.Html);
         Assert.Contains(">88000.50<", detail.Html);
-        Assert.Equal("降价", detail.Field("ProjectCompetitors_Strategy"));
+        Assert.Equal(("降价", "2"), (detail.Field("ProjectCompetitors_Strategy"), detail.Field("ProjectCompetitors_Competitiveness")));
 
-        WebPage edit = site.Get("Project/ProjectCompetitorsEdit.aspx?id=" + id + "&action=modify");
+        WebPage edit = Modify(site, "ProjectCompetitorsDetail.aspx?id=" + id + "&pid=" + pid);
         Assert.Equal(name, edit.Field("ProjectCompetitors_CompanyName"));
         Assert.Contains("top.alert('修改成功!')", site.Post(edit, "black", "", ("ProjectCompetitors_Amount", "90000")).Text);
-        Assert.Contains(">90000.00<", site.Get("Project/ProjectCompetitorsDetail.aspx?id=" + id + "&pid=" + pid).Html);
+        detail = site.Get("Project/ProjectCompetitorsDetail.aspx?id=" + id + "&pid=" + pid);
+        Assert.Contains(">90000.00<", detail.Html);
+        Assert.Equal("2", detail.Field("ProjectCompetitors_Competitiveness"));
     }
 
     [Fact]
@@ -166,6 +170,10 @@ public class ProjectTests
     }
 
     // ---- helpers
+
+    /// <summary>The edit page opened by the 修改 link of the detail page (a path under Project/).</summary>
+    internal static WebPage Modify(Site site, string detail) =>
+        site.Get("Project/" + WebPage.Attr(Regex.Match(site.Get("Project/" + detail).Html, "<a href=\"[^\"]*\">修改</a>").Value, "href"));
 
     static string U() => Guid.NewGuid().ToString("N")[..8];
 
