@@ -75,8 +75,10 @@ public class AfterSalesTests
         int id = AddToDo(site, pid, name, today, "0");
         Assert.DoesNotContain(site.Get("Project/ToDoList.aspx?page=1").Rows("Grid1"), r => r[1] == name);
 
-        string activity = ExhibitionAssetsMaintainTests.AddActivity(site, "活动" + U()).Item2;
+        string act = "活动" + U();
+        site.Post(site.Post(site.Get("Maintain/DropDownList.aspx"), "dp", "", ("dp", "3")), "Button3", "", ("ActivityFid", act));
         WebPage edit = ProjectTests.Modify(site, $"ToDoDetail.aspx?id={id}&pid={pid}");
+        string activity = Regex.Match(edit.Html, "<option value=\"(\\d+)\">" + act + "<").Groups[1].Value;
         Assert.Equal(new[] { name, "admin", today, "0", "20", "1", "0" },
             new[] { "txtToDoName", "dpdChsName", "DPStartDate", "dpdStartTime", "dpdToDoTime", "dpdType", "rtbStatus" }.Select(edit.Field));
         Assert.Equal("修改成功!", Alert(site.Post(edit, "btnSave", "", ("rtbStatus", "1"), ("txtNote", "备注"), ("DDL1", activity))));
