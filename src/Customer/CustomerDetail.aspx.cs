@@ -172,9 +172,12 @@ namespace PelriBex.Customer
         }
 
         // A project's stage is a List_ID of the Project_Stage list; its position there (0..3) is what counts, as ProjectList reads it.
+        private List<ElneraComponent.Model.EMPS_DropdownList> stages;
+
         private int Stage(int listId)
         {
-            return new ElneraComponent.DataAccess.DropdownListDA().GetDropdownList("Project_Stage").FindIndex(s => s.List_ID == listId);
+            if (stages == null) stages = new ElneraComponent.DataAccess.DropdownListDA().GetDropdownList("Project_Stage");
+            return stages.FindIndex(s => s.List_ID == listId);
         }
 
         protected void Grid1_RowDataBound(object sender, ExtAspNet.GridRowEventArgs e)
