@@ -209,11 +209,9 @@ namespace PelriBex.Project
                     }
                     if (go)
                     {
-                        // Beyond one day either way, the text shows Created_Date, not the
-                        // Modified_Date used for the relative check. A record created long ago but
-                        // edited today therefore shows "today", while one edited last week shows
-                        // its creation date.
-                        literal.Text += Convert.ToDateTime(item.Created_Date).ToString("yyyy-MM-dd");
+                        // Beyond one day either way, the text shows the Modified_Date that the
+                        // relative check uses.
+                        literal.Text += Convert.ToDateTime(item.Modified_Date).ToString("yyyy-MM-dd");
                     }
                     #endregion
 
@@ -254,7 +252,7 @@ namespace PelriBex.Project
                     }
                     if (go)
                     {
-                        literal2.Text += Convert.ToDateTime(item.Created_Date).ToString("yyyy-MM-dd");
+                        literal2.Text += Convert.ToDateTime(item.Modified_Date).ToString("yyyy-MM-dd");
                     }
                     #endregion
                     literal2.Text += "</li>";
@@ -295,7 +293,7 @@ namespace PelriBex.Project
                     }
                     if (go)
                     {
-                        literal3.Text += Convert.ToDateTime(item.Created_Date).ToString("yyyy-MM-dd");
+                        literal3.Text += Convert.ToDateTime(item.Modified_Date).ToString("yyyy-MM-dd");
                     }
                     #endregion
                     literal3.Text += "</li>";
@@ -334,7 +332,7 @@ namespace PelriBex.Project
                     }
                     if (go)
                     {
-                        literal4.Text += Convert.ToDateTime(item.Created_Date).ToString("yyyy-MM-dd");
+                        literal4.Text += Convert.ToDateTime(item.Modified_Date).ToString("yyyy-MM-dd");
                     }
                     #endregion
                     literal4.Text += "</li>";
@@ -380,7 +378,7 @@ namespace PelriBex.Project
                     }
                     if (go)
                     {
-                        literal5.Text += Convert.ToDateTime(item.Created_Date).ToString("yyyy-MM-dd");
+                        literal5.Text += Convert.ToDateTime(item.Modified_Date).ToString("yyyy-MM-dd");
                     }
                     #endregion
                     literal5.Text += "</li>";
@@ -421,7 +419,7 @@ namespace PelriBex.Project
                     }
                     if (go)
                     {
-                        literal6.Text += Convert.ToDateTime(item.Created_Date).ToString("yyyy-MM-dd");
+                        literal6.Text += Convert.ToDateTime(item.Modified_Date).ToString("yyyy-MM-dd");
                     }
                     #endregion
                     literal6.Text += "</li>";
@@ -465,7 +463,7 @@ namespace PelriBex.Project
                     }
                     if (go)
                     {
-                        literal7.Text += Convert.ToDateTime(item.Created_Date).ToString("yyyy-MM-dd");
+                        literal7.Text += Convert.ToDateTime(item.Modified_Date).ToString("yyyy-MM-dd");
                     }
                     #endregion
                     literal7.Text += "</li>";
@@ -506,7 +504,7 @@ namespace PelriBex.Project
                     }
                     if (go)
                     {
-                        literal8.Text += Convert.ToDateTime(item.Created_Date).ToString("yyyy-MM-dd");
+                        literal8.Text += Convert.ToDateTime(item.Modified_Date).ToString("yyyy-MM-dd");
                     }
                     #endregion
                     literal8.Text += "</li>";
@@ -520,9 +518,7 @@ namespace PelriBex.Project
                 literal9.Text = "<ol style='margin:0px; padding:0px; list-style:none;'>";
                 foreach (EPMS_ARInvoice item in epmsARInvoicelist)
                 {
-                    // The window title passed here is the same text used for the payment-plan
-                    // links.
-                    literal9.Text += "<li><a href='javascript:yj(\"Project/ARInvoiceDetail.aspx?id=" + item.ARInvoice_ID + "&pid=" + pid + "\",\"回款计划详细\")'>￥" + item.ARInvoice_Amount + "</a>&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;时间：";
+                    literal9.Text += "<li><a href='javascript:yj(\"Project/ARInvoiceDetail.aspx?id=" + item.ARInvoice_ID + "&pid=" + pid + "\",\"开票记录详细\")'>￥" + item.ARInvoice_Amount + "</a>&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;时间：";
 
                     #region
                     //添加日期提示
@@ -547,7 +543,7 @@ namespace PelriBex.Project
                     }
                     if (go)
                     {
-                        literal9.Text += Convert.ToDateTime(item.Created_Date).ToString("yyyy-MM-dd");
+                        literal9.Text += Convert.ToDateTime(item.Modified_Date).ToString("yyyy-MM-dd");
                     }
                     #endregion
                     literal9.Text += "</li>";
@@ -590,7 +586,7 @@ namespace PelriBex.Project
                     }
                     if (go)
                     {
-                        litera20.Text += Convert.ToDateTime(item.Created_Date).ToString("yyyy-MM-dd");
+                        litera20.Text += Convert.ToDateTime(item.Modified_Date).ToString("yyyy-MM-dd");
                     }
                     #endregion
                     litera20.Text += "</li>";
@@ -628,7 +624,7 @@ namespace PelriBex.Project
                     }
                     if (go)
                     {
-                        litera21.Text += Convert.ToDateTime(item.Created_Date).ToString("yyyy-MM-dd");
+                        litera21.Text += Convert.ToDateTime(item.Modified_Date).ToString("yyyy-MM-dd");
                     }
                     #endregion
                     litera21.Text += "</li>";

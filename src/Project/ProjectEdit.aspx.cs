@@ -42,15 +42,15 @@ namespace PelriBex.Project
                 DropdownListDA dda = new DropdownListDA();
                 Project_Status.DataSource = dda.GetDropdownList("Project_Status");
                 Project_Status.DataBind();
-                Project_Status.Items.Insert(0, new ExtAspNet.ListItem("", ""));
+                Project_Status.Items.Insert(0, new ExtAspNet.ListItem("", "0"));
 
                 Project_Stage.DataSource = dda.GetDropdownList("Project_Stage");
                 Project_Stage.DataBind();
-                Project_Stage.Items.Insert(0, new ExtAspNet.ListItem("", ""));
+                Project_Stage.Items.Insert(0, new ExtAspNet.ListItem("", "0"));
 
                 Project_PresalesStage.DataSource = dda.GetDropdownList("Project_PresalesStage");
                 Project_PresalesStage.DataBind();
-                Project_PresalesStage.Items.Insert(0, new ExtAspNet.ListItem("", ""));
+                Project_PresalesStage.Items.Insert(0, new ExtAspNet.ListItem("", "0"));
 
 
                 if (Request.QueryString["pid"] != null)
@@ -60,7 +60,7 @@ namespace PelriBex.Project
                     EPMS_ExHall epms_exhall = eda.GetExHallById(epms_exhibition.ExHall_ID).ToList()[0];
                     Exhibition_Address.Text =epms_exhall.ExHall_Address;
                     ExHall_Name.Text=epms_exhall.ExHall_Name;
-                    EPMS_Customer epms_customer = cda.GetCustomerCode(epms_project.Customer_Code).ToList()[0];
+                    EPMS_Customer epms_customer = cda.GetCustomerCode(epms_project.Customer_Code).FirstOrDefault() ?? new EPMS_Customer();
                     Customer_Name.SelectedValue = epms_customer.Customer_Code;
                     Project_Date.SelectedDate = epms_project.Project_Date;
                     Project_StartDate.SelectedDate = epms_project.Project_StartDate;
@@ -90,7 +90,7 @@ namespace PelriBex.Project
         protected void CustomerName_SelectedIndexChanged(object sender, EventArgs e)
         {
             CustomerDA cda = new CustomerDA();
-            EPMS_Customer epms_customer = cda.GetCustomerCode(Customer_Name.SelectedValue).ToList()[0];
+            EPMS_Customer epms_customer = cda.GetCustomerCode(Customer_Name.SelectedValue).FirstOrDefault() ?? new EPMS_Customer();
            
             EPMS_Project epms_project=new EPMS_Project{ Customer_Code=epms_customer.Customer_Code};
         }
@@ -143,7 +143,7 @@ namespace PelriBex.Project
             else
             {
             CustomerDA cda = new CustomerDA();
-            EPMS_Customer epms_customer = cda.GetCustomerCode(Customer_Name.SelectedValue).ToList()[0];
+            EPMS_Customer epms_customer = cda.GetCustomerCode(Customer_Name.SelectedValue).FirstOrDefault() ?? new EPMS_Customer();
             //客户代码
             epms_project.Customer_Code = epms_customer.Customer_Code;
             if (Request.QueryString["action"] != "modify")

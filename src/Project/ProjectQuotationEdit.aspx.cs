@@ -24,7 +24,8 @@ namespace PelriBex.Project
                 if (Request.QueryString["qcode"] != null)
                 {
                     QuoteDA qDA = new QuoteDA();
-                    EPMS_QuoteHeader query_qHeader = qDA.GetHeaderByCode(Request.QueryString["qcode"]).ToList()[0];
+                    EPMS_QuoteHeader query_qHeader = qDA.GetHeaderByCode(Request.QueryString["qcode"]).FirstOrDefault();
+                    if (query_qHeader == null) return;
                     List<EPMS_QuoteLine> qLines = qDA.GetLineByCode(Request.QueryString["qcode"]).ToList();
                     EPMS_QuoteLine query_qLine;
 

@@ -223,7 +223,7 @@ namespace PelriBex.Project {
                 if (fileExt != ".exe")
                 {
                     string downloadCode = DateTime.Now.ToString("yyyyMMddHHmmss") + new Random().Next(10000, 99999);
-                    string filePath = "~/Uploading/" + downloadCode + Path.GetExtension(fileName);
+                    string filePath = "~/Uploading/" + downloadCode;
                     UserDA userDA = new UserDA();
                     EPMS_Download download = new EPMS_Download();
                     download.Download_FilePath = filePath;
@@ -336,7 +336,7 @@ namespace PelriBex.Project {
                 if (fileExt != ".exe")
                 {
                     string downloadCode = DateTime.Now.ToString("yyyyMMddHHmmss") + new Random().Next(10000, 99999);
-                    string filePath = "~/Uploading/" + downloadCode + Path.GetExtension(fileName);
+                    string filePath = "~/Uploading/" + downloadCode;
                     UserDA userDA = new UserDA();
                     EPMS_Download download = new EPMS_Download();
                     download.Download_FilePath = filePath;

@@ -41,7 +41,7 @@ namespace PelriBex.Project {
                 string uploadFileExt = Path.GetExtension(uploadFileName).ToLower();
                 if (uploadFileExt != ".exe") {
                     string ext = DateTime.Now.ToString("yyyyMMddHHmmss") + new Random().Next(10000, 99999);
-                    string uploadPath = "~/Uploading/" + ext + Path.GetExtension(uploadFileName);
+                    string uploadPath = "~/Uploading/" + ext;
                     UserDA userDA = new UserDA();
                     EPMS_Download download = new EPMS_Download();
                     download.Download_FilePath = uploadPath;

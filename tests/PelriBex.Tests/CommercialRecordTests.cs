@@ -30,13 +30,14 @@ public class CommercialRecordTests
     }
 
     [Fact]
-    public void A_quote_saved_without_lines_still_opens_for_editing()
+    public void A_quote_saved_without_lines_still_opens_for_editing_and_an_unknown_code_opens_an_empty_form()
     {
         var site = Site.LoggedIn();
         string code = "Q" + U();
         WebPage add = site.Get("Project/ProjectQuotationEdit.aspx?pid=" + Pid() + "&action=add");
         Assert.Equal("添加成功！", Alert(site.Post(add, "btnSubmitForm1", "", ("Quote_Title", "空报价"), ("Quote_Code", code), ("Quote_Amount", "0"))));
         Assert.Equal("空报价", site.Get("Project/ProjectQuotationEdit.aspx?qcode=" + code).Field("Quote_Title"));
+        Assert.Equal("", site.Get("Project/ProjectQuotationEdit.aspx?qcode=Q" + U()).Field("Quote_Title"));
     }
 
     [Fact]

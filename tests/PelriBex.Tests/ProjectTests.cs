@@ -92,6 +92,7 @@ public class ProjectTests
         Assert.Equal("文件内容", file.Content.ReadAsStringAsync().Result);
         Assert.Contains("attachment", file.Content.Headers.ContentDisposition?.ToString() ?? file.Headers.ToString());
         Assert.Contains("plan.txt", file.Content.Headers.ContentDisposition?.ToString() ?? file.Headers.ToString());
+        NotServedUnderItsExtension(site, detail, ".txt");
 
         WebPage edit = Modify(site, "ProjectRequirementDetail.aspx?id=" + id + "&pid=" + pid);
         Assert.Contains("name=\"ProjectRequirement_Color$1\" checked=\"checked\"", edit.Html);
@@ -113,6 +114,7 @@ public class ProjectTests
         WebPage detail = site.Get("Project/ProjectSolutionsDetail.aspx?id=" + id + "&pid=" + pid);
         Assert.Equal(("内容", "反馈"), (detail.Field("ProjectSolutions_Content"), detail.Field("ProjectSolutions_Feedback")));
         Assert.Contains(">scheme.pdf<", detail.Html);
+        NotServedUnderItsExtension(site, detail, ".pdf");
 
         WebPage edit = Modify(site, "ProjectSolutionsDetail.aspx?id=" + id + "&pid=" + pid);
         Assert.Equal(name, edit.Field("ProjectSolutions_Name"));
@@ -158,7 +160,7 @@ public class ProjectTests
     }
 
     [Fact]
-    public void Save_and_make_a_to_do_opens_the_to_do_page_with_the_jump_keys_and_an_exe_is_not_stored()
+    public void Save_and_make_a_to_do_opens_the_to_do_page_with_the_jump_keys_an_exe_is_not_stored_and_another_file_is_kept_without_its_extension()
     {
         var site = Site.LoggedIn();
         string pid = NewProject(site, "项目" + U()), name = "需求" + U();
@@ -167,9 +169,31 @@ public class ProjectTests
         Assert.Contains("ToDoEdit.aspx?pid=" + pid + "&staus=jump&tittle=" + name + "'", jumped.Text);
         string id = Id(site, pid, "ProjectRequirement", name);
         Assert.DoesNotContain("Download.aspx", site.Get("Project/ProjectRequirementDetail.aspx?id=" + id + "&pid=" + pid).Html);
+        Upload(site, site.Get("Project/ProjectRequirementEdit.aspx?pid=" + pid + "&action=add"), "Button2", "ProjectRequirement_FileName", "page.aspx", ("ProjectRequirement_Name", name + "2"));
+        NotServedUnderItsExtension(site, site.Get("Project/ProjectRequirementDetail.aspx?id=" + Id(site, pid, "ProjectRequirement", name + "2") + "&pid=" + pid), ".aspx");
+    }
+
+    [Fact]
+    public void A_project_left_with_blank_dropdowns_and_no_customer_is_added_and_opens_for_editing()
+    {
+        var site = Site.LoggedIn();
+        string name = "项目" + U();
+        WebPage saved = site.Post(site.Get("Project/ProjectEdit.aspx"), "btnSubmitForm1", "", ("Project_Name", name), ("Exhibition_Name", Exhibition(site)));
+        Assert.Contains("top.alert('添加成功!')", saved.Text);
+        string pid = site.Get("Project/ProjectList.aspx?page=4").Rows("Project").First(r => r[1] == name)[0];
+        WebPage edit = site.Get("Project/ProjectEdit.aspx?pid=" + pid + "&action=modify");
+        Assert.Equal(new[] { "", "0", "0" }, new[] { "Customer_Name", "Project_Status", "Project_Stage" }.Select(edit.Field));
     }
 
     // ---- helpers
+
+    /// <summary>The attachment behind the page's download link is stored under its code alone, so the server never runs it as its type.</summary>
+    static void NotServedUnderItsExtension(Site site, WebPage page, string extension)
+    {
+        string code = Regex.Match(page.Html, "Download.aspx\\?id=(\\d{19})").Groups[1].Value;
+        Assert.NotEqual("", code);
+        Assert.Equal(System.Net.HttpStatusCode.NotFound, site.Raw("Uploading/" + code + extension).StatusCode);
+    }
 
     /// <summary>The edit page opened by the 修改 link of the detail page (a path under Project/).</summary>
     internal static WebPage Modify(Site site, string detail) =>
