@@ -18,7 +18,8 @@ namespace PelriBex
         protected void Page_Load(object sender, EventArgs e)
         {
             UserDA da = new UserDA();
-            EPMS_Download download = da.GetDownload(Request.QueryString["id"]).ToList()[0];
+            EPMS_Download download = da.GetDownload(Request.QueryString["id"]).FirstOrDefault();
+            if (download == null) { Response.StatusCode = 404; return; }
             FileInfo fileInfo = new System.IO.FileInfo(Server.MapPath(download.Download_FilePath));
             if (fileInfo.Exists)
             {

@@ -21,14 +21,16 @@ namespace PelriBex
                     if (cookie != null)
                     {
                         string value = cookie.Value;
-                        ExtAspNet.PageManager.Instance.Theme = (ExtAspNet.Theme)Enum.Parse(typeof(ExtAspNet.Theme), value, true);
+                        ExtAspNet.Theme theme;
+                        if (Enum.TryParse(value, true, out theme)) ExtAspNet.PageManager.Instance.Theme = theme;
                     }
 
                     cookie = Request.Cookies["Language"];
                     if (cookie != null)
                     {
                         string value = cookie.Value;
-                        ExtAspNet.PageManager.Instance.Language = (ExtAspNet.Language)Enum.Parse(typeof(ExtAspNet.Language), value, true);
+                        ExtAspNet.Language language;
+                        if (Enum.TryParse(value, true, out language)) ExtAspNet.PageManager.Instance.Language = language;
                     }
                 }
             }

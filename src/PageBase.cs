@@ -42,12 +42,12 @@ namespace PelriBex
         /// <returns>参数值，如果不存在或非法或非int类型则返回-1</returns>
         protected int GetQueryIntValue(string queryKey)
         {
-            // -1 is returned when the key is absent, empty-invalid or not an int; a missing key
-            // gives null, which Convert.ToInt32 turns into 0, not -1.
+            // -1 is returned when the key is absent, empty-invalid or not an int: int.Parse throws
+            // for each of them, a missing key's null included.
             int id = -1;
             try
             {
-                id = Convert.ToInt32(Request.QueryString[queryKey]);
+                id = int.Parse(Request.QueryString[queryKey]);
             }
             catch (Exception)
             {

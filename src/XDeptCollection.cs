@@ -22,7 +22,7 @@ namespace PelriBex{
                         object val = pi.GetValue(o, null);
                         switch (w.Comparison) {
                             case SubSonic.Comparison.Equals:
-                                if (!val.Equals(w.ParameterValue)) { 
+                                if (!object.Equals(val, w.ParameterValue)) { 
                                     remove = true;   
                                 }
                                 break;

@@ -34,7 +34,7 @@ namespace PelriBex
                         switch (w.Comparison)
                         {
                             case Comparison.Equals:
-                                if (!val.Equals(w.ParameterValue))
+                                if (!object.Equals(val, w.ParameterValue))
                                     remove = true;
                                 break;
                         }

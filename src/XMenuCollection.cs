@@ -20,7 +20,7 @@ namespace PelriBex {
                         object val = pi.GetValue(o, null);
                         switch (w.Comparison) {
                             case Comparison.Equals:
-                                if (!val.Equals(w.ParameterValue)) {
+                                if (!object.Equals(val, w.ParameterValue)) {
                                     remove = true;
                                 }
                                 break;

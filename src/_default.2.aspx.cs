@@ -22,7 +22,7 @@ namespace PelriBex
             {
                 LoadData();
                 tbxUserName.Text ="admin";
-                tbxPassword.Text="admin";
+                tbxPassword.Text = System.Configuration.ConfigurationManager.AppSettings["LoginPassword"];
                
             }
         }

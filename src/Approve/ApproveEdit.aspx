@@ -7,7 +7,8 @@
     <script>
         function up(code, s) { EAN.show('Window1', 'UserSelect.aspx?id=' + code + '&s=' + s, '选择人员'); }
         function row(code, s) { up(code, s); }
-        function del(id) { if (confirm('确定删除？')) location.href = 'ApproveEdit.aspx?del=' + id; }
+        function del(id) { if (confirm('确定删除？')) post('ApproveEdit.aspx?del=' + id); }
+        function post(url) { var f = document.createElement('form'); f.method = 'post'; f.action = url; document.body.appendChild(f); f.submit(); }
     </script>
 </head>
 <body>

@@ -17,7 +17,7 @@ namespace PelriBex.Approve
         {
             if (!IsPostBack)
             {
-                if (Request.QueryString["del"] != null)
+                if (Request.QueryString["del"] != null && Request.HttpMethod == "POST" && da.GetApproveId(Convert.ToInt32(Request.QueryString["del"])).Any())
                 {
                     var approve_main = from c in da.GetApproveId(Convert.ToInt32(Request.QueryString["del"])) select c;
                     var approve1 = from c in da.GetApprove(approve_main.ToList()[0].Approve_Parent) select c;

@@ -22,11 +22,12 @@ namespace PelriBex.Assets
         {
             if (!IsPostBack)
             {
-                if (Request.QueryString["del"] != null)
+                if (Request.QueryString["del"] != null && Request.HttpMethod == "POST")
                 {
                     int i = new AssetsDA().DeleteAssets(Convert.ToInt32(Request.QueryString["del"]));
                     if (i > 0)
                     {
+                        new AssetsDA().DeleteAssetsDetail2(Convert.ToInt32(Request.QueryString["del"]));
                         ExtAspNet.Alert.ShowInTop("删除成功!", "提示", ExtAspNet.MessageBoxIcon.Information);
                     }
                 }

@@ -1,7 +1,12 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeBehind="ExHallList.aspx.cs" Inherits="PelriBex.Exhibition.ExHallList" %>
 <!DOCTYPE html>
 <html>
-<head runat="server"><meta charset="utf-8" /><title>展馆简介</title></head>
+<head runat="server"><meta charset="utf-8" /><title>展馆简介</title>
+    <script>
+        function del(id) { if (confirm('确定删除？')) post('ExHallList.aspx?del=' + id); }
+        function post(url) { var f = document.createElement('form'); f.method = 'post'; f.action = url; document.body.appendChild(f); f.submit(); }
+    </script>
+</head>
 <body>
 <form id="form1" runat="server">
     <ext:PageManager ID="PageManager2" runat="server" />
@@ -23,7 +28,7 @@
                 <ext:BoundField DataField="ExHall_Phone" HeaderText="电话" />
                 <ext:WindowField Text="查看" WindowID="Window1" Title="展馆详情" DataIFrameUrlFields="ExHall_ID" DataIFrameUrlFormatString="ExhibitionHallDetail.aspx?id={0}" />
                 <ext:WindowField Text="编辑" WindowID="Window1" Title="编辑展馆" DataIFrameUrlFields="ExHall_ID" DataIFrameUrlFormatString="ExhibitionHall.aspx?id={0}" />
-                <ext:HyperLinkField Text="删除" DataNavigateUrlFields="ExHall_ID" DataNavigateUrlFormatString="ExHallList.aspx?del={0}" />
+                <ext:HyperLinkField Text="删除" DataNavigateUrlFields="ExHall_ID" DataNavigateUrlFormatString="javascript:del({0})" />
             </Columns>
         </ext:Grid>
     </ext:Panel>

@@ -18,7 +18,7 @@ namespace PelriBex.Exhibition
 
 
 
-                if (Request.QueryString["del"] != null)
+                if (Request.QueryString["del"] != null && Request.HttpMethod == "POST")
                 {
                     int Success = ED.DeleteExHall(Convert.ToInt32(Request.QueryString["del"]));
                     if (Success > 0) Alert.ShowInTop("删除成功!", "提示", MessageBoxIcon.Information);

@@ -69,6 +69,11 @@ namespace PelriBex.admin
         {
             int id = GetQueryIntValue("id");
             XDept entity = XDept.FetchByID(id);
+            if (entity == null)
+            {
+                Alert.Show("参数错误！", String.Empty, ActiveWindow.GetHideReference());
+                return;
+            }
 
             entity.Name = tbxName.Text.Trim();
             entity.SortIndex = Convert.ToInt32(tbxSortIndex.Text.Trim());

@@ -48,6 +48,11 @@ namespace PelriBex.admin
             // The record is read again by the id in the query string, since nothing from LoadData
             // is kept between requests.
             XJobTitle model = XJobTitle.FetchByID(id);
+            if (model == null)
+            {
+                Alert.Show("参数错误！", String.Empty, ActiveWindow.GetHideReference());
+                return;
+            }
             model.Name = tbxName.Text.Trim();
             model.Remark = tbxRemark.Text.Trim();
             model.Save(User.Identity.Name);

@@ -42,6 +42,11 @@ namespace PelriBex.admin
         {
             int id = GetQueryIntValue("id");
             XRole entity = XRole.FetchByID(id);
+            if (entity == null)
+            {
+                Alert.Show("参数错误！", String.Empty, ActiveWindow.GetHideReference());
+                return;
+            }
 
             entity.Name = tbxName.Text.Trim();
             entity.Remark = tbxRemark.Text.Trim();

@@ -106,6 +106,11 @@ namespace PelriBex.admin
             // fields.
             int id = GetQueryIntValue("id");
             XUser current = XUser.FetchByID(id);
+            if (current == null)
+            {
+                Alert.Show("参数错误！", String.Empty, ActiveWindow.GetHideReference());
+                return;
+            }
 
             current.Name = tbxName.Text.Trim();
             current.RealName = tbxRealName.Text.Trim();

@@ -8,7 +8,7 @@ public class ExhibitionAssetsMaintainTests
     private readonly Site site = Site.LoggedIn();
 
     [Fact]
-    public void Halls_are_added_viewed_edited_searched_and_deleted()
+    public void Halls_are_added_viewed_edited_searched_and_deleted_by_a_post_only()
     {
         string name = "馆" + U();
         Assert.Contains("ExhibitionHall.aspx", site.Get("Exhibition/ExHallList.aspx").Text);
@@ -24,7 +24,10 @@ public class ExhibitionAssetsMaintainTests
         Assert.Equal(new[] { id, name + "改" }, list.Rows("ExHall").Single()[..2]);
         Assert.EndsWith("ExhibitionHall.aspx?id=" + id, Url(RowHtml(list, name), "编辑"));
 
-        WebPage deleted = site.Get(Url(RowHtml(list, name), "删除"));
+        Assert.Contains("href=\"javascript:del(" + id + ")\">删除<", RowHtml(list, name));
+        site.Get("Exhibition/ExHallList.aspx?del=" + id);
+        Assert.Equal(name + "改", site.Get("Exhibition/ExhibitionHallDetail.aspx?id=" + id).Field("ExHall_Name"));
+        WebPage deleted = site.Submit("Exhibition/ExHallList.aspx?del=" + id);
         Assert.Contains("删除成功!", deleted.Html);
         Assert.DoesNotContain(deleted.Rows("ExHall"), r => r[0] == id);
     }
@@ -149,7 +152,7 @@ public class ExhibitionAssetsMaintainTests
     }
 
     [Fact]
-    public void The_approval_chain_takes_people_below_above_beside_and_deletes_them()
+    public void The_approval_chain_takes_people_below_above_beside_and_deletes_them_by_a_post_only()
     {
         WebPage page = site.Get("Approve/ApproveEdit.aspx");
         string pick = Regex.Match(page.Text, @"EAN\.show\('Window1','([^']*UserSelect\.aspx\?id=\w+&s=y)'").Groups[1].Value;
@@ -166,8 +169,12 @@ public class ExhibitionAssetsMaintainTests
         Assert.Equal(new[] { code, code }, chain.TakeLast(2).Select(e => e.Code));
         Assert.Contains("】--管理员", Approve("ApproveEdit.aspx").Html);
 
-        chain = Chain(Approve("ApproveEdit.aspx?del=" + chain[^1].Id));
-        Assert.Equal(count + 2, chain.Count);
+        string id = chain[^1].Id;
+        Assert.Contains("post('ApproveEdit.aspx?del=' + id)", page.Html);
+        Assert.Equal(count + 3, Chain(Approve("ApproveEdit.aspx?del=" + id)).Count);
+        Assert.Equal(count + 2, Chain(site.Submit("Approve/ApproveEdit.aspx?del=" + id)).Count);
+        // Posting it again, as a reload does, finds nothing more to delete.
+        Assert.Equal(count + 2, Chain(site.Submit("Approve/ApproveEdit.aspx?del=" + id)).Count);
     }
 
     [Fact]
@@ -177,7 +184,7 @@ public class ExhibitionAssetsMaintainTests
         var chain = Chain(Approve($"ApproveEdit.aspx?uid=admin&s=y&id={last}"));
         chain = Chain(Approve($"ApproveEdit.aspx?uid=admin&s=y&id={chain[^1].Code}"));
         var (a, b) = (chain[^2], chain[^1]);
-        chain = Chain(Approve("ApproveEdit.aspx?del=" + a.Id));
+        chain = Chain(site.Submit("Approve/ApproveEdit.aspx?del=" + a.Id));
         Assert.Equal(b, chain[^1]);
         Assert.DoesNotContain(a, chain);
     }

@@ -5,6 +5,8 @@ public class LoginAndShellTests
     [Fact]
     public void Good_login_opens_the_shell_with_tree_help_menu_and_toolbar()
     {
+        WebPage login = new Site().Get("default.aspx");
+        Assert.Equal(("admin", ""), (login.Field("tbxUserName"), login.Field("tbxPassword")));
         WebPage shell = new Site().LogIn("admin", "admin");
         Assert.EndsWith("/main.aspx", shell.Url.AbsolutePath);
         Assert.Contains("addTab('", shell.Text);

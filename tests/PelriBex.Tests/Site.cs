@@ -82,6 +82,9 @@ public class Site
     public WebPage Post(WebPage page, string target, string argument = "", params (string Name, string Value)[] fields) =>
         Read(http.PostAsync(new Uri(page.Url, page.Action), new FormUrlEncodedContent(FormValues(page, target, argument, fields))).Result);
 
+    /// <summary>Posts to the URL with no fields, as the pages' delete links do.</summary>
+    public WebPage Submit(string path) => Read(http.PostAsync(new Uri(Base, path), new FormUrlEncodedContent(new Dictionary<string, string>())).Result);
+
     /// <summary>Posts the form as multipart/form-data with one file, as a browser does with a file input.</summary>
     public WebPage PostFile(WebPage page, string target, string fileField, string fileName, byte[] data, params (string Name, string Value)[] fields)
     {
