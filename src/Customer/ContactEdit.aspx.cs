@@ -110,7 +110,7 @@ namespace PelriBex.Customer
             }
             else
             {
-                contact.Contact_Code = DateTime.Now.ToString("yyyyMMddHHmmss");
+                contact.Contact_Code = DateTime.Now.ToString("yyyyMMddHHmmssfff");
                 index = da.AddContact(contact);
                 if (index > 0)
                 {

@@ -73,7 +73,8 @@ namespace PelriBex.Customer
                 if (Request.QueryString["code"] != null)
                 {
                     ElneraComponent.DataAccess.CustomerDA customerda = new ElneraComponent.DataAccess.CustomerDA();
-                    ElneraComponent.Model.EPMS_Customer Customer = customerda.GetCustomer(Request.QueryString["code"]).ToList()[0];
+                    ElneraComponent.Model.EPMS_Customer Customer = customerda.GetCustomer(Request.QueryString["code"]).FirstOrDefault();
+                    if (Customer == null) return;
                     Customer_Name.Text = Customer.Customer_Name;
                     Customer_ShortName.Text = Customer.Customer_ShortName;
                     Keyword.Text = Customer.Keyword;
@@ -153,7 +154,8 @@ namespace PelriBex.Customer
 
             ElneraComponent.DataAccess.ProjectDA pda = new ElneraComponent.DataAccess.ProjectDA();
             ElneraComponent.DataAccess.CustomerDA cda = new ElneraComponent.DataAccess.CustomerDA();
-            ElneraComponent.Model.EPMS_Customer Customer = cda.GetCustomer(Request.QueryString["code"]).ToList()[0];
+            ElneraComponent.Model.EPMS_Customer Customer = cda.GetCustomer(Request.QueryString["code"]).FirstOrDefault();
+            if (Customer == null) return;
        
             Project.DataSource = pda.GetProject()
                 .Where(p => p.Customer_Code == Customer.Customer_Code && Stage(p.Project_Stage) != 3);
@@ -164,7 +166,8 @@ namespace PelriBex.Customer
 
             ElneraComponent.DataAccess.ProjectDA pda = new ElneraComponent.DataAccess.ProjectDA();
             ElneraComponent.DataAccess.CustomerDA cda = new ElneraComponent.DataAccess.CustomerDA();
-            ElneraComponent.Model.EPMS_Customer Customer = cda.GetCustomer(Request.QueryString["code"]).ToList()[0];
+            ElneraComponent.Model.EPMS_Customer Customer = cda.GetCustomer(Request.QueryString["code"]).FirstOrDefault();
+            if (Customer == null) return;
 
             Project1.DataSource = pda.GetProject()
                 .Where(p => p.Customer_Code == Customer.Customer_Code && Stage(p.Project_Stage) == 3);

@@ -28,7 +28,7 @@ namespace PelriBex.Exhibition
         {
             if (!IsPostBack)
             {
-                if (Request.QueryString["count"] != "")
+                if (!string.IsNullOrEmpty(Request.QueryString["count"]))
                 {
                     Grid1.DataSource = da.GetExhibitionById(Convert.ToInt32(Request.QueryString["count"]));
                     Grid1.DataBind();

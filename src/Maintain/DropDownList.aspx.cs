@@ -216,7 +216,7 @@ namespace PelriBex.Maintain
         /// <summary>
         /// Adds a field to the selected activity. ListHeader_Target comes from the selected
         /// activity row. With no activity selected, or an empty Field box, the target is never set
-        /// before the add.
+        /// and nothing is added.
         /// </summary>
         protected void Button1_Click(object sender, EventArgs e)
         {
@@ -237,7 +237,7 @@ namespace PelriBex.Maintain
             }
             // The field grid is reloaded only when the add returns a positive code. It is reloaded
             // for the target that was just written.
-            int intCode = new DropdownListDA().AddDropdownListHeader(HeaderList);
+            int intCode = HeaderList.ListHeader_Target == null ? 0 : new DropdownListDA().AddDropdownListHeader(HeaderList);
             if (intCode > 0)
             {
                 FieldList.DataSource = new DropdownListDA().GetDropdownListHeader(HeaderList.ListHeader_Target);
@@ -262,12 +262,12 @@ namespace PelriBex.Maintain
                         if (i == gr.RowIndex)
                         {
                             // The value's list key is the selected field's first column. With no
-                            // field selected, List_Target keeps its default.
+                            // field selected, List_Target stays unset and nothing is added.
                             ddlvo.List_Target = gr.Values[0];
                         }
                     }
                 }
-                int intCode = new DropdownListDA().AddDropdownList(ddlvo);
+                int intCode = ddlvo.List_Target == null ? 0 : new DropdownListDA().AddDropdownList(ddlvo);
                 if (intCode > 0)
                 {
                     DropList.DataSource = new DropdownListDA().GetDropdownList(ddlvo.List_Target); 
@@ -293,8 +293,8 @@ namespace PelriBex.Maintain
                 if (Status.Text != "")
                 {
                     // Convert.ToInt32 throws if ID does not hold a number. Every non-empty box
-                    // updates the same ID, so a stray text in another box rewrites that same
-                    // record under a different name.
+                    // updates the same ID; loading a row empties the other boxes (ClearBoxes), so
+                    // only that row's box holds text.
                     ddlvo.List_ID = Convert.ToInt32(ID.Text);
                     ddlvo.List_Name = Status.Text;
                     intCode = new DropdownListDA().UpdateDropdownList(ddlvo);
@@ -402,6 +402,22 @@ namespace PelriBex.Maintain
             }
         }
         /// <summary>
+        /// Empties every box; a row loaded for editing then has the only text that Update_Click
+        /// saves under its ID.
+        /// </summary>
+        private void ClearBoxes()
+        {
+            Drop.Text = "";
+            Field.Text = "";
+            Status.Text = "";
+            Stage.Text = "";
+            PresalesStage.Text = "";
+            Category.Text = "";
+            Source.Text = "";
+            Industry.Text = "";
+            ActivityFid.Text = "";
+        }
+        /// <summary>
         /// Grid commands are told apart by their command name text. These names must match the
         /// command names set on the grid columns. Delete uses the row's first column as the record
         /// ID, then reloads the grid. Edit loads the record into the text box and keeps its ID for
@@ -437,6 +453,7 @@ namespace PelriBex.Maintain
                         // Loading the stored record, not the grid cell, puts the stored name and
                         // ID in the boxes.
                         EMPS_DropdownList ddlvo = new DropdownListDA().GetDropdownList(Convert.ToInt32(gr.Values[0]));
+                        ClearBoxes();
                         Status.Text = ddlvo.List_Name;
                         // This overwrites any ID loaded from another grid, so the next
                         // Update_Click saves this row.
@@ -466,6 +483,7 @@ namespace PelriBex.Maintain
                     if (gr.RowIndex == e.RowIndex)
                     {
                         EMPS_DropdownList ddlvo = new DropdownListDA().GetDropdownList(Convert.ToInt32(gr.Values[0]));
+                        ClearBoxes();
                         Stage.Text = ddlvo.List_Name;
                         ID.Text = ddlvo.List_ID.ToString();
                     }
@@ -493,6 +511,7 @@ namespace PelriBex.Maintain
                     if (gr.RowIndex == e.RowIndex)
                     {
                         EMPS_DropdownList ddlvo = new DropdownListDA().GetDropdownList(Convert.ToInt32(gr.Values[0]));
+                        ClearBoxes();
                         PresalesStage.Text = ddlvo.List_Name;
                         ID.Text = ddlvo.List_ID.ToString();
                     }
@@ -521,6 +540,7 @@ namespace PelriBex.Maintain
                     if (gr.RowIndex == e.RowIndex)
                     {
                         EMPS_DropdownList ddlvo = new DropdownListDA().GetDropdownList(Convert.ToInt32(gr.Values[0]));
+                        ClearBoxes();
                         Category.Text = ddlvo.List_Name;
                         ID.Text = ddlvo.List_ID.ToString();
                     }
@@ -549,6 +569,7 @@ namespace PelriBex.Maintain
                     if (gr.RowIndex == e.RowIndex)
                     {
                         EMPS_DropdownList ddlvo = new DropdownListDA().GetDropdownList(Convert.ToInt32(gr.Values[0]));
+                        ClearBoxes();
                         Source.Text = ddlvo.List_Name;
                         ID.Text = ddlvo.List_ID.ToString();
                     }
@@ -577,6 +598,7 @@ namespace PelriBex.Maintain
                     if (gr.RowIndex == e.RowIndex)
                     {
                         EMPS_DropdownList ddlvo = new DropdownListDA().GetDropdownList(Convert.ToInt32(gr.Values[0]));
+                        ClearBoxes();
                         Industry.Text = ddlvo.List_Name;
                         ID.Text = ddlvo.List_ID.ToString();
                     }
@@ -609,6 +631,7 @@ namespace PelriBex.Maintain
                     if (gr.RowIndex == e.RowIndex)
                     {
                         EMPS_DropdownList ddlvo = new DropdownListDA().GetDropdownList(Convert.ToInt32(gr.Values[0]));
+                        ClearBoxes();
                         ActivityFid.Text = ddlvo.List_Name;
                         ID.Text = ddlvo.List_ID.ToString();
                     }
@@ -654,6 +677,7 @@ namespace PelriBex.Maintain
                     if (gr.RowIndex == e.RowIndex)
                     {
                         EPMS_DropdownListHeader ddlvo = new DropdownListDA().GetDropdownListHeader(Convert.ToInt32(gr.Values[0]));
+                        ClearBoxes();
                         Field.Text = ddlvo.ListHeader_Name;
                         ID.Text = ddlvo.ListHeader_ID.ToString();
                     }
@@ -697,6 +721,7 @@ namespace PelriBex.Maintain
                     if (gr.RowIndex == e.RowIndex)
                     {
                         EMPS_DropdownList ddlvo = new DropdownListDA().GetDropdownList(Convert.ToInt32(gr.Values[0]));
+                        ClearBoxes();
                         Drop.Text = ddlvo.List_Name;
                         ID.Text = ddlvo.List_ID.ToString();
                     }

@@ -131,7 +131,7 @@ namespace PelriBex.Supplier
             else
             {
                 modeSupplierContact.Supplier_Code = Request.QueryString["code"];
-                modeSupplierContact.SupplierContact_Code = System.DateTime.Now.ToString("yyyyMMddHHmmss");//供应联系人编码由系统自动生成
+                modeSupplierContact.SupplierContact_Code = System.DateTime.Now.ToString("yyyyMMddHHmmssfff");//供应联系人编码由系统自动生成
 
                 int insertPageCountSupplierContact = SuppilerContact.AddSupplierContact(modeSupplierContact);
                 if (insertPageCountSupplierContact > 0)

@@ -22,7 +22,8 @@ namespace PelriBex.Supplier
                 if (Request.QueryString["code"] != null)
                 {
                     ElneraComponent.DataAccess.SupplierDA supplierDA = new ElneraComponent.DataAccess.SupplierDA();
-                    ElneraComponent.Model.EPMS_Supplier supplier = (from c in supplierDA.GetSupplier(Request.QueryString["code"]) select c).ToList()[0];
+                    ElneraComponent.Model.EPMS_Supplier supplier = (from c in supplierDA.GetSupplier(Request.QueryString["code"]) select c).FirstOrDefault();
+                    if (supplier == null) return;
                     Supplier_Name.Text = supplier.Supplier_Name;
                     Supplier_ShortName.Text = supplier.Supplier_ShortName;
                     Company_Address.Text = supplier.Company_Address;

@@ -190,15 +190,16 @@ public class ExhibitionAssetsMaintainTests
     }
 
     [Fact]
-    public void Project_and_customer_lists_take_entries_that_are_renamed_and_deleted()
+    public void Project_and_customer_lists_take_entries_that_are_renamed_alone_and_deleted()
     {
         string name = "状态" + U();
         WebPage page = site.Get("Maintain/DropDownList.aspx");
         Assert.Equal(new[] { "1", "2", "3" }, page.Options("dp"));
         page = site.Post(page, "Button1", "", ("Status", name));
         Assert.Contains("添加成功!", page.Html);
-        page = site.Post(page, "Project_Status", Arg(RowHtml(page, name), "修改"));
-        Assert.Equal(name, page.Field("Status"));
+        // Text left in another list's box is emptied when a row is loaded, so the rename writes the loaded name alone.
+        page = site.Post(page, "Project_Status", Arg(RowHtml(page, name), "修改"), ("Stage", "残留" + name));
+        Assert.Equal((name, ""), (page.Field("Status"), page.Field("Stage")));
         page = site.Post(page, "Button6", "", ("Status", name + "改"));
         Assert.Contains("修改成功!", page.Html);
         page = site.Post(page, "Project_Status", Arg(RowHtml(page, name + "改"), "删除"));
@@ -211,11 +212,16 @@ public class ExhibitionAssetsMaintainTests
     }
 
     [Fact]
-    public void Activities_take_fields_and_fields_take_values()
+    public void Activities_take_fields_and_fields_take_values_each_only_with_its_name_and_owner()
     {
+        WebPage blank = site.Post(site.Get("Maintain/DropDownList.aspx"), "dp", "", ("dp", "3"));
+        Assert.DoesNotContain("添加成功!", site.Post(blank, "Button4", "", ("Field", "字段" + U())).Html);
+        Assert.DoesNotContain("添加成功!", site.Post(blank, "Button5", "", ("Drop", "值" + U())).Html);
         string name = "活动" + U();
         var (page, activity, field, value) = AddActivity(site, name);
-        page = site.Post(page, "DropList", Arg(RowHtml(page, "值" + name), "修改"));
+        Assert.Single(site.Post(page, "Button4", "", ("Field", "")).Rows("FieldList"));
+        page = site.Post(page, "DropList", Arg(RowHtml(page, "值" + name), "修改"), ("Field", "残留" + name));
+        Assert.Equal("", page.Field("Field"));
         page = site.Post(page, "Button9", "", ("Drop", "值改" + name));
         Assert.Equal("值改" + name, page.Rows("DropList").Single()[1]);
         page = site.Post(page, "FieldList", Arg(RowHtml(page, "字段" + name), "修改"));
