@@ -152,7 +152,7 @@ CREATE TABLE IF NOT EXISTS `EPMS_QuoteLine` (
 
 -- ---------------------------------------------------------------- outsourcing and transport
 
--- Outsourcing_Code: a yyyyMMddhhmmss timestamp made by OutsourcingEdit; the pages find a contract by it.
+-- Outsourcing_Code: a yyyyMMddHHmmssfff timestamp made by OutsourcingEdit; the pages find a contract by it.
 -- Outsourcing_Status: 0 planned, 1 in progress, 2 done. Delivery_Mail: a postcode, as a number.
 CREATE TABLE IF NOT EXISTS `EPMS_Outsourcing` (
   `Outsourcing_ID`     INT NOT NULL AUTO_INCREMENT,
@@ -189,7 +189,7 @@ CREATE TABLE IF NOT EXISTS `EPMS_OutsourcingDetail` (
   KEY `IX_EPMS_OutsourcingDetail_Code` (`Outsourcing_Code`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
 
--- Transportation_Code: a yyyyMMddHHmmss timestamp made by TransportationEdit.
+-- Transportation_Code: a yyyyMMddHHmmssfff timestamp made by TransportationEdit.
 CREATE TABLE IF NOT EXISTS `EPMS_Transportation` (
   `Transportation_ID`            INT NOT NULL AUTO_INCREMENT,
   `Transportation_Code`          VARCHAR(50)  NULL,

@@ -19,7 +19,8 @@ namespace PelriBex.Project
                 {
 
                     ARDA arDA = new ARDA();
-                    EPMS_ARPlan arPlan = arDA.GetARPlanById(Convert.ToInt32(Request.QueryString["id"])).ToList()[0];
+                    EPMS_ARPlan arPlan = arDA.GetARPlanById(Convert.ToInt32(Request.QueryString["id"])).FirstOrDefault();
+                    if (arPlan == null) return;
 
                     ARPlan_Date.Text = arPlan.ARPlan_Date.ToString();
 

@@ -73,13 +73,13 @@ namespace PelriBex.Project
                 arp.ARPlan_ID = Convert.ToInt32(Request.QueryString["id"]);
                 nRet = arDA.UpdateARPlan(arp);
                 if (nRet > 0)
-                    Alert.ShowInParent("修改成功！", "提示", "self.location='ProjectDetail.aspx?pid=" + Request.QueryString["pid"] + "';");
+                    Alert.ShowInParent("修改成功！", "提示", "self.location='ProjectDetail.aspx?pid=" + HttpUtility.JavaScriptStringEncode(HttpUtility.UrlEncode(Request.QueryString["pid"])) + "';");
             }
             else
             {
                 nRet = arDA.AddARPlan(arp);
                 if (nRet > 0)
-                    Alert.ShowInParent("添加成功！", "提示", "self.location='ProjectDetail.aspx?pid=" + Request.QueryString["pid"] + "';");
+                    Alert.ShowInParent("添加成功！", "提示", "self.location='ProjectDetail.aspx?pid=" + HttpUtility.JavaScriptStringEncode(HttpUtility.UrlEncode(Request.QueryString["pid"])) + "';");
             }
             
             

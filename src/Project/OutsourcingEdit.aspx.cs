@@ -74,7 +74,7 @@ namespace PelriBex.Project
             EPMS_Outsourcing outsourcing = new EPMS_Outsourcing();
 
 
-            string unqie = DateTime.Now.ToString("yyyyMMddhhmmss");
+            string unqie = DateTime.Now.ToString("yyyyMMddHHmmssfff");
 
             outsourcing.Outsourcing_Name =Outsourcing_Name.Text;
             outsourcing.Outsourcing_Number = Outsourcing_Number.Text;

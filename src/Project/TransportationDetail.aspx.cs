@@ -41,7 +41,8 @@ namespace PelriBex.Project
                 if (Request.QueryString["code"] != null)
                 {
                     ProjectDA pda = new ProjectDA();
-                    EPMS_Transportation ept = pda.GetTransportationByCode(Request.QueryString["code"]).ToList()[0];
+                    EPMS_Transportation ept = pda.GetTransportationByCode(Request.QueryString["code"]).FirstOrDefault();
+                    if (ept == null) return;
 
                     Transportation_Name.Text = ept.Transportation_Name;
                     Transportation_Number.Text = ept.Transportation_Number;

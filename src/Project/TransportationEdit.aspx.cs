@@ -65,9 +65,9 @@ namespace PelriBex.Project
             // pass.
             EPMS_TransportationDetail td = new EPMS_TransportationDetail();
 
-            // This is fourteen digits, from year through second. It becomes the code of a new
+            // This is seventeen digits, from year through millisecond. It becomes the code of a new
             // shipment and of its detail lines.
-            string time = System.DateTime.Now.ToString("yyyyMMddHHmmss");
+            string time = System.DateTime.Now.ToString("yyyyMMddHHmmssfff");
 
             ts.Transportation_Name = Transportation_Name.Text;
             ts.Transportation_Number = Transportation_Number.Text;

@@ -80,12 +80,12 @@ public class CommercialRecordTests
     {
         var site = Site.LoggedIn();
         string name = "运输" + U(), number = "T" + U();
-        Thread.Sleep(1100); // the contract code is the time to the second
         WebPage add = site.Get("Project/TransportationEdit.aspx?pid=" + Pid() + "&action=add");
         WebPage added = site.Post(add, "btnSubmitForm1", "", Cells(0, "展架", "5", "300", "20.5").Concat(new[] { ("Transportation_Name", name),
             ("Transportation_Number", number), ("Transportation_Status", "2"), ("Truck_Size", "2"), ("Transportation_LoadingTime", "2027-02-01"), ("Transportation_UnloadingTime", "2027-02-03") }).ToArray());
         string code = Regex.Match(added.Html, @"TransportationDetail\.aspx\?code=(\d+)").Groups[1].Value;
         Assert.Equal("320.5", site.Get("Project/TransportationDetail.aspx?code=" + code).Field("FpSpread1$0$4"));
+        Assert.Equal("", site.Get("Project/TransportationDetail.aspx?code=T" + U()).Field("FpSpread1$0$4"));
 
         WebPage edit = site.Get("Project/TransportationEdit.aspx?code=" + code);
         Assert.Equal("修改成功！", Alert(site.Post(edit, "btnSubmitForm1", "", Cells(0, null, null, "310"))));
@@ -200,7 +200,6 @@ public class CommercialRecordTests
     /// <summary>Adds an outsourcing contract with one product line; returns its code.</summary>
     internal static string AddOutsourcing(Site site, string name, string number, string status, string pid = null)
     {
-        Thread.Sleep(1100); // the contract code is the time to the second
         WebPage add = site.Get("Project/OutsourcingEdit.aspx?pid=" + (pid ?? Pid()) + "&action=add");
         WebPage added = site.Post(add, "btnSubmitForm1", "", Cells(0, "展板", "2", "150.5", null, null, "200").Concat(new[] { ("Outsourcing_Name", name),
             ("Outsourcing_Number", number), ("Outsourcing_Status", status), ("Delivery_Mail", "200000"), ("Delivery_Date", "2027-01-15") }).ToArray());

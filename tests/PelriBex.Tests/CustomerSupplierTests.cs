@@ -167,7 +167,6 @@ public class CustomerSupplierTests
         string code = AddSupplierContact(site, supplier, name);
         WebPage edit = Follow(site, site.Get("Supplier/SupplierContanctDetail.aspx?code=" + code), "href=\"(SupplierContanctEdit\\.aspx\\?action=modify&code=" + code + ")\"");
         Assert.Equal(supplier, edit.Field("Supplier_Code"));
-        NextSecond();
         Assert.Contains("修改成功!", site.Post(edit, "Save", "", ("SupplierContact_Name", name + "改")).Text);
 
         // Same code, same supplier: the detail shows the edit and the supplier still lists the contact.
@@ -258,7 +257,6 @@ public class CustomerSupplierTests
     // Adds a contact through the parent's detail page's 新增联系人 and reads its code from that detail page.
     internal static string AddContact(Site site, string customerCode, string name)
     {
-        NextSecond();
         WebPage add = Follow(site, site.Get("Customer/CustomerDetail.aspx?code=" + customerCode), "EAN.show\\('Window1', '(ContactEdit\\.aspx\\?code=" + customerCode + ")', '新增联系人'\\)");
         WebPage saved = site.Post(add, "Save", "",
             ("Contact_Name", name), ("Contact_Sex", "1"), ("Contact_Category", "0"));
@@ -268,7 +266,6 @@ public class CustomerSupplierTests
 
     private static string AddSupplierContact(Site site, string supplierCode, string name)
     {
-        NextSecond();
         WebPage add = Follow(site, site.Get("Supplier/SupplierDetail.aspx?code=" + supplierCode), "href=\"(SupplierContanctEdit\\.aspx\\?code=" + supplierCode + ")\">新增联系人<");
         Assert.Equal(supplierCode, add.Field("Supplier_Code"));
         WebPage saved = site.Post(add, "Save", "",
@@ -276,9 +273,6 @@ public class CustomerSupplierTests
         Assert.Contains("添加成功!", saved.Text);
         return ContactCode(site.Get("Supplier/SupplierDetail.aspx?code=" + supplierCode), name);
     }
-
-    // Contact codes are the save time to the second: a new second keeps two contacts from sharing one.
-    private static void NextSecond() => Thread.Sleep(1001 - DateTime.Now.Millisecond);
 
     // Opens the link (relative to the page) that the pattern's first group captures in the page's text.
     private static WebPage Follow(Site site, WebPage page, string pattern) =>
