@@ -52,21 +52,21 @@ namespace PelriBex
 
         protected void Button1_Click(object sender, EventArgs e)
         {
-            string Tsst = "";
-            foreach (object ro in Panel1.Items)
+            string selections = "";
+            foreach (object item in Panel1.Items)
             {
                 // Only ExtAspNet dropdowns are read; any other item added to the panel is skipped.
-                if (ro.GetType().ToString() == "ExtAspNet.DropDownList")
+                if (item.GetType().ToString() == "ExtAspNet.DropDownList")
                 {
-                    DropDownList obj = (DropDownList)ro;
+                    DropDownList dropDownList = (DropDownList)item;
                     // Label and value are HTML-encoded because the result is shown as markup in
                     // the alert.
-                    Tsst += HttpUtility.HtmlEncode(obj.Label) + ":" + HttpUtility.HtmlEncode(obj.SelectedValue.ToString()) + ";<br />";
-                    Alert.Show(HttpUtility.HtmlEncode(obj.SelectedValue));
+                    selections += HttpUtility.HtmlEncode(dropDownList.Label) + ":" + HttpUtility.HtmlEncode(dropDownList.SelectedValue) + ";<br />";
+                    Alert.Show(HttpUtility.HtmlEncode(dropDownList.SelectedValue));
                 }
             }
             
-            Alert.Show(Tsst);
+            Alert.Show(selections);
         }
     }
 }
