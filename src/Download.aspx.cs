@@ -23,15 +23,13 @@ namespace PelriBex
             FileInfo fileInfo = new System.IO.FileInfo(Server.MapPath(download.Download_FilePath));
             if (fileInfo.Exists)
             {
-                string filenamekey = string.Empty;
-                filenamekey = download.Download_FileName;
 
 
                 Response.Clear();
                 Response.Charset = "utf-8";
                 EnableViewState = false;
                 Response.ContentType = "application/octet-stream";
-                Response.AddHeader("Content-Disposition", "attachment; filename=" + HttpUtility.UrlEncode(filenamekey, System.Text.Encoding.UTF8));
+                Response.AddHeader("Content-Disposition", "attachment; filename=" + HttpUtility.UrlEncode(download.Download_FileName, System.Text.Encoding.UTF8));
                 Response.WriteFile(fileInfo.FullName);
                 Response.Flush();
                 Response.Close();
