@@ -252,7 +252,7 @@ public class ExhibitionAssetsMaintainTests
     [Fact]
     public void The_generated_checkboxes_page_shows_one_per_user_and_reports_the_ticked()
     {
-        WebPage page = site.Get("WebApplication1/______Text.aspx");
+        WebPage page = site.Get("WebApplication1/自动生成控件Text.aspx");
         string box = Regex.Match(page.Html, "name=\"(\\w+)\" /> NO\\.管理员").Groups[1].Value;
         Assert.Contains("NO.管理员;", site.Post(page, "Button1", "", (box, "on")).Html);
     }

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="______Text.aspx.cs" Inherits="WebApplication1.自动生成控件Text" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="自动生成控件Text.aspx.cs" Inherits="WebApplication1.自动生成控件Text" %>
 <!DOCTYPE html>
 <html>
 <head runat="server"><meta charset="utf-8" /><title>自动生成控件</title></head>

@@ -23,14 +23,14 @@ namespace WebApplication1
         protected void Form2_Init(object sender, EventArgs e)
         {
             int count = 0;
-            int me = 0;
+            int rowIndex = 0;
             foreach (EPMS_User user in new UserDA().GetUser())
             {
                 CheckBox ck = new CheckBox();
                 ck.Text = "NO." + user.Chs_Name;
                 ck.ShowLabel = false;
 
-                if (count == 4 * me)
+                if (count == 4 * rowIndex)
                 {
                     FormRow newrow = new FormRow();
 
@@ -41,11 +41,11 @@ namespace WebApplication1
                 }
                 else
                 {
-                    Form2.Rows[me].Items.Add(ck);
+                    Form2.Rows[rowIndex].Items.Add(ck);
 
-                    if (Form2.Rows[me].Items.Count == 4)
+                    if (Form2.Rows[rowIndex].Items.Count == 4)
                     {
-                        me++;
+                        rowIndex++;
                     }
                 }
                 count++;
@@ -65,7 +65,7 @@ namespace WebApplication1
 
         protected void Button1_Click(object sender, EventArgs e)
         {
-            string zfcString = "";
+            string checkedTexts = "";
 
             foreach (FormRow fr in Form2.Rows)
             {
@@ -76,13 +76,13 @@ namespace WebApplication1
                         CheckBox chk = (CheckBox)o;
                         if (chk.Checked)
                         {
-                            zfcString = zfcString + chk.Text + ";<br />";
+                            checkedTexts = checkedTexts + chk.Text + ";<br />";
                         }
                     }
                 }
 
             }
-            Alert.Show(zfcString);
+            Alert.Show(checkedTexts);
 
         }
     }
