@@ -32,13 +32,12 @@ namespace PelriBex.admin
 
         private void BindGrid()
         {
-            Select selc = new Select();
-            SqlQuery sqlPower = selc.From<XDept>();
+            SqlQuery query = new Select().From<XDept>();
             // Rows are listed ascending by SortIndex.
-            sqlPower.OrderAsc(XDept.SortIndexColumn.ColumnName);
-            XDeptCollection auc = sqlPower.ExecuteAsCollection<XDeptCollection>();
+            query.OrderAsc(XDept.SortIndexColumn.ColumnName);
+            XDeptCollection depts = query.ExecuteAsCollection<XDeptCollection>();
 
-            List<MyDept> deptList = XDeptHelper.GetMyDeptCollection(auc);
+            List<MyDept> deptList = XDeptHelper.GetMyDeptCollection(depts);
 
             this.Grid1.DataSource = deptList;
             this.Grid1.DataBind();

@@ -32,13 +32,12 @@ namespace PelriBex.admin
 
         private void BindGrid()
         {
-            Select selc = new Select();
-            SqlQuery sqlPower = selc.From<XMenu>();
+            SqlQuery query = new Select().From<XMenu>();
             // Rows are listed ascending by SortIndex.
-            sqlPower.OrderAsc(XMenu.SortIndexColumn.ColumnName);
-            XMenuCollection auc = sqlPower.ExecuteAsCollection<XMenuCollection>();
+            query.OrderAsc(XMenu.SortIndexColumn.ColumnName);
+            XMenuCollection menus = query.ExecuteAsCollection<XMenuCollection>();
 
-            List<MyMenu> menuList = XMenuHelper.GetMyMenuCollection(auc);
+            List<MyMenu> menuList = XMenuHelper.GetMyMenuCollection(menus);
 
             this.Grid1.DataSource = menuList;
             this.Grid1.DataBind();
@@ -48,11 +47,11 @@ namespace PelriBex.admin
         {
             // The row's first data key holds the menu id. It is read before the command name is
             // checked.
-            Int32 subjectId = Convert.ToInt32(Grid1.DataKeys[e.RowIndex][0]);
+            Int32 menuId = Convert.ToInt32(Grid1.DataKeys[e.RowIndex][0]);
 
             if (e.CommandName == "Delete")
             {
-                XMenu.Delete(subjectId);
+                XMenu.Delete(menuId);
                 BindGrid();
             }
         }
