@@ -29,18 +29,18 @@ namespace PelriBex.admin
         #region 绑定下拉列表 private void BindDDL()
         private void BindDDL()
         {
-            XDeptCollection xDepeCollection = new Select().From(XDept.Schema).OrderAsc(XDept.SortIndexColumn.ColumnName).ExecuteAsCollection<XDeptCollection>();
-            List<MyDept> xdept = XDeptHelper.GetMyDeptCollection(xDepeCollection);
+            XDeptCollection deptCollection = new Select().From(XDept.Schema).OrderAsc(XDept.SortIndexColumn.ColumnName).ExecuteAsCollection<XDeptCollection>();
+            List<MyDept> myDepts = XDeptHelper.GetMyDeptCollection(deptCollection);
 
             //无数据
-            this.ResolveDDL<MyDept>(xdept);
+            this.ResolveDDL<MyDept>(myDepts);
 
             //绑定到层次ddlParent下拉列表
             ddlParent.EnableSimulateTree = true;
             ddlParent.DataTextField = "Name";
             ddlParent.DataValueField = "Id";
             ddlParent.DataSimulateTreeLevelField = "TreeLevel";
-            ddlParent.DataSource = xdept;
+            ddlParent.DataSource = myDepts;
             ddlParent.DataBind();
             ddlParent.SelectedValue = "0";
         }

@@ -24,16 +24,16 @@ namespace PelriBex.admin
         }
         private void BindDDL()
         {
-            XMenuCollection xMenuCollection = new Select().From<XMenu>().OrderAsc(XMenu.SortIndexColumn.ColumnName).ExecuteAsCollection<XMenuCollection>();
-            List<MyMenu> xmenu = XMenuHelper.GetMyMenuCollection(xMenuCollection);
+            XMenuCollection menuCollection = new Select().From<XMenu>().OrderAsc(XMenu.SortIndexColumn.ColumnName).ExecuteAsCollection<XMenuCollection>();
+            List<MyMenu> myMenus = XMenuHelper.GetMyMenuCollection(menuCollection);
 
-            this.ResolveDDL<MyMenu>(xmenu);
+            this.ResolveDDL<MyMenu>(myMenus);
 
             ddlParent.EnableSimulateTree = true;
             ddlParent.DataTextField = "Name";
             ddlParent.DataValueField = "Id";
             ddlParent.DataSimulateTreeLevelField = "TreeLevel";
-            ddlParent.DataSource = xmenu;
+            ddlParent.DataSource = myMenus;
             ddlParent.DataBind();
             ddlParent.SelectedValue = "0";
         }
