@@ -43,8 +43,8 @@ namespace PelriBex.admin {
             query.OrderBys.Add(GetSortExpression(Grid1, XJobTitle.Schema));
             query.Paged(Grid1.PageIndex + 1, Grid1.PageSize);
 
-            XJobTitleCollection dc = query.ExecuteAsCollection<XJobTitleCollection>();
-            Grid1.DataSource = dc;
+            XJobTitleCollection jobTitles = query.ExecuteAsCollection<XJobTitleCollection>();
+            Grid1.DataSource = jobTitles;
             Grid1.DataBind();
         }
 

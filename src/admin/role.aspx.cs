@@ -40,8 +40,8 @@ namespace PelriBex.admin
             this.Grid1.RecordCount = query.GetRecordCount();
             query.OrderBys.Add(GetSortExpression(this.Grid1, XRole.Schema));
             query.Paged(Grid1.PageIndex + 1, Grid1.PageSize);
-            XRoleCollection lst = query.ExecuteAsCollection<XRoleCollection>();
-            this.Grid1.DataSource = lst;
+            XRoleCollection roles = query.ExecuteAsCollection<XRoleCollection>();
+            this.Grid1.DataSource = roles;
             this.Grid1.DataBind();
         }
 

@@ -60,8 +60,8 @@ namespace PelriBex.admin
             query.Paged(Grid1.PageIndex + 1, Grid1.PageSize);
 
             // 绑定表格
-            XUserCollection originalItems = query.ExecuteAsCollection<XUserCollection>();
-            Grid1.DataSource = originalItems;
+            XUserCollection users = query.ExecuteAsCollection<XUserCollection>();
+            Grid1.DataSource = users;
             Grid1.DataBind();
         }
         #endregion
