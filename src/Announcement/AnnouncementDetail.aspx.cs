@@ -24,14 +24,14 @@ namespace PelriBex.Announcement
                             {
                                 this.Panl.Hidden =false;
                                 this.Public.SelectedValue = "1";
-                                 string[] a = item.Announcement_Department.Split(',');
+                                 string[] deptIds = item.Announcement_Department.Split(',');
 
                                  var deptView = from c in new ElneraComponent.DataAccess.UserDA().GetDept() select c;
                                  foreach (ElneraComponent.Model.X_Dept dept in deptView.ToArray())
                                  {
-                                     foreach (string i in a)
+                                     foreach (string id in deptIds)
                                      {
-                                         if (dept.Id + "" == i)
+                                         if (dept.Id + "" == id)
                                              lstPreContractUsers.Items.Add(new System.Web.UI.WebControls.ListItem(dept.Name, dept.Id.ToString()));
                                      }
                                  }
@@ -41,15 +41,15 @@ namespace PelriBex.Announcement
                             {
  							    this.Panl.Hidden =false;
                                 this.Public.SelectedValue = "3";
-                                string[] a = item.Announcement_Role.Split(',');
+                                string[] roleIds = item.Announcement_Role.Split(',');
 
-                                var deptView = from c in new ElneraComponent.DataAccess.UserDA().GetRole() select c;
-                                foreach (ElneraComponent.Model.X_Role dept in deptView.ToArray())
+                                var roleView = from c in new ElneraComponent.DataAccess.UserDA().GetRole() select c;
+                                foreach (ElneraComponent.Model.X_Role role in roleView.ToArray())
                                 {
-                                    foreach (string i in a)
+                                    foreach (string id in roleIds)
                                     {
-                                        if (dept.Id + "" == i)
-                                            lstPreContractUsers.Items.Add(new System.Web.UI.WebControls.ListItem(dept.Name, dept.Id.ToString()));
+                                        if (role.Id + "" == id)
+                                            lstPreContractUsers.Items.Add(new System.Web.UI.WebControls.ListItem(role.Name, role.Id.ToString()));
                                     }
                                 }
                             }
@@ -64,15 +64,15 @@ namespace PelriBex.Announcement
                             {
                                 this.Panl.Hidden = false;
                                 this.Public.SelectedValue = "2";
-                                string[] a = item.Announcement_User.Split(',');
+                                string[] userIds = item.Announcement_User.Split(',');
 
-                                var deptView = from c in new ElneraComponent.DataAccess.UserDA().GetXUser() select c;
-                                foreach (ElneraComponent.Model.X_User dept in deptView.ToArray())
+                                var userView = from c in new ElneraComponent.DataAccess.UserDA().GetXUser() select c;
+                                foreach (ElneraComponent.Model.X_User user in userView.ToArray())
                                 {
-                                    foreach (string i in a)
+                                    foreach (string id in userIds)
                                     {
-                                        if (dept.Id + "" == i)
-                                            lstPreContractUsers.Items.Add(new System.Web.UI.WebControls.ListItem(dept.Name, dept.Id.ToString()));
+                                        if (user.Id + "" == id)
+                                            lstPreContractUsers.Items.Add(new System.Web.UI.WebControls.ListItem(user.Name, user.Id.ToString()));
                                     }
                                 }
                             }
