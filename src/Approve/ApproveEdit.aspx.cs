@@ -19,22 +19,22 @@ namespace PelriBex.Approve
             {
                 if (Request.QueryString["del"] != null && Request.HttpMethod == "POST" && da.GetApproveId(Convert.ToInt32(Request.QueryString["del"])).Any())
                 {
-                    var approve_main = from c in da.GetApproveId(Convert.ToInt32(Request.QueryString["del"])) select c;
-                    var approve1 = from c in da.GetApprove(approve_main.ToList()[0].Approve_Parent) select c;
+                    var removed = from c in da.GetApproveId(Convert.ToInt32(Request.QueryString["del"])) select c;
+                    var siblings = from c in da.GetApprove(removed.ToList()[0].Approve_Parent) select c;
 
-                    if (approve1.ToList().Count > 1)
+                    if (siblings.ToList().Count > 1)
                     {
                         da.DeleteApprove(Convert.ToInt32(Request.QueryString["del"]));
                     }
                     else
                     {
-                        ElneraComponent.Model.EPMS_Approve approvem = new ElneraComponent.Model.EPMS_Approve();
-                        var approve0 = from c in da.GetApprove(approve1.ToList()[0].Approve_Code) select c;
-                        foreach (ElneraComponent.Model.EPMS_Approve approve in approve0)
+                        ElneraComponent.Model.EPMS_Approve moved = new ElneraComponent.Model.EPMS_Approve();
+                        var children = from c in da.GetApprove(siblings.ToList()[0].Approve_Code) select c;
+                        foreach (ElneraComponent.Model.EPMS_Approve approve in children)
                         {
-                            approvem.Approve_ID = approve.Approve_ID;
-                            approvem.Approve_Parent = approve_main.ToList()[0].Approve_Parent;
-                            da.UpdateApprove(approvem);
+                            moved.Approve_ID = approve.Approve_ID;
+                            moved.Approve_Parent = removed.ToList()[0].Approve_Parent;
+                            da.UpdateApprove(moved);
                         }
 
                         da.DeleteApprove(Convert.ToInt32(Request.QueryString["del"]));
@@ -55,10 +55,10 @@ namespace PelriBex.Approve
                         approve.Login_Name = Request.QueryString["uid"];
                         da.AddApprove(approve);
 
-                        var approve1 = from c in da.GetApproveCode(Request.QueryString["id"]) select c;
-                        foreach (ElneraComponent.Model.EPMS_Approve d in approve1)
+                        var clicked = from c in da.GetApproveCode(Request.QueryString["id"]) select c;
+                        foreach (ElneraComponent.Model.EPMS_Approve step in clicked)
                         {
-                            approve.Approve_ID = d.Approve_ID;
+                            approve.Approve_ID = step.Approve_ID;
                             approve.Approve_Parent = code;
                             da.UpdateApprove(approve);
                         }
@@ -91,26 +91,26 @@ namespace PelriBex.Approve
             }
         }
 
-        protected void Divadd(string Approve_Code)
+        protected void Divadd(string parentCode)
         {
-            this.Button1.OnClientClick = this.Window1.GetShowReference("UserSelect.aspx?id=" + Approve_Code + "&s=y");
+            this.Button1.OnClientClick = this.Window1.GetShowReference("UserSelect.aspx?id=" + parentCode + "&s=y");
 
-            ElneraComponent.DataAccess.UserDA da = new ElneraComponent.DataAccess.UserDA();
+            ElneraComponent.DataAccess.UserDA userDA = new ElneraComponent.DataAccess.UserDA();
             string parent = "0";
 
-            var approve1 = from c in new ElneraComponent.DataAccess.AdminDA().GetApprove(Approve_Code) select c;
+            var steps = from c in new ElneraComponent.DataAccess.AdminDA().GetApprove(parentCode) select c;
 
-            if (approve1.Count() > 0)
+            if (steps.Count() > 0)
             {
                 Literal lit = new Literal();
                 lit.Text = "<div style='text-align:center'>";
 
-                foreach (ElneraComponent.Model.EPMS_Approve a in approve1.ToList())
+                foreach (ElneraComponent.Model.EPMS_Approve step in steps.ToList())
                 {
-                    ElneraComponent.Model.EPMS_User user = (from c in da.GetUserLogin(a.Login_Name) select c).ToList()[0];
-                    lit.Text = lit.Text + @"<input name='btn' title='上级添加' type='button' class='ButtonTop' onClick='up(" + a.Approve_Code + @",""t"")' />&nbsp;<input name='btn'  title='同级添加' type='button' class='ButtonRight' onClick='row(" + a.Approve_Code + @",""r"")' />&nbsp;<input name='btn' type='button'  title='删除' class='ButtonDelete' onClick='del(" + a.Approve_ID + @")' />【" + (from c in da.GetDepartId(user.Depart_ID) select c.Depart_Name).FirstOrDefault() + "】--" + user.Chs_Name;
+                    ElneraComponent.Model.EPMS_User user = (from c in userDA.GetUserLogin(step.Login_Name) select c).ToList()[0];
+                    lit.Text = lit.Text + @"<input name='btn' title='上级添加' type='button' class='ButtonTop' onClick='up(" + step.Approve_Code + @",""t"")' />&nbsp;<input name='btn'  title='同级添加' type='button' class='ButtonRight' onClick='row(" + step.Approve_Code + @",""r"")' />&nbsp;<input name='btn' type='button'  title='删除' class='ButtonDelete' onClick='del(" + step.Approve_ID + @")' />【" + (from c in userDA.GetDepartId(user.Depart_ID) select c.Depart_Name).FirstOrDefault() + "】--" + user.Chs_Name;
 
-                    parent = a.Approve_Code;
+                    parent = step.Approve_Code;
                 }
 
                 lit.Text = lit.Text + "</div><div style='text-align:center'>|</div>";
