@@ -37,14 +37,13 @@ namespace PelriBex.Assets
         protected void del_Click(object sender, EventArgs e)
         {
             AssetsDA da = new AssetsDA();
-            int index = 0;
             foreach (ExtAspNet.GridRow row in Detail.Rows)
             {
                 foreach (int rowIndex in Detail.SelectedRowIndexArray)
                 {
                     if (rowIndex == row.RowIndex)
                     {
-                        index = da.DeleteAssetsDetail(Convert.ToInt32(row.Values[4]));
+                        da.DeleteAssetsDetail(Convert.ToInt32(row.Values[4]));
                     }
                 }
             }

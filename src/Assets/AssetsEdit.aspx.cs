@@ -42,20 +42,20 @@ namespace PelriBex.Assets
              asset .Assets_ServiceLife= this.Assets_ServiceLife.Text;
              asset .Assets_PurchasingDate= Convert.ToDateTime(this.Assets_PurchasingDate.Text);
              asset.Assets_UseDate = Convert.ToDateTime(this.Assets_UseDate.Text);
-            int index;
+            int affected;
              if (Request.QueryString["action"] == "modify")
              {
                  asset.Assets_ID = Convert.ToInt32(Request.QueryString["id"]);
-                index =da.UpdateAssets(asset);
-                if (index > 0)
+                affected =da.UpdateAssets(asset);
+                if (affected > 0)
                 {
                     ExtAspNet.Alert.ShowInTop("修改成功!", "提示", ExtAspNet.MessageBoxIcon.Information, ExtAspNet.ActiveWindow.GetHideRefreshReference());
                 }
              }
              else
              {
-                index=da.AddAssets(asset);
-                if (index > 0)
+                affected=da.AddAssets(asset);
+                if (affected > 0)
                 {
                     ExtAspNet.Alert.ShowInTop("添加成功!", "提示", ExtAspNet.MessageBoxIcon.Information, ExtAspNet.ActiveWindow.GetHideRefreshReference());
                 }
