@@ -14,8 +14,8 @@ namespace PelriBex.Calendar
         {
             if (!X.IsAjaxRequest)
             {
-                CalendarDA vda = new CalendarDA();
-                IList<EPMS_Calendar> detaill = vda.GetCalendar().ToList();
+                CalendarDA calendarDA = new CalendarDA();
+                IList<EPMS_Calendar> calendars = calendarDA.GetCalendar().ToList();
                 this.CalendarPanel1.EventStore.Events.AddRange(Ext.Net.Calendar.Demo.Data.Events);
             }
         }
