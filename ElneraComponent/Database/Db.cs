@@ -99,17 +99,6 @@ namespace ElneraComponent.Database
             }
         }
 
-        /// <summary>Runs a query and returns the first column of the first row (null when there is none).</summary>
-        public static object Scalar(string sql, params object[] args)
-        {
-            using (MySqlConnection conn = Open())
-            using (MySqlCommand cmd = Command(conn, sql, args))
-            {
-                object o = cmd.ExecuteScalar();
-                return o is DBNull ? null : o;
-            }
-        }
-
         /// <summary>
         /// INSERTs every public readable property of the entity whose name is a column of the table,
         /// skipping identityProperty and properties that hold null (so the column's default applies).
