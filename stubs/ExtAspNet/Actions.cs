@@ -19,7 +19,6 @@ namespace ExtAspNet
         public string ConfirmText { get { return Get("ConfirmText", ""); } set { Set("ConfirmText", value); } }
         public Target ConfirmTarget { get { return Get("ConfirmTarget", Target.Self); } set { Set("ConfirmTarget", value); } }
         public bool EnablePostBack { get { return Get("EnablePostBack", true); } set { Set("EnablePostBack", value); } }
-        public bool ValidateForms { get; set; }
         public ControlList<Menu> Menus { get { return new ControlList<Menu>(this); } }
         public event EventHandler Click;
 
@@ -66,7 +65,6 @@ namespace ExtAspNet
         public string IconUrl { get; set; }
         public string ToolTip { get; set; }
         public bool Leaf { get; set; }
-        public bool Expanded { get; set; }
         public string Target { get; set; }
         public string NavigateUrl { get; set; }
         public List<TreeNode> Nodes { get { return nodes; } }
@@ -147,7 +145,6 @@ namespace ExtAspNet
     public class Window : ControlBase, IPostBackEventHandler
     {
         public string IFrameUrl { get { return Get("IFrameUrl", ""); } set { Set("IFrameUrl", value); } }
-        public bool EnableIFrame { get; set; }
         public bool Popup { get; set; }
         public event EventHandler<WindowCloseEventArgs> Close;
 

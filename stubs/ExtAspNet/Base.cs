@@ -145,7 +145,6 @@ namespace ExtAspNet
     {
         public Theme Theme { get { return Get("Theme", Theme.Blue); } set { Set("Theme", value); } }
         public Language Language { get { return Get("Language", Language.ZH_CN); } set { Set("Language", value); } }
-        public bool AutoSizePanelID { get; set; }
 
         public static PageManager Instance
         {

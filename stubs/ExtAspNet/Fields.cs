@@ -233,8 +233,6 @@ namespace ExtAspNet
 
         public string SelectedText { get { ListItem item = SelectedItem; return item == null ? "" : item.Text; } }
 
-        public int SelectedIndex { get { return items.IndexOf(SelectedItem); } set { SelectedValue = items[value].Value; } }
-
         public override void DataBind()
         {
             OnDataBinding(EventArgs.Empty);

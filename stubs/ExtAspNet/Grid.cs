@@ -15,11 +15,9 @@ namespace ExtAspNet
     public abstract class GridColumn
     {
         public string HeaderText { get; set; }
-        public string ColumnID { get; set; }
         public string SortField { get; set; }
         public string Width { get; set; }
         public bool Hidden { get; set; }
-        public bool ExpandUnusedSpace { get; set; }
         internal Grid Grid;
 
         /// <summary>The cell's value for Rows[i].Values.</summary>
