@@ -72,11 +72,9 @@ namespace FarPoint.Web.Spread
                 }
             }
 
-            private static long Key(int row, int column) { return ((long)row << 32) | (uint)column; }
-
             private Result Eval(int row, int column)
             {
-                long key = Key(row, column);
+                long key = SheetView.Key(row, column);
                 Result res;
                 if (done.TryGetValue(key, out res)) return res;
                 if (visiting.Contains(key)) return new Result { Error = "#CIRC!" };

@@ -223,7 +223,7 @@ namespace FarPoint.Web.Spread
             return Formula.ColumnName(column);
         }
 
-        private static long Key(int row, int column) { return ((long)row << 32) | (uint)column; }
+        internal static long Key(int row, int column) { return ((long)row << 32) | (uint)column; }
 
         internal Cell GetCell(int row, int column)
         {
