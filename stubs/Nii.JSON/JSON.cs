@@ -41,8 +41,6 @@ namespace Nii.JSON
 
         /// <summary>The elements, in order.</summary>
         public IList List { get { return list; } }
-
-        public int Count { get { return list.Count; } }
     }
 
     /// <summary>Strict JSON grammar check (RFC 8259); the values are then read by JavaScriptSerializer.</summary>
