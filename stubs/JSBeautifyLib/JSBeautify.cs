@@ -13,7 +13,6 @@ namespace JSBeautifyLib
     /// <summary>Formatting options; the defaults (4-space indentation) are the only ones used.</summary>
     public class JSBeautifyOptions
     {
-        public JSBeautifyOptions() { }
     }
 
     public class JSBeautify
