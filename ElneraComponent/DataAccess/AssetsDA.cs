@@ -60,7 +60,7 @@ namespace ElneraComponent.DataAccess
         }
 
         /// <summary>Deletes every usage record of the asset with this Assets_ID; returns the rows deleted.</summary>
-        public int DeleteAssetsDetail2(int assetsId)
+        public int DeleteAssetsDetailByAssetsId(int assetsId)
         {
             return Db.Execute("DELETE FROM `EPMS_AssetsDetail` WHERE `Assets_ID` = @p0", assetsId);
         }

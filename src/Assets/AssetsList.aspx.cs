@@ -27,7 +27,7 @@ namespace PelriBex.Assets
                     int i = new AssetsDA().DeleteAssets(Convert.ToInt32(Request.QueryString["del"]));
                     if (i > 0)
                     {
-                        new AssetsDA().DeleteAssetsDetail2(Convert.ToInt32(Request.QueryString["del"]));
+                        new AssetsDA().DeleteAssetsDetailByAssetsId(Convert.ToInt32(Request.QueryString["del"]));
                         ExtAspNet.Alert.ShowInTop("删除成功!", "提示", ExtAspNet.MessageBoxIcon.Information);
                     }
                 }
@@ -47,7 +47,7 @@ namespace PelriBex.Assets
                         int i = new AssetsDA().DeleteAssets(Convert.ToInt32(row.Values[4]));
                         if (i > 0)
                         {
-                            new AssetsDA().DeleteAssetsDetail2(Convert.ToInt32(row.Values[4]));
+                            new AssetsDA().DeleteAssetsDetailByAssetsId(Convert.ToInt32(row.Values[4]));
                         }
                     }
                 }
