@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="ExhibitionSelect.aspx.cs" Inherits="PelriBex.Exhibition.ExHallSelect" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="ExHallSelect.aspx.cs" Inherits="PelriBex.Exhibition.ExHallSelect" %>
 <!DOCTYPE html>
 <html>
 <head runat="server"><meta charset="utf-8" /><title>选择展会</title></head>

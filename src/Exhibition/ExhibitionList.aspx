@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="ExhibitionList2.aspx.cs" Inherits="PelriBex.Exhibition.ExhibitionList" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="ExhibitionList.aspx.cs" Inherits="PelriBex.Exhibition.ExhibitionList" %>
 <!DOCTYPE html>
 <html>
 <head runat="server"><meta charset="utf-8" /><title>会展概况</title></head>
