@@ -190,10 +190,10 @@ namespace PelriBex.Customer
             {
                 int stage = Stage(project.Project_Stage);
 
-                if (stage == 0) ((object[])e.Values)[1] = "项目跟踪";
-                if (stage == 1) ((object[])e.Values)[1] = "签约实施";
-                if (stage == 2) ((object[])e.Values)[1] = "结项验收";
-                if (stage == 3) ((object[])e.Values)[1] = "项目关闭"; ;
+                if (stage == 0) e.Values[1] = "项目跟踪";
+                if (stage == 1) e.Values[1] = "签约实施";
+                if (stage == 2) e.Values[1] = "结项验收";
+                if (stage == 3) e.Values[1] = "项目关闭";
             }
         }
     }

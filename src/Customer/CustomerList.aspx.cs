@@ -21,7 +21,7 @@ namespace PelriBex.Customer
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            InPageIndex = Request.QueryString["page"] != null ? Convert.ToInt32(Request.QueryString["page"].ToString()) : 1;
+            InPageIndex = Request.QueryString["page"] != null ? Convert.ToInt32(Request.QueryString["page"]) : 1;
             if (!IsPostBack)
             {
                 DropdownListDA da = new DropdownListDA();

@@ -83,7 +83,7 @@ namespace PelriBex.Exhibition
                     Exhibition.DataSource = eda.GetExhibition();
                 }
                else  {
-                   Exhibition.DataSource = eda.GetExhibition(ExHall_ID.SelectedValue.ToString(),ttbSearch_Name.Text,ttbSearch_Keyword.Text);
+                   Exhibition.DataSource = eda.GetExhibition(ExHall_ID.SelectedValue,ttbSearch_Name.Text,ttbSearch_Keyword.Text);
                 }
                this.Exhibition.DataBind();         
         }

@@ -20,7 +20,7 @@ namespace PelriBex.Supplier
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            InPageIndex = Request.QueryString["page"] != null ? Convert.ToInt32(Request.QueryString["page"].ToString()) : 1;
+            InPageIndex = Request.QueryString["page"] != null ? Convert.ToInt32(Request.QueryString["page"]) : 1;
 
             if (!IsPostBack)
             {
@@ -78,7 +78,7 @@ namespace PelriBex.Supplier
                     dao.GetSupplier();
             else
                 this.Supplier.DataSource =
-                    dao.GetSupplier(DropDownList1.SelectedValue.ToString(), ttbSearch_Name.Text, ttbSearch_Keyword.Text);
+                    dao.GetSupplier(DropDownList1.SelectedValue, ttbSearch_Name.Text, ttbSearch_Keyword.Text);
 
             this.Supplier.DataBind();
         }
