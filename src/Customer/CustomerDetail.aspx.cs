@@ -129,13 +129,13 @@ namespace PelriBex.Customer
                     if (Request.QueryString["code"] != null)
                     {
                         ElneraComponent.DataAccess.CustomerDA customerda2 = new ElneraComponent.DataAccess.CustomerDA();
-                        List<ElneraComponent.Model.EPMS_Contact> contact = customerda2.GetContact(Request.QueryString["code"]).ToList();
+                        List<ElneraComponent.Model.EPMS_Contact> contacts = customerda2.GetContact(Request.QueryString["code"]).ToList();
 
-                        foreach (ElneraComponent.Model.EPMS_Contact cc in contact)
+                        foreach (ElneraComponent.Model.EPMS_Contact contact in contacts)
                         {
-                            System.Web.UI.WebControls.Literal l = new Literal();
-                            l.Text = "<br/>  <img src='../Images/Contact.png' /> <br/><a href='javascript:Detail(\"" + cc.Contact_Code + "\")'>Name:" + cc.Contact_Name + "</a><br/>Phone:" + cc.Contact_CallNumber + "<br/><a href='tencent://message/?uin=" + cc.Contact_QQ + "'>QQ:" + cc.Contact_QQ + "</a><br/><a href='msnim:chat?contact=" + cc.Contact_MSN + "'>MSN:" + cc.Contact_MSN + "</a>";
-                            FormRow17.Controls.Add(l);
+                            System.Web.UI.WebControls.Literal lit = new Literal();
+                            lit.Text = "<br/>  <img src='../Images/Contact.png' /> <br/><a href='javascript:Detail(\"" + contact.Contact_Code + "\")'>Name:" + contact.Contact_Name + "</a><br/>Phone:" + contact.Contact_CallNumber + "<br/><a href='tencent://message/?uin=" + contact.Contact_QQ + "'>QQ:" + contact.Contact_QQ + "</a><br/><a href='msnim:chat?contact=" + contact.Contact_MSN + "'>MSN:" + contact.Contact_MSN + "</a>";
+                            FormRow17.Controls.Add(lit);
                         
                         }
 

@@ -122,18 +122,18 @@ namespace PelriBex.Customer
         }
         protected void btnCheckSelection1_Click(object sender, EventArgs e)
         {
-            string aaa = "";
+            string codes = "";
             foreach (ExtAspNet.GridRow gr in this.Customer.Rows)
             {
                 foreach (int item in this.Customer.SelectedRowIndexArray)
                 {
                     if (item == gr.RowIndex)
                     {
-                        aaa = aaa + gr.Values[1] + ",";
+                        codes = codes + gr.Values[1] + ",";
                     }
                 }
             }
-            PageContext.RegisterStartupScript(Window1.GetShowReference("../Project/ProjectEdit.aspx" + "?count=" + aaa));
+            PageContext.RegisterStartupScript(Window1.GetShowReference("../Project/ProjectEdit.aspx" + "?count=" + codes));
         }
     }
 }

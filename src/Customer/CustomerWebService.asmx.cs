@@ -28,15 +28,15 @@ namespace PelriBex.Customer
         [WebMethod]
         public string[] CustomerNameWords(string prefixText, int count)
         {
-            CustomerDA vda = new CustomerDA();
-            return vda.GetCustomer().Where(p => p.Customer_Name.Contains(prefixText)).Take(count).Select(p => p.Customer_Name).ToArray();
+            CustomerDA da = new CustomerDA();
+            return da.GetCustomer().Where(p => p.Customer_Name.Contains(prefixText)).Take(count).Select(p => p.Customer_Name).ToArray();
         }
 
         [WebMethod]
         public string[] CustomerKeyWords(string prefixText, int count)
         {
-            CustomerDA vda = new CustomerDA();
-            return vda.GetCustomer().Where(p => p.Keyword.Contains(prefixText)).Take(count).Select(p => p.Keyword).ToArray();
+            CustomerDA da = new CustomerDA();
+            return da.GetCustomer().Where(p => p.Keyword.Contains(prefixText)).Take(count).Select(p => p.Keyword).ToArray();
         }
     }
 }

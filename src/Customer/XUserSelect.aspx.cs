@@ -75,13 +75,13 @@ namespace PelriBex.Customer
         protected void Grid1_RowDataBound(object sender, GridRowEventArgs e)
         {
             List<X_Dept> deptlist = new UserDA().GetDept();
-            X_User row = (X_User)e.DataItem;
-            if (row != null)
+            X_User user = (X_User)e.DataItem;
+            if (user != null)
             {
-                foreach (X_Dept dr in deptlist)
+                foreach (X_Dept dept in deptlist)
                 {
-                    if (row.DeptId == dr.Id)
-                        e.Values[3] = dr.Name;
+                    if (user.DeptId == dept.Id)
+                        e.Values[3] = dept.Name;
                 }
             }
         }
