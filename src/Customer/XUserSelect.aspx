@@ -8,7 +8,7 @@
 <ext:Panel ID="Panel1" runat="server">
 <ext:Form ID="Form5" runat="server">
 <ext:DropDownList ID="DeptId" runat="server" Label="部门" DataTextField="Name" DataValueField="Id" AutoPostBack="true" OnSelectedIndexChanged="DropDownList1_SelectedIndexChanged" />
-<ext:TwinTriggerBox ID="ttbSearch_Keyword" runat="server" Label="关键字" ShowTrigger1="false" OnTrigger1Click="ttbSearch_Keyword_Trigger1Click" OnTrigger2Click="ttbSearch_Trigger1Click" />
+<ext:TwinTriggerBox ID="ttbSearch_Keyword" runat="server" Label="关键字" ShowTrigger1="false" OnTrigger1Click="ttbSearch_Keyword_Trigger1Click" OnTrigger2Click="ttbSearch_Keyword_Trigger2Click" />
 </ext:Form>
 <ext:ContentPanel ID="ContentPanel3" runat="server"><asp:Label ID="Label2" runat="server" Text="勾选用户后点“确定”。" /></ext:ContentPanel>
 <ext:Grid ID="Grid1" runat="server" EnableCheckBoxSelect="true" AllowPaging="true" PageSize="20" OnPageIndexChange="Grid2_PageIndexChange" OnRowDataBound="Grid1_RowDataBound">

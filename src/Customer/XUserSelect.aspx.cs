@@ -55,7 +55,7 @@ namespace PelriBex.Customer
             Grid1.DataSource = dataDA.GetXUser(ttbSearch_Keyword.Text, DeptId.SelectedValue);
             Grid1.DataBind();
         }
-        protected void ttbSearch_Trigger1Click(object sender, EventArgs e)
+        protected void ttbSearch_Keyword_Trigger2Click(object sender, EventArgs e)
         {
             UserDA dataDA = new UserDA();
             Grid1.DataSource = dataDA.GetXUser(ttbSearch_Keyword.Text, DeptId.SelectedValue);
