@@ -25,9 +25,9 @@ namespace PelriBex.Supplier
                 {
                     if (Request.QueryString["code"] != null)
                     {
-                        var Supplier = new SupplierDA();
+                        var da = new SupplierDA();
                         // Takes the first match; an empty result throws here.
-                        EPMS_SupplierContact supplierContact = Supplier.GetSupplierContactCode(Request.QueryString["code"]).ToList()[0];
+                        EPMS_SupplierContact supplierContact = da.GetSupplierContactCode(Request.QueryString["code"]).ToList()[0];
                         Supplier_Code.Text = supplierContact.Supplier_Code;
                         SupplierContact_Name.Text = supplierContact.SupplierContact_Name;
                         foreach (RadioItem item in SupplierContact_Sex.Items)
@@ -73,8 +73,8 @@ namespace PelriBex.Supplier
                 {
                     if (Request.QueryString["code"] != null)//新增状态下供应商编号出现
                     {
-                        var Supplier = new SupplierDA();
-                        Supplier_Code.Text = Supplier.GetSupplier(Request.QueryString["code"]).ToList()[0].Supplier_Code;//获取供方编号
+                        var da = new SupplierDA();
+                        Supplier_Code.Text = da.GetSupplier(Request.QueryString["code"]).ToList()[0].Supplier_Code;//获取供方编号
 
                     }
                 }
@@ -86,7 +86,7 @@ namespace PelriBex.Supplier
         /// </summary>
         protected void Save_Click(object sender, EventArgs e)
         {
-            ElneraComponent.DataAccess.SupplierDA SuppilerContact = new ElneraComponent.DataAccess.SupplierDA();
+            ElneraComponent.DataAccess.SupplierDA da = new ElneraComponent.DataAccess.SupplierDA();
 
             EPMS_SupplierContact modeSupplierContact = new EPMS_SupplierContact();
             modeSupplierContact.Supplier_Code = Request.QueryString["code"];//关联供应商
@@ -120,10 +120,10 @@ namespace PelriBex.Supplier
             {
                 modeSupplierContact.Supplier_Code = Supplier_Code.Text;
                 modeSupplierContact.SupplierContact_Code = Request.QueryString["code"];
-                int EditPageCountSupplierContact = SuppilerContact.UpdateSupplierContact(modeSupplierContact);
+                int updated = da.UpdateSupplierContact(modeSupplierContact);
                 // The success alert shows only when at least one row changed; otherwise the page
                 // does nothing visible.
-                if (EditPageCountSupplierContact > 0)
+                if (updated > 0)
                 {
                     ExtAspNet.Alert.ShowInTop("修改成功!", "提示", MessageBoxIcon.Information, ActiveWindow.GetHideRefreshReference());
                 }
@@ -133,8 +133,8 @@ namespace PelriBex.Supplier
                 modeSupplierContact.Supplier_Code = Request.QueryString["code"];
                 modeSupplierContact.SupplierContact_Code = System.DateTime.Now.ToString("yyyyMMddHHmmssfff");//供应联系人编码由系统自动生成
 
-                int insertPageCountSupplierContact = SuppilerContact.AddSupplierContact(modeSupplierContact);
-                if (insertPageCountSupplierContact > 0)
+                int added = da.AddSupplierContact(modeSupplierContact);
+                if (added > 0)
                 {
                     ExtAspNet.Alert.ShowInTop("添加成功!", "提示", MessageBoxIcon.Information, ActiveWindow.GetHideRefreshReference());
                 }

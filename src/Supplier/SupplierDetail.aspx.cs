@@ -68,8 +68,8 @@ namespace PelriBex.Supplier
                     if (Request.QueryString["code"] != null)
                     {
                         ElneraComponent.DataAccess.SupplierDA supplierDA1 = new ElneraComponent.DataAccess.SupplierDA();
-                        var Contact = from c in supplierDA1.GetSupplierContact(Request.QueryString["code"]) select c;
-                        foreach (ElneraComponent.Model.EPMS_SupplierContact contact in Contact)
+                        var contacts = from c in supplierDA1.GetSupplierContact(Request.QueryString["code"]) select c;
+                        foreach (ElneraComponent.Model.EPMS_SupplierContact contact in contacts)
                         {
                             Literal lit = new Literal();
                             lit.Text = "<br/>  <img src='../Images/Contact.png' /> <br/><a href='javascript:Detail(\"" + contact.SupplierContact_Code + "\")'>Name:" + contact.SupplierContact_Name + "</a><br/>Phone:" + contact.SupplierContact_CallNumber + "<br/><a href='tencent://message/?uin=" + contact.SupplierContact_QQ + "'>QQ:" + contact.SupplierContact_QQ + "</a><br/><a href='msnim:chat?contact=" + contact.SupplierContact_MSN + "'>MSN:" + contact.SupplierContact_MSN + "</a>";
