@@ -25,30 +25,30 @@ namespace PelriBex.Exhibition
                 {
                     // The id must parse as an integer and match a row, or this line throws. Only
                     // the first match is shown.
-                    EPMS_Exhibition list = ed.GetExhibitionById(Convert.ToInt32(Request.QueryString["id"])).ToList()[0];
+                    EPMS_Exhibition exhibition = ed.GetExhibitionById(Convert.ToInt32(Request.QueryString["id"])).ToList()[0];
 
-                    Ex_Name.Text = list.Ex_Name;
-                    Ex_startingStartDate.Text = list.Ex_startingStartDate.ToString();
-                    Ex_startingEndDate.Text = list.Ex_startingEndDate.ToString();
-                    Ex_StartDate.Text = list.Ex_StartDate.ToString();
-                    Ex_EndDate.Text = list.Ex_EndDate.ToString();
-                    Ex_endingStartDate.Text = list.Ex_endingStartDate.ToString();
-                    Ex_endingEndDate.Text = list.Ex_endingEndDate.ToString();
-                    ExHall_ID.SelectedValue = list.ExHall_ID.ToString();
-                    Ex_Organizer.Text = list.Ex_Organizer;
-                    Ex_Sponsors.Text = list.Ex_Sponsors;
-                    Ex_Sector.Text = list.Ex_Sector;
-                    Ex_Industry.Text = list.EX_Industry;
-                    Ex_Region.Text = list.Ex_Region;
-                    Ex_Cycle.SelectedValue = list.Ex_Cycle.ToString();
-                    Ex_CycleNote.Text = list.Ex_CycleNote;
-                    Ex_Description.Text = list.Ex_Description;
-                    Ex_Range.Text = list.Ex_Range;
-                    Ex_Cost.Text = list.Ex_Cost;
-                    Ex_Advertising.Text = list.Ex_Advertising;
-                    Ex_Scale.Text = list.Ex_Scale;
-                    Ex_Note.Text = list.Ex_Note;
-                    Ex_Contact.Text = list.Ex_Contact;
+                    Ex_Name.Text = exhibition.Ex_Name;
+                    Ex_startingStartDate.Text = exhibition.Ex_startingStartDate.ToString();
+                    Ex_startingEndDate.Text = exhibition.Ex_startingEndDate.ToString();
+                    Ex_StartDate.Text = exhibition.Ex_StartDate.ToString();
+                    Ex_EndDate.Text = exhibition.Ex_EndDate.ToString();
+                    Ex_endingStartDate.Text = exhibition.Ex_endingStartDate.ToString();
+                    Ex_endingEndDate.Text = exhibition.Ex_endingEndDate.ToString();
+                    ExHall_ID.SelectedValue = exhibition.ExHall_ID.ToString();
+                    Ex_Organizer.Text = exhibition.Ex_Organizer;
+                    Ex_Sponsors.Text = exhibition.Ex_Sponsors;
+                    Ex_Sector.Text = exhibition.Ex_Sector;
+                    Ex_Industry.Text = exhibition.EX_Industry;
+                    Ex_Region.Text = exhibition.Ex_Region;
+                    Ex_Cycle.SelectedValue = exhibition.Ex_Cycle.ToString();
+                    Ex_CycleNote.Text = exhibition.Ex_CycleNote;
+                    Ex_Description.Text = exhibition.Ex_Description;
+                    Ex_Range.Text = exhibition.Ex_Range;
+                    Ex_Cost.Text = exhibition.Ex_Cost;
+                    Ex_Advertising.Text = exhibition.Ex_Advertising;
+                    Ex_Scale.Text = exhibition.Ex_Scale;
+                    Ex_Note.Text = exhibition.Ex_Note;
+                    Ex_Contact.Text = exhibition.Ex_Contact;
                 }
             }
         }
