@@ -22,8 +22,8 @@ namespace PelriBex.Maintain
             {
                 if (Request.QueryString["id"] != null)
                 {
-                    AnnouncementDA say = new AnnouncementDA();
-                    EPMS_Announcement detail = say.GetAnnouncement(Convert.ToInt32(Request.QueryString["id"]));
+                    AnnouncementDA da = new AnnouncementDA();
+                    EPMS_Announcement detail = da.GetAnnouncement(Convert.ToInt32(Request.QueryString["id"]));
                     Announcement_Title.Text = detail.Announcement_Title;
                     Announcement_Content.Text = detail.Announcement_Content;
                     Announcement_CreateDate.Text = detail.Announcement_CreateDate.ToString("yyyy-MM-dd HH:mm:ss");
@@ -205,9 +205,9 @@ namespace PelriBex.Maintain
             Adetail.Announcement_Content = Announcement_Content.Text;
             Adetail.Announcement_CreateDate = Convert.ToDateTime(Announcement_CreateDate.Text);
             string PreContractUsers = "";
-            foreach (ListItem i in lstPreContractUsers.Items)
+            foreach (ListItem item in lstPreContractUsers.Items)
             {
-                PreContractUsers += i.Value + ",";
+                PreContractUsers += item.Value + ",";
             }
             if (Public.SelectedValue == "1")
             {
