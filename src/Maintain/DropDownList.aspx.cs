@@ -51,48 +51,42 @@ namespace PelriBex.Maintain
                 // used to reload Project_Status below, or the new row will not show.
                 ddlvo.List_Target = "Project_Status";
                 ddlvo.List_Name = Status.Text;
-                DropdownListDA DLDA0 = new DropdownListDA();
-                intCode = DLDA0.AddDropdownList(ddlvo);
+                intCode = new DropdownListDA().AddDropdownList(ddlvo);
                 Project_Status.DataSource = DLDA.GetDropdownList("Project_Status"); Project_Status.DataBind();
             }
             if (Stage.Text != "")
             {
                 ddlvo.List_Target = "Project_Stage";
                 ddlvo.List_Name = Stage.Text;
-                DropdownListDA DLDA0 = new DropdownListDA();
-                intCode = DLDA0.AddDropdownList(ddlvo);
+                intCode = new DropdownListDA().AddDropdownList(ddlvo);
                 Project_Stage.DataSource = DLDA.GetDropdownList("Project_Stage"); Project_Stage.DataBind();
             }
             if (PresalesStage.Text != "")
             {
                 ddlvo.List_Target = "Project_PresalesStage";
                 ddlvo.List_Name = PresalesStage.Text;
-                DropdownListDA DLDA0 = new DropdownListDA();
-                intCode = DLDA0.AddDropdownList(ddlvo);
+                intCode = new DropdownListDA().AddDropdownList(ddlvo);
                 Project_PresalesStage.DataSource = DLDA.GetDropdownList("Project_PresalesStage"); Project_PresalesStage.DataBind();
             }
             if (Category.Text != "")
             {
                 ddlvo.List_Target = "Customer_Category";
                 ddlvo.List_Name = Category.Text;
-                DropdownListDA DLDA0 = new DropdownListDA();
-                intCode = DLDA0.AddDropdownList(ddlvo);
+                intCode = new DropdownListDA().AddDropdownList(ddlvo);
                 Customer_Category.DataSource = DLDA.GetDropdownList("Customer_Category"); Customer_Category.DataBind();
             }
             if (Source.Text != "")
             {
                 ddlvo.List_Target = "Customers_Source";
                 ddlvo.List_Name = Source.Text;
-                DropdownListDA DLDA0 = new DropdownListDA();
-                intCode = DLDA0.AddDropdownList(ddlvo);
+                intCode = new DropdownListDA().AddDropdownList(ddlvo);
                 Customers_Source.DataSource = DLDA.GetDropdownList("Customers_Source"); Customers_Source.DataBind();
             }
             if (Industry.Text != "")
             {
                 ddlvo.List_Target = "Customers_Industry";
                 ddlvo.List_Name = Industry.Text;
-                DropdownListDA DLDA0 = new DropdownListDA();
-                intCode = DLDA0.AddDropdownList(ddlvo);
+                intCode = new DropdownListDA().AddDropdownList(ddlvo);
                 Customers_Industry.DataSource = DLDA.GetDropdownList("Customers_Industry"); Customers_Industry.DataBind();
             }
             if (ActivityFid.Text != "")
@@ -101,8 +95,7 @@ namespace PelriBex.Maintain
                 // first grid column is later used as the key for their fields.
                 ddlvo.List_Target = "Activity";
                 ddlvo.List_Name = ActivityFid.Text;
-                DropdownListDA DLDA0 = new DropdownListDA();
-                intCode = DLDA0.AddDropdownList(ddlvo);
+                intCode = new DropdownListDA().AddDropdownList(ddlvo);
                 ActivityList.DataSource = DLDA.GetDropdownList("Activity");
                 ActivityList.DataBind();
             }
