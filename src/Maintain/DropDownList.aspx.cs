@@ -213,27 +213,27 @@ namespace PelriBex.Maintain
         /// </summary>
         protected void Button1_Click(object sender, EventArgs e)
         {
-            EPMS_DropdownListHeader HeaderList = new EPMS_DropdownListHeader();
+            EPMS_DropdownListHeader header = new EPMS_DropdownListHeader();
             if (Field.Text != "")
             {
-                HeaderList.ListHeader_Name = Field.Text;
+                header.ListHeader_Name = Field.Text;
                 foreach (ExtAspNet.GridRow gr in ActivityList.Rows)
                 {
                     foreach (int i in this.ActivityList.SelectedRowIndexArray)
                     {
                         if (i == gr.RowIndex)
                         {
-                            HeaderList.ListHeader_Target = gr.Values[0];
+                            header.ListHeader_Target = gr.Values[0];
                         }
                     }
                 }
             }
             // The field grid is reloaded only when the add returns a positive code. It is reloaded
             // for the target that was just written.
-            int intCode = HeaderList.ListHeader_Target == null ? 0 : new DropdownListDA().AddDropdownListHeader(HeaderList);
+            int intCode = header.ListHeader_Target == null ? 0 : new DropdownListDA().AddDropdownListHeader(header);
             if (intCode > 0)
             {
-                FieldList.DataSource = new DropdownListDA().GetDropdownListHeader(HeaderList.ListHeader_Target);
+                FieldList.DataSource = new DropdownListDA().GetDropdownListHeader(header.ListHeader_Target);
                 FieldList.DataBind();
                 Field.Text = "";
                 ExtAspNet.Alert.ShowInTop("添加成功!", "提示");
@@ -340,10 +340,10 @@ namespace PelriBex.Maintain
                 // UpdateDropdownListHeader.
                 if (Field.Text != "")
                 {
-                    EPMS_DropdownListHeader HeaderList = new EPMS_DropdownListHeader();
-                    HeaderList.ListHeader_ID = Convert.ToInt32(ID.Text);
-                    HeaderList.ListHeader_Name = Field.Text;
-                    intCode = new DropdownListDA().UpdateDropdownListHeader(HeaderList);
+                    EPMS_DropdownListHeader header = new EPMS_DropdownListHeader();
+                    header.ListHeader_ID = Convert.ToInt32(ID.Text);
+                    header.ListHeader_Name = Field.Text;
+                    intCode = new DropdownListDA().UpdateDropdownListHeader(header);
                     foreach (ExtAspNet.GridRow gr in ActivityList.Rows)
                     {
                         foreach (int i in this.ActivityList.SelectedRowIndexArray)
