@@ -128,8 +128,7 @@ namespace PelriBex.Customer
 
                     if (Request.QueryString["code"] != null)
                     {
-                        ElneraComponent.DataAccess.CustomerDA customerda2 = new ElneraComponent.DataAccess.CustomerDA();
-                        List<ElneraComponent.Model.EPMS_Contact> contacts = customerda2.GetContact(Request.QueryString["code"]).ToList();
+                        List<ElneraComponent.Model.EPMS_Contact> contacts = customerda.GetContact(Request.QueryString["code"]).ToList();
 
                         foreach (ElneraComponent.Model.EPMS_Contact contact in contacts)
                         {

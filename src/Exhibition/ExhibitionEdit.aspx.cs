@@ -20,9 +20,7 @@ namespace PelriBex.Exhibition
 
                 if (Request.QueryString["id"] != null)
                 {
-                    ExhibitionDA EDA = new ExhibitionDA();
-
-                    var ex = EDA.GetExhibitionById(Convert.ToInt32(Request.QueryString["id"])).ToList()[0];
+                    var ex = ED.GetExhibitionById(Convert.ToInt32(Request.QueryString["id"])).ToList()[0];
 
                     Ex_Name.Text = ex.Ex_Name;
                     Ex_startingStartDate.SelectedDate = ex.Ex_startingStartDate;

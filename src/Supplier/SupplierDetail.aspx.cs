@@ -67,8 +67,7 @@ namespace PelriBex.Supplier
 
                     if (Request.QueryString["code"] != null)
                     {
-                        ElneraComponent.DataAccess.SupplierDA supplierDA1 = new ElneraComponent.DataAccess.SupplierDA();
-                        var contacts = from c in supplierDA1.GetSupplierContact(Request.QueryString["code"]) select c;
+                        var contacts = from c in supplierDA.GetSupplierContact(Request.QueryString["code"]) select c;
                         foreach (ElneraComponent.Model.EPMS_SupplierContact contact in contacts)
                         {
                             Literal lit = new Literal();
