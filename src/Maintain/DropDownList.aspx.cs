@@ -51,48 +51,42 @@ namespace PelriBex.Maintain
                 // used to reload Project_Status below, or the new row will not show.
                 ddlvo.List_Target = "Project_Status";
                 ddlvo.List_Name = Status.Text;
-                DropdownListDA DLDA0 = new DropdownListDA();
-                intCode = DLDA0.AddDropdownList(ddlvo);
+                intCode = new DropdownListDA().AddDropdownList(ddlvo);
                 Project_Status.DataSource = DLDA.GetDropdownList("Project_Status"); Project_Status.DataBind();
             }
             if (Stage.Text != "")
             {
                 ddlvo.List_Target = "Project_Stage";
                 ddlvo.List_Name = Stage.Text;
-                DropdownListDA DLDA0 = new DropdownListDA();
-                intCode = DLDA0.AddDropdownList(ddlvo);
+                intCode = new DropdownListDA().AddDropdownList(ddlvo);
                 Project_Stage.DataSource = DLDA.GetDropdownList("Project_Stage"); Project_Stage.DataBind();
             }
             if (PresalesStage.Text != "")
             {
                 ddlvo.List_Target = "Project_PresalesStage";
                 ddlvo.List_Name = PresalesStage.Text;
-                DropdownListDA DLDA0 = new DropdownListDA();
-                intCode = DLDA0.AddDropdownList(ddlvo);
+                intCode = new DropdownListDA().AddDropdownList(ddlvo);
                 Project_PresalesStage.DataSource = DLDA.GetDropdownList("Project_PresalesStage"); Project_PresalesStage.DataBind();
             }
             if (Category.Text != "")
             {
                 ddlvo.List_Target = "Customer_Category";
                 ddlvo.List_Name = Category.Text;
-                DropdownListDA DLDA0 = new DropdownListDA();
-                intCode = DLDA0.AddDropdownList(ddlvo);
+                intCode = new DropdownListDA().AddDropdownList(ddlvo);
                 Customer_Category.DataSource = DLDA.GetDropdownList("Customer_Category"); Customer_Category.DataBind();
             }
             if (Source.Text != "")
             {
                 ddlvo.List_Target = "Customers_Source";
                 ddlvo.List_Name = Source.Text;
-                DropdownListDA DLDA0 = new DropdownListDA();
-                intCode = DLDA0.AddDropdownList(ddlvo);
+                intCode = new DropdownListDA().AddDropdownList(ddlvo);
                 Customers_Source.DataSource = DLDA.GetDropdownList("Customers_Source"); Customers_Source.DataBind();
             }
             if (Industry.Text != "")
             {
                 ddlvo.List_Target = "Customers_Industry";
                 ddlvo.List_Name = Industry.Text;
-                DropdownListDA DLDA0 = new DropdownListDA();
-                intCode = DLDA0.AddDropdownList(ddlvo);
+                intCode = new DropdownListDA().AddDropdownList(ddlvo);
                 Customers_Industry.DataSource = DLDA.GetDropdownList("Customers_Industry"); Customers_Industry.DataBind();
             }
             if (ActivityFid.Text != "")
@@ -101,8 +95,7 @@ namespace PelriBex.Maintain
                 // first grid column is later used as the key for their fields.
                 ddlvo.List_Target = "Activity";
                 ddlvo.List_Name = ActivityFid.Text;
-                DropdownListDA DLDA0 = new DropdownListDA();
-                intCode = DLDA0.AddDropdownList(ddlvo);
+                intCode = new DropdownListDA().AddDropdownList(ddlvo);
                 ActivityList.DataSource = DLDA.GetDropdownList("Activity");
                 ActivityList.DataBind();
             }
@@ -218,29 +211,29 @@ namespace PelriBex.Maintain
         /// activity row. With no activity selected, or an empty Field box, the target is never set
         /// and nothing is added.
         /// </summary>
-        protected void Button1_Click(object sender, EventArgs e)
+        protected void Button4_Click(object sender, EventArgs e)
         {
-            EPMS_DropdownListHeader HeaderList = new EPMS_DropdownListHeader();
+            EPMS_DropdownListHeader header = new EPMS_DropdownListHeader();
             if (Field.Text != "")
             {
-                HeaderList.ListHeader_Name = Field.Text;
+                header.ListHeader_Name = Field.Text;
                 foreach (ExtAspNet.GridRow gr in ActivityList.Rows)
                 {
                     foreach (int i in this.ActivityList.SelectedRowIndexArray)
                     {
                         if (i == gr.RowIndex)
                         {
-                            HeaderList.ListHeader_Target = gr.Values[0];
+                            header.ListHeader_Target = gr.Values[0];
                         }
                     }
                 }
             }
             // The field grid is reloaded only when the add returns a positive code. It is reloaded
             // for the target that was just written.
-            int intCode = HeaderList.ListHeader_Target == null ? 0 : new DropdownListDA().AddDropdownListHeader(HeaderList);
+            int intCode = header.ListHeader_Target == null ? 0 : new DropdownListDA().AddDropdownListHeader(header);
             if (intCode > 0)
             {
-                FieldList.DataSource = new DropdownListDA().GetDropdownListHeader(HeaderList.ListHeader_Target);
+                FieldList.DataSource = new DropdownListDA().GetDropdownListHeader(header.ListHeader_Target);
                 FieldList.DataBind();
                 Field.Text = "";
                 ExtAspNet.Alert.ShowInTop("添加成功!", "提示");
@@ -249,7 +242,7 @@ namespace PelriBex.Maintain
         /// <summary>
         /// Adds an allowed value to the selected field. Nothing happens when the Drop box is empty.
         /// </summary>
-        protected void Button2_Click(object sender, EventArgs e)
+        protected void Button5_Click(object sender, EventArgs e)
         {
             if (Drop.Text != "")
             {
@@ -347,10 +340,10 @@ namespace PelriBex.Maintain
                 // UpdateDropdownListHeader.
                 if (Field.Text != "")
                 {
-                    EPMS_DropdownListHeader HeaderList = new EPMS_DropdownListHeader();
-                    HeaderList.ListHeader_ID = Convert.ToInt32(ID.Text);
-                    HeaderList.ListHeader_Name = Field.Text;
-                    intCode = new DropdownListDA().UpdateDropdownListHeader(HeaderList);
+                    EPMS_DropdownListHeader header = new EPMS_DropdownListHeader();
+                    header.ListHeader_ID = Convert.ToInt32(ID.Text);
+                    header.ListHeader_Name = Field.Text;
+                    intCode = new DropdownListDA().UpdateDropdownListHeader(header);
                     foreach (ExtAspNet.GridRow gr in ActivityList.Rows)
                     {
                         foreach (int i in this.ActivityList.SelectedRowIndexArray)
