@@ -89,13 +89,13 @@
         <ext:Form ID="Form2" runat="server">
             <ext:FormRow ID="FormRow3" runat="server">
                 <ext:TextBox ID="Field" runat="server" Label="字段" />
-                <ext:Button ID="Button4" runat="server" Text="添加字段" OnClick="Button4_Click" />
+                <ext:Button ID="Button4" runat="server" Text="添加字段" OnClick="Button1_Click" />
             </ext:FormRow>
         </ext:Form>
         <ext:Form ID="Form3" runat="server">
             <ext:FormRow ID="FormRow4" runat="server">
                 <ext:TextBox ID="Drop" runat="server" Label="值" />
-                <ext:Button ID="Button5" runat="server" Text="添加值" OnClick="Button5_Click" />
+                <ext:Button ID="Button5" runat="server" Text="添加值" OnClick="Button2_Click" />
             </ext:FormRow>
         </ext:Form>
             <ext:Grid ID="ActivityList" runat="server" Title="活动" AllowPaging="true" PageSize="10" EnableCheckBoxSelect="true" EnableRowClickEvent="true" OnRowClick="ActivityList_RowClick"

@@ -211,7 +211,7 @@ namespace PelriBex.Maintain
         /// activity row. With no activity selected, or an empty Field box, the target is never set
         /// and nothing is added.
         /// </summary>
-        protected void Button4_Click(object sender, EventArgs e)
+        protected void Button1_Click(object sender, EventArgs e)
         {
             EPMS_DropdownListHeader header = new EPMS_DropdownListHeader();
             if (Field.Text != "")
@@ -242,7 +242,7 @@ namespace PelriBex.Maintain
         /// <summary>
         /// Adds an allowed value to the selected field. Nothing happens when the Drop box is empty.
         /// </summary>
-        protected void Button5_Click(object sender, EventArgs e)
+        protected void Button2_Click(object sender, EventArgs e)
         {
             if (Drop.Text != "")
             {
