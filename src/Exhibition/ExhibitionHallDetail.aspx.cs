@@ -28,22 +28,22 @@ namespace PelriBex.Exhibition
             {
                 if (Request.QueryString["id"] != null)
                 {
-                    ElneraComponent.DataAccess.ExhibitionDA pdal = new ElneraComponent.DataAccess.ExhibitionDA();
-                    ElneraComponent.Model.EPMS_ExHall pmodel = pdal.GetExHallById(Convert.ToInt32(Request.QueryString["id"])).ToList()[0];
+                    ElneraComponent.DataAccess.ExhibitionDA da = new ElneraComponent.DataAccess.ExhibitionDA();
+                    ElneraComponent.Model.EPMS_ExHall model = da.GetExHallById(Convert.ToInt32(Request.QueryString["id"])).ToList()[0];
 
-                    ExHall_Name.Text = pmodel.ExHall_Name;
-                    ExHall_Introduction.Text = pmodel.ExHall_Introduction;
-                    ExHall_Scale.Text = pmodel.ExHall_Scale;
-                    ExHall_Conference.Text = pmodel.ExHall_Conference;
-                    ExHall_Technology.Text = pmodel.ExHall_Technology;
-                    ExHall_Phone.Text = pmodel.ExHall_Phone;
-                    ExHall_MobilePhone.Text = pmodel.ExHall_MobilePhone;
-                    ExHall_Fax.Text = pmodel.ExHall_Fax;
-                    ExHall_Address.Text = pmodel.ExHall_Address;
-                    ExHall_Zip.Text = pmodel.ExHall_Zip.ToString();
-                    User_LoginName.Text = pmodel.User_LoginName;
-                    ExHall_Email.Text = pmodel.ExHall_Email;
-                    ExHall_Url.Text = pmodel.ExHall_Url;
+                    ExHall_Name.Text = model.ExHall_Name;
+                    ExHall_Introduction.Text = model.ExHall_Introduction;
+                    ExHall_Scale.Text = model.ExHall_Scale;
+                    ExHall_Conference.Text = model.ExHall_Conference;
+                    ExHall_Technology.Text = model.ExHall_Technology;
+                    ExHall_Phone.Text = model.ExHall_Phone;
+                    ExHall_MobilePhone.Text = model.ExHall_MobilePhone;
+                    ExHall_Fax.Text = model.ExHall_Fax;
+                    ExHall_Address.Text = model.ExHall_Address;
+                    ExHall_Zip.Text = model.ExHall_Zip.ToString();
+                    User_LoginName.Text = model.User_LoginName;
+                    ExHall_Email.Text = model.ExHall_Email;
+                    ExHall_Url.Text = model.ExHall_Url;
                 }
             }
         }
