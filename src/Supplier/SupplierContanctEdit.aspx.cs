@@ -88,39 +88,39 @@ namespace PelriBex.Supplier
         {
             ElneraComponent.DataAccess.SupplierDA da = new ElneraComponent.DataAccess.SupplierDA();
 
-            EPMS_SupplierContact modeSupplierContact = new EPMS_SupplierContact();
-            modeSupplierContact.Supplier_Code = Request.QueryString["code"];//关联供应商
-            modeSupplierContact.SupplierContact_Name = SupplierContact_Name.Text;//联系人
-            modeSupplierContact.SupplierContact_Sex = SupplierContact_Sex.SelectedValue;//性别
+            EPMS_SupplierContact supplierContact = new EPMS_SupplierContact();
+            supplierContact.Supplier_Code = Request.QueryString["code"];//关联供应商
+            supplierContact.SupplierContact_Name = SupplierContact_Name.Text;//联系人
+            supplierContact.SupplierContact_Sex = SupplierContact_Sex.SelectedValue;//性别
             // A dropdown or radio list with nothing selected makes these conversions fail, so both
             // need a selection.
-            modeSupplierContact.SupplierContact_Classify = Convert.ToInt32(SupplierContact_Classify.SelectedValue);//部门类型
-            modeSupplierContact.SupplierContact_Charged = SupplierContact_Charged.Text;//负责范围描述
-            modeSupplierContact.SupplierContact_Appellation = SupplierContact_Appellation.Text;//称谓
-            modeSupplierContact.SupplierContact_Category = Convert.ToInt32(SupplierContact_Category.SelectedValue);//联系人类别
-            modeSupplierContact.SupplierContact_department = SupplierContact_department.Text;//所属部门
-            modeSupplierContact.SupplierContact_Job = SupplierContact_Job.Text;//职务
-            modeSupplierContact.SupplierContact_CallNumber = SupplierContact_CallNumber.Text;//手机号
-            modeSupplierContact.SupplierContact_Email = SupplierContact_Email.Text;//电子邮箱
-            modeSupplierContact.SupplierContact_Telephone = SupplierContact_Telephone.Text;//办公电话
-            modeSupplierContact.SupplierContact_MSN = SupplierContact_MSN.Text;//MSN
-            modeSupplierContact.SupplierContact_QQ = SupplierContact_QQ.Text;//QQ
-            modeSupplierContact.SupplierContact_Skype = SupplierContact_Skype.Text;//Skype
-            modeSupplierContact.SupplierContact_WangWang = SupplierContact_WangWang.Text;//旺旺
-            modeSupplierContact.SupplierContact_FamilyPhoneCall = SupplierContact_FamilyPhoneCall.Text;//家庭电话
-            modeSupplierContact.SupplierContact_FaxNumber = SupplierContact_FaxNumber.Text;//传真
-            modeSupplierContact.Zip_code = Zip_code.Text;//邮编
-            modeSupplierContact.SupplierContact_Address = SupplierContact_Address.Text;//联系人地址
-            modeSupplierContact.SupplierContact_Note = SupplierContact_Note.Text; //备注
+            supplierContact.SupplierContact_Classify = Convert.ToInt32(SupplierContact_Classify.SelectedValue);//部门类型
+            supplierContact.SupplierContact_Charged = SupplierContact_Charged.Text;//负责范围描述
+            supplierContact.SupplierContact_Appellation = SupplierContact_Appellation.Text;//称谓
+            supplierContact.SupplierContact_Category = Convert.ToInt32(SupplierContact_Category.SelectedValue);//联系人类别
+            supplierContact.SupplierContact_department = SupplierContact_department.Text;//所属部门
+            supplierContact.SupplierContact_Job = SupplierContact_Job.Text;//职务
+            supplierContact.SupplierContact_CallNumber = SupplierContact_CallNumber.Text;//手机号
+            supplierContact.SupplierContact_Email = SupplierContact_Email.Text;//电子邮箱
+            supplierContact.SupplierContact_Telephone = SupplierContact_Telephone.Text;//办公电话
+            supplierContact.SupplierContact_MSN = SupplierContact_MSN.Text;//MSN
+            supplierContact.SupplierContact_QQ = SupplierContact_QQ.Text;//QQ
+            supplierContact.SupplierContact_Skype = SupplierContact_Skype.Text;//Skype
+            supplierContact.SupplierContact_WangWang = SupplierContact_WangWang.Text;//旺旺
+            supplierContact.SupplierContact_FamilyPhoneCall = SupplierContact_FamilyPhoneCall.Text;//家庭电话
+            supplierContact.SupplierContact_FaxNumber = SupplierContact_FaxNumber.Text;//传真
+            supplierContact.Zip_code = Zip_code.Text;//邮编
+            supplierContact.SupplierContact_Address = SupplierContact_Address.Text;//联系人地址
+            supplierContact.SupplierContact_Note = SupplierContact_Note.Text; //备注
           
 
             // The second condition always holds, since Supplier_Code was just set from the same
             // query value.
-            if (Request.QueryString["action"] == "modify" && modeSupplierContact.Supplier_Code == Request.QueryString["code"])
+            if (Request.QueryString["action"] == "modify" && supplierContact.Supplier_Code == Request.QueryString["code"])
             {
-                modeSupplierContact.Supplier_Code = Supplier_Code.Text;
-                modeSupplierContact.SupplierContact_Code = Request.QueryString["code"];
-                int updated = da.UpdateSupplierContact(modeSupplierContact);
+                supplierContact.Supplier_Code = Supplier_Code.Text;
+                supplierContact.SupplierContact_Code = Request.QueryString["code"];
+                int updated = da.UpdateSupplierContact(supplierContact);
                 // The success alert shows only when at least one row changed; otherwise the page
                 // does nothing visible.
                 if (updated > 0)
@@ -130,10 +130,10 @@ namespace PelriBex.Supplier
             }
             else
             {
-                modeSupplierContact.Supplier_Code = Request.QueryString["code"];
-                modeSupplierContact.SupplierContact_Code = System.DateTime.Now.ToString("yyyyMMddHHmmssfff");//供应联系人编码由系统自动生成
+                supplierContact.Supplier_Code = Request.QueryString["code"];
+                supplierContact.SupplierContact_Code = System.DateTime.Now.ToString("yyyyMMddHHmmssfff");//供应联系人编码由系统自动生成
 
-                int added = da.AddSupplierContact(modeSupplierContact);
+                int added = da.AddSupplierContact(supplierContact);
                 if (added > 0)
                 {
                     ExtAspNet.Alert.ShowInTop("添加成功!", "提示", MessageBoxIcon.Information, ActiveWindow.GetHideRefreshReference());
