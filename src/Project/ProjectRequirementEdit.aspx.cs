@@ -151,71 +151,71 @@ namespace PelriBex.Project {
         protected void Save_Click(object sender, EventArgs e) {
             ProjectDA p = new ProjectDA();
             EPMS_ProjectRequirement s = new EPMS_ProjectRequirement();
-            string bj = "";
+            string subject = "";
             foreach (ListItem li in ProjectRequirement_Subject.Items)
             {
                 if (li.Selected)
-                    bj = bj + li.Value + ",";
+                    subject = subject + li.Value + ",";
             }
-            string fg = "";
+            string style = "";
             foreach (ListItem li in ProjectRequirement_Style.Items)
             {
                 if (li.Selected)
-                    fg = fg + li.Value + ",";
+                    style = style + li.Value + ",";
             }
-            string dw = "";
+            string space = "";
             foreach (ListItem li in ProjectRequirement_Space.Items)
             {
                 if (li.Selected)
-                    dw = dw + li.Value + ",";
+                    space = space + li.Value + ",";
             }
-            string sc = "";
+            string features = "";
             foreach (ListItem li in ProjectRequirement_Features.Items)
             {
                 if (li.Selected)
-                    sc = sc + li.Value + ",";
+                    features = features + li.Value + ",";
             }
-            string jk = "";
+            string obj = "";
             foreach (ListItem li in ProjectRequirement_Object.Items)
             {
                 if (li.Selected)
-                    jk = jk + li.Value + ",";
+                    obj = obj + li.Value + ",";
             }
-            string yd = "";
+            string color = "";
             foreach (ListItem li in ProjectRequirement_Color.Items)
             {
                 if (li.Selected)
-                    yd = yd + li.Value + ",";
+                    color = color + li.Value + ",";
             }
-            string vh = "";
+            string light = "";
             foreach (ListItem li in ProjectRequirement_Lighting.Items)
             {
                 if (li.Selected)
-                    vh = vh + li.Value + ",";
+                    light = light + li.Value + ",";
             }
-            string js = "";
+            string material = "";
             foreach (ListItem li in ProjectRequirement_Material.Items)
             {
                 if (li.Selected)
-                    js = js + li.Value + ",";
+                    material = material + li.Value + ",";
             }
-            string ys = "";
+            string av = "";
             foreach (ListItem li in ProjectRequirement_AV.Items)
             {
                 if (li.Selected)
-                    ys = ys + li.Value + ",";
+                    av = av + li.Value + ",";
             }
             s.ProjectRequirement_Note = ProjectDetails_Note.Text;
             s.ProjectRequirement_Name = ProjectRequirement_Name.Text;
-            s.ProjectRequirement_Subject = bj;
-            s.ProjectRequirement_Style = fg;
-            s.ProjectRequirement_Space = dw;
-            s.ProjectRequirement_Features = sc;
-            s.ProjectRequirement_Object = jk;
-            s.ProjectRequirement_Color = yd;
-            s.ProjectRequirement_Lighting = vh;
-            s.ProjectRequirement_Material = js;
-            s.ProjectRequirement_AV = ys;
+            s.ProjectRequirement_Subject = subject;
+            s.ProjectRequirement_Style = style;
+            s.ProjectRequirement_Space = space;
+            s.ProjectRequirement_Features = features;
+            s.ProjectRequirement_Object = obj;
+            s.ProjectRequirement_Color = color;
+            s.ProjectRequirement_Lighting = light;
+            s.ProjectRequirement_Material = material;
+            s.ProjectRequirement_AV = av;
             if (ProjectRequirement_FileName.HasFile)
             {
                 string fileName = ProjectRequirement_FileName.FileName;
@@ -264,71 +264,71 @@ namespace PelriBex.Project {
         protected void Button2_Click(object sender, EventArgs e) {
             ProjectDA p = new ProjectDA();
             EPMS_ProjectRequirement s = new EPMS_ProjectRequirement();
-            string bj = "";
+            string subject = "";
             foreach (ListItem li in ProjectRequirement_Subject.Items)
             {
                 if (li.Selected)
-                    bj = bj + li.Value + ",";
+                    subject = subject + li.Value + ",";
             }
-            string fg = "";
+            string style = "";
             foreach (ListItem li in ProjectRequirement_Style.Items)
             {
                 if (li.Selected)
-                    fg = fg + li.Value + ",";
+                    style = style + li.Value + ",";
             }
-            string dw = "";
+            string space = "";
             foreach (ListItem li in ProjectRequirement_Space.Items)
             {
                 if (li.Selected)
-                    dw = dw + li.Value + ",";
+                    space = space + li.Value + ",";
             }
-            string sc = "";
+            string features = "";
             foreach (ListItem li in ProjectRequirement_Features.Items)
             {
                 if (li.Selected)
-                    sc = sc + li.Value + ",";
+                    features = features + li.Value + ",";
             }
-            string jk = "";
+            string obj = "";
             foreach (ListItem li in ProjectRequirement_Object.Items)
             {
                 if (li.Selected)
-                    jk = jk + li.Value + ",";
+                    obj = obj + li.Value + ",";
             }
-            string yd = "";
+            string color = "";
             foreach (ListItem li in ProjectRequirement_Color.Items)
             {
                 if (li.Selected)
-                    yd = yd + li.Value + ",";
+                    color = color + li.Value + ",";
             }
-            string vh = "";
+            string light = "";
             foreach (ListItem li in ProjectRequirement_Lighting.Items)
             {
                 if (li.Selected)
-                    vh = vh + li.Value + ",";
+                    light = light + li.Value + ",";
             }
-            string js = "";
+            string material = "";
             foreach (ListItem li in ProjectRequirement_Material.Items)
             {
                 if (li.Selected)
-                    js = js + li.Value + ",";
+                    material = material + li.Value + ",";
             }
-            string ys = "";
+            string av = "";
             foreach (ListItem li in ProjectRequirement_AV.Items)
             {
                 if (li.Selected)
-                    ys = ys + li.Value + ",";
+                    av = av + li.Value + ",";
             }
             s.ProjectRequirement_Note = ProjectDetails_Note.Text;
             s.ProjectRequirement_Name = ProjectRequirement_Name.Text;
-            s.ProjectRequirement_Subject = bj;
-            s.ProjectRequirement_Style = fg;
-            s.ProjectRequirement_Space = dw;
-            s.ProjectRequirement_Features = sc;
-            s.ProjectRequirement_Object = jk;
-            s.ProjectRequirement_Color = yd;
-            s.ProjectRequirement_Lighting = vh;
-            s.ProjectRequirement_Material = js;
-            s.ProjectRequirement_AV = ys;
+            s.ProjectRequirement_Subject = subject;
+            s.ProjectRequirement_Style = style;
+            s.ProjectRequirement_Space = space;
+            s.ProjectRequirement_Features = features;
+            s.ProjectRequirement_Object = obj;
+            s.ProjectRequirement_Color = color;
+            s.ProjectRequirement_Lighting = light;
+            s.ProjectRequirement_Material = material;
+            s.ProjectRequirement_AV = av;
             if (ProjectRequirement_FileName.HasFile)
             {
                 string fileName = ProjectRequirement_FileName.FileName;
