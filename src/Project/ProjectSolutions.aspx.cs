@@ -40,23 +40,23 @@ namespace PelriBex.Project {
                 string uploadFileName = ProjectSolutions_FileName.FileName;
                 string uploadFileExt = Path.GetExtension(uploadFileName).ToLower();
                 if (uploadFileExt != ".exe") {
-                    string ext = DateTime.Now.ToString("yyyyMMddHHmmss") + new Random().Next(10000, 99999);
-                    string uploadPath = "~/Uploading/" + ext;
+                    string downloadCode = DateTime.Now.ToString("yyyyMMddHHmmss") + new Random().Next(10000, 99999);
+                    string uploadPath = "~/Uploading/" + downloadCode;
                     UserDA userDA = new UserDA();
                     EPMS_Download download = new EPMS_Download();
                     download.Download_FilePath = uploadPath;
                     download.Download_FileName = uploadFileName;
-                    download.Download_Code = ext;
+                    download.Download_Code = downloadCode;
                     userDA.AddDownload(download);
-                    s.Download_Code = ext;
+                    s.Download_Code = downloadCode;
                     ProjectSolutions_FileName.SaveAs(Server.MapPath(uploadPath));
                 }
             }
             if (Request.QueryString["action"] == "modify") {
                 if (Request.QueryString["id"] != null) {
                     s.ProjectSolutions_ID = Convert.ToInt32(Request.QueryString["id"]);
-                    int y = p.UpdateProjectSolutions(s);
-                    if (y > 0) {
+                    int result = p.UpdateProjectSolutions(s);
+                    if (result > 0) {
                         Alert.ShowInTop("修改成功!", "提示", MessageBoxIcon.Information, ActiveWindow.GetHideRefreshReference());
                     }
                 }
@@ -64,8 +64,8 @@ namespace PelriBex.Project {
                 s.Project_ID = Convert.ToInt32(Request.QueryString["pid"]);
                 s.Created_By = Session["UserID"].ToString();
                 s.Created_Date = DateTime.Now;
-                int y = p.AddProjectSolutions(s);
-                if (y > 0) {
+                int result = p.AddProjectSolutions(s);
+                if (result > 0) {
                     Alert.ShowInTop("添加成功!", "提示", MessageBoxIcon.Information, ActiveWindow.GetHideRefreshReference());
                 }
             }
