@@ -64,8 +64,8 @@ namespace PelriBex.Project
                 {
                     model.ProjectCompetitors_ID = Convert.ToInt32(Request.QueryString["id"]);
 
-                    int ds = pd.UpdateProjectCompetitors(model);
-                    if (ds > 0)
+                    int result = pd.UpdateProjectCompetitors(model);
+                    if (result > 0)
                     {
                         Alert.ShowInTop("修改成功!", "提示", MessageBoxIcon.Information, ActiveWindow.GetHideRefreshReference());
                     }
@@ -76,9 +76,9 @@ namespace PelriBex.Project
                 model.Project_ID = Convert.ToInt32(Request.QueryString["pid"]);
                 model.Created_By = Session["UserName"].ToString();
                 model.Created_Date = DateTime.Now;
-                int ds = pd.AddProjectCompetitors(model);
+                int result = pd.AddProjectCompetitors(model);
 
-                if (ds > 0)
+                if (result > 0)
                 {
                     Alert.ShowInTop("添加成功!", "提示", MessageBoxIcon.Information, ActiveWindow.GetHideRefreshReference());
                 }

@@ -115,8 +115,8 @@ namespace PelriBex.Project
                     }
                 }
 
-                int sheaderRowCount  = da.UpdateQuoteHeader(qHeader);
-                if (sheaderRowCount > 0)
+                int headerRowCount  = da.UpdateQuoteHeader(qHeader);
+                if (headerRowCount > 0)
                 {
                     Alert.ShowInParent("修改成功！", "提示", "self.location='ProjectQuotationEdit.aspx?qcode=" + HttpUtility.JavaScriptStringEncode(HttpUtility.UrlEncode(Quote_Code.Text)) + "';");
                 }
@@ -149,8 +149,8 @@ namespace PelriBex.Project
                     }
                 }
                 
-                int lheaderRowCount  = da.AddQuoteHeader(qHeader);
-                if (lheaderRowCount > 0)
+                int headerRowCount  = da.AddQuoteHeader(qHeader);
+                if (headerRowCount > 0)
                 {
                     Alert.ShowInParent("添加成功！", "提示", "self.location='ProjectQuotationEdit.aspx?qcode=" + HttpUtility.JavaScriptStringEncode(HttpUtility.UrlEncode(Quote_Code.Text)) + "';");
 

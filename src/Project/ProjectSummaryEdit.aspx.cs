@@ -129,8 +129,8 @@ namespace PelriBex.Project
                     // Session "UserName" must be set, or this throws.
                     summary.Modified_By = Session["UserName"].ToString();
                     summary.Modified_Date = DateTime.Now;
-                    int SummaryEditPageCount = project.UpSummary(summary);
-                    if (SummaryEditPageCount > 0)
+                    int result = project.UpSummary(summary);
+                    if (result > 0)
                     {
                         ExtAspNet.Alert.ShowInTop("修改成功!", "提示", MessageBoxIcon.Information, ActiveWindow.GetHideRefreshReference());
                     } 
@@ -145,8 +145,8 @@ namespace PelriBex.Project
                 summary.Created_Date = DateTime.Now;
                 summary.Modified_By = Session["UserName"].ToString();
                 summary.Modified_Date = DateTime.Now;
-                int insertPageCount = project.AddSummary(summary);
-                if (insertPageCount > 0)
+                int result = project.AddSummary(summary);
+                if (result > 0)
                 {
                     ExtAspNet.Alert.ShowInTop("添加成功!", "提示", MessageBoxIcon.Information, ActiveWindow.GetHideRefreshReference());
                 }              
