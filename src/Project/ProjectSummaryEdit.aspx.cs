@@ -28,11 +28,11 @@ namespace PelriBex.Project
                     // same value.
                     if (Request.QueryString["Pid"] != null)
                     {
-                        ProjectAfterSalesDA project = new ProjectAfterSalesDA();
+                        ProjectAfterSalesDA afterSalesDA = new ProjectAfterSalesDA();
 
                         // Loads the project's first summary, or the one given by id; no row throws.
-                        EPMS_Summary summary = project.GetSummaryFK(Convert.ToInt32(Request.QueryString["pid"])).ToList()[0];
-                        if (Request.QueryString["id"] != null) summary = project.GetSummaryID(Convert.ToInt32(Request.QueryString["id"])).ToList()[0];
+                        EPMS_Summary summary = afterSalesDA.GetSummaryFK(Convert.ToInt32(Request.QueryString["pid"])).ToList()[0];
+                        if (Request.QueryString["id"] != null) summary = afterSalesDA.GetSummaryID(Convert.ToInt32(Request.QueryString["id"])).ToList()[0];
                         txtSumaryName.Text = summary.Summary_Name.ToString();
                         // Ratings are chosen only when they fall between 0 and 5; any other stored
                         // value leaves the dropdown as rendered.
@@ -81,7 +81,7 @@ namespace PelriBex.Project
 
         protected void Button1_Click(object sender, EventArgs e)
         {
-            ProjectAfterSalesDA project = new ProjectAfterSalesDA();
+            ProjectAfterSalesDA afterSalesDA = new ProjectAfterSalesDA();
 
             EPMS_Summary summary = new EPMS_Summary();
 
@@ -124,12 +124,12 @@ namespace PelriBex.Project
             {
                 if (Request.QueryString["Pid"] != null)
                 {                 
-                    summary.Summary_Id = project.GetSummaryFK(summary.Project_Id).ToList()[0].Summary_Id;
+                    summary.Summary_Id = afterSalesDA.GetSummaryFK(summary.Project_Id).ToList()[0].Summary_Id;
                     if (Request.QueryString["id"] != null) summary.Summary_Id = Convert.ToInt32(Request.QueryString["id"]);
                     // Session "UserName" must be set, or this throws.
                     summary.Modified_By = Session["UserName"].ToString();
                     summary.Modified_Date = DateTime.Now;
-                    int result = project.UpSummary(summary);
+                    int result = afterSalesDA.UpSummary(summary);
                     if (result > 0)
                     {
                         ExtAspNet.Alert.ShowInTop("修改成功!", "提示", MessageBoxIcon.Information, ActiveWindow.GetHideRefreshReference());
@@ -145,7 +145,7 @@ namespace PelriBex.Project
                 summary.Created_Date = DateTime.Now;
                 summary.Modified_By = Session["UserName"].ToString();
                 summary.Modified_Date = DateTime.Now;
-                int result = project.AddSummary(summary);
+                int result = afterSalesDA.AddSummary(summary);
                 if (result > 0)
                 {
                     ExtAspNet.Alert.ShowInTop("添加成功!", "提示", MessageBoxIcon.Information, ActiveWindow.GetHideRefreshReference());
