@@ -74,13 +74,13 @@ namespace PelriBex.Project
             EPMS_Outsourcing outsourcing = new EPMS_Outsourcing();
 
 
-            string unqie = DateTime.Now.ToString("yyyyMMddHHmmssfff");
+            string unique = DateTime.Now.ToString("yyyyMMddHHmmssfff");
 
             outsourcing.Outsourcing_Name =Outsourcing_Name.Text;
             outsourcing.Outsourcing_Number = Outsourcing_Number.Text;
             outsourcing.Delivery_Address = Delivery_Address.Text;
             outsourcing.Delivery_Date = Convert.ToDateTime(Delivery_Date.Text);
-            outsourcing.Outsourcing_Code = unqie;
+            outsourcing.Outsourcing_Code = unique;
             outsourcing.Outsourcing_Status = Convert.ToInt32(Outsourcing_Status.SelectedValue);
             outsourcing.Outsourcing_Note = Outsourcing_Note.Text;
             outsourcing.Project_ID = Convert.ToInt32(Request.QueryString["pid"]);
@@ -151,7 +151,7 @@ namespace PelriBex.Project
 
                         outsourcingDetail.Product_Number = i + 1;
 
-                        outsourcingDetail.Outsourcing_Code = unqie;
+                        outsourcingDetail.Outsourcing_Code = unique;
 
                         outsourcingDetail.Quote_ID = count;
 
@@ -164,7 +164,7 @@ namespace PelriBex.Project
 
                 if (result > 0)
                 {
-                    Alert.ShowInParent("添加成功！", "提示", "self.location='OutsourcingDetail.aspx?code=" + unqie + "';");
+                    Alert.ShowInParent("添加成功！", "提示", "self.location='OutsourcingDetail.aspx?code=" + unique + "';");
                 }
                  
             }
