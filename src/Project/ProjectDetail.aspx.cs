@@ -430,8 +430,8 @@ namespace PelriBex.Project
                 div6.Controls.Add(literal6);
 
                 //回款计划
-                ARDA ardaInServer = new ARDA();
-                List<EPMS_ARPlan> epmsARPlanlist = ardaInServer.GetARlanByFK(Convert.ToInt32(Request.QueryString["pid"])).ToList();
+                ARDA arDA = new ARDA();
+                List<EPMS_ARPlan> epmsARPlanlist = arDA.GetARlanByFK(Convert.ToInt32(Request.QueryString["pid"])).ToList();
                 Literal literal7 = new Literal();
                 literal7.Text = "<ol style='margin:0px; padding:0px; list-style:none;'>";
                 foreach (EPMS_ARPlan item in epmsARPlanlist)
@@ -472,7 +472,7 @@ namespace PelriBex.Project
                 div7.Controls.Add(literal7);
 
                 //回款记录
-                List<EPMS_ARPayment> epmsARPaymentlist = ardaInServer.GetARPaymentByFK(Convert.ToInt32(Request.QueryString["pid"])).ToList();
+                List<EPMS_ARPayment> epmsARPaymentlist = arDA.GetARPaymentByFK(Convert.ToInt32(Request.QueryString["pid"])).ToList();
                 Literal literal8 = new Literal();
                 literal8.Text = "<ol style='margin:0px; padding:0px; list-style:none;'>";
                 foreach (EPMS_ARPayment item in epmsARPaymentlist)
@@ -513,7 +513,7 @@ namespace PelriBex.Project
                 div8.Controls.Add(literal8);
 
                 //开票记录
-                List<EPMS_ARInvoice> epmsARInvoicelist = ardaInServer.GetARInvoiceByFK(Convert.ToInt32(Request.QueryString["pid"])).ToList();
+                List<EPMS_ARInvoice> epmsARInvoicelist = arDA.GetARInvoiceByFK(Convert.ToInt32(Request.QueryString["pid"])).ToList();
                 Literal literal9 = new Literal();
                 literal9.Text = "<ol style='margin:0px; padding:0px; list-style:none;'>";
                 foreach (EPMS_ARInvoice item in epmsARInvoicelist)
