@@ -557,11 +557,11 @@ namespace PelriBex.Project
                 // The complaint, summary and to-do lists all come from the same
                 // projectAfterSalesDA instance.
                 List<EPMS_Complain> Complainlist = projectAfterSalesDA.GetComplainFK(Convert.ToInt32(Request.QueryString["pid"])).ToList();
-                Literal litera20 = new Literal();
-                litera20.Text = "<ol style='margin:0px; padding:0px; list-style:none;'>";
+                Literal literal10 = new Literal();
+                literal10.Text = "<ol style='margin:0px; padding:0px; list-style:none;'>";
                 foreach (EPMS_Complain item in Complainlist)
                 {
-                    litera20.Text += "<li><a href='javascript:yj(\"Project/ProjectComplainDetail.aspx?id=" + item.Complain_Id + "&pid=" + pid + "\",\"项目投诉\")'>" + HttpUtility.HtmlEncode(item.Complain_Name) + "</a>&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;时间：";
+                    literal10.Text += "<li><a href='javascript:yj(\"Project/ProjectComplainDetail.aspx?id=" + item.Complain_Id + "&pid=" + pid + "\",\"项目投诉\")'>" + HttpUtility.HtmlEncode(item.Complain_Name) + "</a>&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;时间：";
 
                     #region
                     //添加日期提示
@@ -571,35 +571,35 @@ namespace PelriBex.Project
                     bool go = true;
                     if (TodateTime.Days == 0)
                     {
-                        litera20.Text += "今天";
+                        literal10.Text += "今天";
                         go = false;
                     }
                     if (TodateTime.Days == 1)
                     {
-                        litera20.Text += "明天";
+                        literal10.Text += "明天";
                         go = false;
                     }
                     if (TodateTime.Days == -1)
                     {
-                        litera20.Text += "昨天";
+                        literal10.Text += "昨天";
                         go = false;
                     }
                     if (go)
                     {
-                        litera20.Text += Convert.ToDateTime(item.Modified_Date).ToString("yyyy-MM-dd");
+                        literal10.Text += Convert.ToDateTime(item.Modified_Date).ToString("yyyy-MM-dd");
                     }
                     #endregion
-                    litera20.Text += "</li>";
+                    literal10.Text += "</li>";
                 }
-                litera20.Text += "</ol>";
-                div11.Controls.Add(litera20);
+                literal10.Text += "</ol>";
+                div11.Controls.Add(literal10);
 
                 List<EPMS_Summary> Summarylist = projectAfterSalesDA.GetSummaryFK(Convert.ToInt32(Request.QueryString["pid"])).ToList();
-                Literal litera21 = new Literal();
-                litera21.Text = "<ol style='margin:0px; padding:0px; list-style:none;'>";
+                Literal literal11 = new Literal();
+                literal11.Text = "<ol style='margin:0px; padding:0px; list-style:none;'>";
                 foreach (EPMS_Summary item in Summarylist)
                 {
-                    litera21.Text += "<li><a href='javascript:yj(\"Project/ProjectSummaryDetail.aspx?id=" + item.Summary_Id + "&pid=" + pid + "\",\"项目总结\")'>" + HttpUtility.HtmlEncode(item.Summary_Name) + "</a>&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;时间：";
+                    literal11.Text += "<li><a href='javascript:yj(\"Project/ProjectSummaryDetail.aspx?id=" + item.Summary_Id + "&pid=" + pid + "\",\"项目总结\")'>" + HttpUtility.HtmlEncode(item.Summary_Name) + "</a>&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;时间：";
 
                     #region
                     //添加日期提示
@@ -609,35 +609,35 @@ namespace PelriBex.Project
                     bool go = true;
                     if (TodateTime.Days == 0)
                     {
-                        litera21.Text += "今天";
+                        literal11.Text += "今天";
                         go = false;
                     }
                     if (TodateTime.Days == 1)
                     {
-                        litera21.Text += "明天";
+                        literal11.Text += "明天";
                         go = false;
                     }
                     if (TodateTime.Days == -1)
                     {
-                        litera21.Text += "昨天";
+                        literal11.Text += "昨天";
                         go = false;
                     }
                     if (go)
                     {
-                        litera21.Text += Convert.ToDateTime(item.Modified_Date).ToString("yyyy-MM-dd");
+                        literal11.Text += Convert.ToDateTime(item.Modified_Date).ToString("yyyy-MM-dd");
                     }
                     #endregion
-                    litera21.Text += "</li>";
+                    literal11.Text += "</li>";
                 }
-                litera21.Text += "</ol>";
-                div12.Controls.Add(litera21);
+                literal11.Text += "</ol>";
+                div12.Controls.Add(literal11);
 
                 // To-dos with status 1 are filtered out here, so only open items are listed. That
                 // is also why the status-1 branch below never matches for rows in this list.
                 var Todoslist = projectAfterSalesDA.GetToDoFK(Convert.ToInt32(Request.QueryString["pid"]))
                     .Where(p => p.ToDo_Status != 1).ToList();
-                Literal litera22 = new Literal();
-                litera22.Text = "<ol style='margin:0px; padding:0px; list-style:none;'>";
+                Literal literal12 = new Literal();
+                literal12.Text = "<ol style='margin:0px; padding:0px; list-style:none;'>";
                 foreach (EPMS_ToDo item in Todoslist)
                 {
                     // These strings start empty. A status, urgency or time slot outside the values
@@ -710,7 +710,7 @@ namespace PelriBex.Project
                     #region
                     // The to-do name and the user name are HTML-encoded. The image paths and alt
                     // texts come only from the fixed strings above.
-                    litera22.Text += "<li><a href='javascript:yj(\"Project/ToDoDetail.aspx?id=" + item.ToDo_Id + "&pid=" +
+                    literal12.Text += "<li><a href='javascript:yj(\"Project/ToDoDetail.aspx?id=" + item.ToDo_Id + "&pid=" +
                         pid + "\",\"待办任务\")'>"
                         + HttpUtility.HtmlEncode(item.ToDo_Name) + "</a>&nbsp;&nbsp;"
                         + HttpUtility.HtmlEncode(item.User_ChsName) + "<img  src ="
@@ -723,10 +723,10 @@ namespace PelriBex.Project
                         + timeduan1 + "</a>&nbsp;&nbsp;"
                         + timeduan2;
                     #endregion
-                    litera22.Text += "</li>";
+                    literal12.Text += "</li>";
                 }
-                litera22.Text += "</ol>";
-                div15.Controls.Add(litera22);
+                literal12.Text += "</ol>";
+                div15.Controls.Add(literal12);
             }
         }
 
