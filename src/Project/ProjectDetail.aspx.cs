@@ -732,8 +732,7 @@ namespace PelriBex.Project
 
         public string s()
         {
-            string e = "";
-            return e;
+            return "";
         }
 
         /// <summary>
