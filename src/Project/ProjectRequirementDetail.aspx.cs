@@ -37,8 +37,8 @@ namespace PelriBex.Project
                 // HyperLink2 keeps the visibility set in markup.
                 if (projectRequirement.Download_Code != null)
                 {
-                    UserDA download = new UserDA();
-                    EPMS_Download files = download.GetDownload(projectRequirement.Download_Code).ToList()[0];
+                    UserDA userDA = new UserDA();
+                    EPMS_Download files = userDA.GetDownload(projectRequirement.Download_Code).ToList()[0];
                     this.HyperLink2.Visible = true;
                     this.HyperLink2.ToolTip = "下载";
                     this.HyperLink2.NavigateUrl = "~/Download.aspx?id=" + files.Download_Code;
