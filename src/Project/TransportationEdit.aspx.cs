@@ -20,20 +20,20 @@ namespace PelriBex.Project
                     // A code in the query string means an existing shipment is being edited;
                     // without it the page opens empty for a new one.
                     ProjectDA pd = new ProjectDA();
-                    EPMS_Transportation list = pd.GetTransportationByCode(Request.QueryString["code"]).ToList()[0];
+                    EPMS_Transportation transportation = pd.GetTransportationByCode(Request.QueryString["code"]).ToList()[0];
 
-                    Transportation_Name.Text = list.Transportation_Name;
-                    Transportation_Number.Text = list.Transportation_Number;
-                    Transportation_Status.SelectedValue = list.Transportation_Status.ToString();
-                    User_LoginName.Text = list.User_LoginName;
-                    Transportation_Company.Text = list.Transportation_Company;
-                    Transportation_Linkman.Text = list.Transportation_Linkman;
-                    Truck_Size.SelectedValue = list.Truck_Size.ToString();
-                    Transportation_Desparture.Text = list.Transportation_Desparture;
-                    Transportation_LoadingTime.SelectedDate = list.Transportation_LoadingTime;
-                    Transportation_Destination.Text = list.Transportation_Destination;
-                    Transportation_UnloadingTime.SelectedDate = list.Transportation_UnloadingTime;
-                    Transportation_Note.Text = list.Transportation_Note;
+                    Transportation_Name.Text = transportation.Transportation_Name;
+                    Transportation_Number.Text = transportation.Transportation_Number;
+                    Transportation_Status.SelectedValue = transportation.Transportation_Status.ToString();
+                    User_LoginName.Text = transportation.User_LoginName;
+                    Transportation_Company.Text = transportation.Transportation_Company;
+                    Transportation_Linkman.Text = transportation.Transportation_Linkman;
+                    Truck_Size.SelectedValue = transportation.Truck_Size.ToString();
+                    Transportation_Desparture.Text = transportation.Transportation_Desparture;
+                    Transportation_LoadingTime.SelectedDate = transportation.Transportation_LoadingTime;
+                    Transportation_Destination.Text = transportation.Transportation_Destination;
+                    Transportation_UnloadingTime.SelectedDate = transportation.Transportation_UnloadingTime;
+                    Transportation_Note.Text = transportation.Transportation_Note;
 
                     int num = pd.GetTransportationDetailByCode(Request.QueryString["code"]).Count();
 
