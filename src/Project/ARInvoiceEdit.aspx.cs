@@ -17,14 +17,14 @@ namespace PelriBex.Project
         {
             if (!IsPostBack)
             {
-                var mode = new UserDA();
-                User_LoginName.DataSource = mode.GetUserChsName().ToList();
+                var userDA = new UserDA();
+                User_LoginName.DataSource = userDA.GetUserChsName().ToList();
                 User_LoginName.DataBind();
                 if (Request.QueryString["id"] != null)
                 {
                     btnSave.Text = "修改";
-                    var model = new ARDA();
-                    EPMS_ARInvoice m = model.GetARInvoiceById(Convert.ToInt32(Request.QueryString["id"])).ToList()[0];
+                    var arDA = new ARDA();
+                    EPMS_ARInvoice m = arDA.GetARInvoiceById(Convert.ToInt32(Request.QueryString["id"])).ToList()[0];
                     for (int i = 0; i < 8; i++)
                     {
                         if (m.Contrant_ID==i)
@@ -52,7 +52,7 @@ namespace PelriBex.Project
         protected void btnSave_Click(object sender, EventArgs e)
         {
 
-            var model = new ARDA();
+            var arDA = new ARDA();
             EPMS_ARInvoice m = new EPMS_ARInvoice();
             m.Contrant_ID = Convert.ToInt32(Contract_ID.SelectedValue);
             m.ARInvoice_Content = ARInvoice_Content.Text;
@@ -72,13 +72,13 @@ namespace PelriBex.Project
             if (Request.QueryString["id"] != null)
             {
                 m.ARInvoice_ID = Convert.ToInt32(Request.QueryString["id"]);
-                int result = model.UpdateARInvoice(m);
+                int result = arDA.UpdateARInvoice(m);
                 if (result > 0)
                     ExtAspNet.Alert.ShowInParent("修改成功！", "提示", "self.location='ProjectDetail.aspx?pid=" + m.Project_ID.ToString() + "';");
             }
             else
             {
-                int result = model.AddARInvoice(m);
+                int result = arDA.AddARInvoice(m);
                 if (result > 0)
                     ExtAspNet.Alert.ShowInParent("添加成功！", "提示", "self.location='ProjectDetail.aspx?pid=" + m.Project_ID.ToString() + "';");
             }
