@@ -27,8 +27,8 @@ namespace PelriBex.Project
                 Rbtnlevel.Items[1].Selected = true;
                 rbtComplainStatus.Items[1].Selected = true;
 
-                var model = new UserDA();
-                txtLoginname.DataSource = model.GetUserChsName().ToList();
+                var userDA = new UserDA();
+                txtLoginname.DataSource = userDA.GetUserChsName().ToList();
                 txtLoginname.DataBind();
                 dpdCustomerUserCode.DataSource = new CustomerDA().GetContact(pd.GetProjectId(Convert.ToInt32(Request.QueryString["pid"])).Select(p => p.Customer_Code).FirstOrDefault());
                 dpdCustomerUserCode.DataBind();
@@ -40,11 +40,9 @@ namespace PelriBex.Project
                     if (Request.QueryString["id"] != null)
                     {
 
-                        var mode = new ProjectAfterSalesDA();
+                        var afterSalesDA = new ProjectAfterSalesDA();
 
-                        var userde = new UserDA();
-
-                        EPMS_Complain modle = mode.GetComplainId(Convert.ToInt32(Request.QueryString["id"])).ToList()[0];
+                        EPMS_Complain modle = afterSalesDA.GetComplainId(Convert.ToInt32(Request.QueryString["id"])).ToList()[0];
 
                         //投诉题目
                         txtComplainName.Text = modle.Complain_Name;
@@ -149,7 +147,7 @@ namespace PelriBex.Project
         }
         protected void btnsave_Click(object sender, EventArgs e)
         {
-            var mode = new ProjectAfterSalesDA();
+            var afterSalesDA = new ProjectAfterSalesDA();
 
             EPMS_Complain model = new EPMS_Complain();
 
@@ -200,7 +198,7 @@ namespace PelriBex.Project
                 model.Complain_Id = Convert.ToInt32(Request.QueryString["id"]);
                 model.Modified_By = Session["UserName"].ToString();
                 model.Modified_Date = DateTime.Now;
-                int result = mode.UpdateComplain(model);
+                int result = afterSalesDA.UpdateComplain(model);
                 if (result > 0)
                 {
                     ExtAspNet.Alert.ShowInTop("修改成功!", "提示", ExtAspNet.MessageBoxIcon.Information, ExtAspNet.ActiveWindow.GetHideRefreshReference()); }
@@ -219,7 +217,7 @@ namespace PelriBex.Project
                 //修改时间
                 model.Modified_Date = DateTime.Now;
 
-                int result = mode.AddComplain(model);
+                int result = afterSalesDA.AddComplain(model);
                 if (result > 0)
                 { ExtAspNet.Alert.ShowInTop("修改成功!", "提示", ExtAspNet.MessageBoxIcon.Information, ExtAspNet.ActiveWindow.GetHideRefreshReference()); }
 
