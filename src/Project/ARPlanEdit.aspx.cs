@@ -67,7 +67,7 @@ namespace PelriBex.Project
             arp.User_LoginName = User_LoginName.SelectedValue;
             arp.Created_By = Session["UserName"].ToString();
             arp.Modified_By = Session["UserName"].ToString();
-            int nRet; ;
+            int nRet;
             if (Request.QueryString["id"] != null)
             {
                 arp.ARPlan_ID = Convert.ToInt32(Request.QueryString["id"]);

@@ -22,10 +22,10 @@ namespace PelriBex.Project
                 ProjectCompetitors_Competitiveness.SelectedValue = epc.ProjectCompetitors_Competitiveness.ToString();
 
                 ProjectCompetitors_Advantages.Text = epc.ProjectCompetitors_Advantages.Replace("\r\n", "<br>");
-                ProjectCompetitors_Inferior.Text = epc.ProjectCompetitors_Inferior.Replace("\r\n", "<br>"); ;
-                ProjectCompetitors_Content.Text = epc.ProjectCompetitors_Content.Replace("\r\n", "<br>"); ;
-                ProjectCompetitors_Strategy.Text = epc.ProjectCompetitors_Strategy.Replace("\r\n", "<br>"); ;
-                ProjectCompetitors_Remarks.Text = epc.ProjectCompetitors_Remarks.Replace("\r\n", "<br>"); ;
+                ProjectCompetitors_Inferior.Text = epc.ProjectCompetitors_Inferior.Replace("\r\n", "<br>");
+                ProjectCompetitors_Content.Text = epc.ProjectCompetitors_Content.Replace("\r\n", "<br>");
+                ProjectCompetitors_Strategy.Text = epc.ProjectCompetitors_Strategy.Replace("\r\n", "<br>");
+                ProjectCompetitors_Remarks.Text = epc.ProjectCompetitors_Remarks.Replace("\r\n", "<br>");
                 Created_Date.Text = Convert.ToDateTime(epc.Created_Date).ToString("yyyy-MM-dd HH:mm:ss");
                 Modified_Date.Text = Convert.ToDateTime(epc.Modified_Date).ToString("yyyy-MM-dd HH:mm:ss");
                

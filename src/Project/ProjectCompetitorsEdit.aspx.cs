@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Linq;
 using System.Web;
 using System.Web.Security;
 using System.Web.UI;
