@@ -152,7 +152,7 @@ namespace PelriBex.Project
             EPMS_Complain model = new EPMS_Complain();
 
             //投诉题目
-            model.Complain_Name = txtComplainName.Text.Trim().ToString();
+            model.Complain_Name = txtComplainName.Text.Trim();
             //项目id
             model.Project_Id = Convert.ToInt32(Request.QueryString["pid"]);
             //经办人
@@ -161,7 +161,7 @@ namespace PelriBex.Project
             //投诉主题
             model.Complain_Topics = Convert.ToInt32(DropDownList2.SelectedValue);
             //投诉内容
-            model.Complain_Details = txtComplainDetails.Text.Trim().ToString();
+            model.Complain_Details = txtComplainDetails.Text.Trim();
             //日期
             model.Complain_Date = Convert.ToDateTime(txtComplainDate.Text);
             //接收投诉时间
@@ -172,17 +172,17 @@ namespace PelriBex.Project
             //投诉等级
             model.Complain_level = Convert.ToInt32(Rbtnlevel.SelectedValue);
             //解决办法
-            model.Complain_SolveDetails = txtSolveDetails.Text.Trim().ToString();
+            model.Complain_SolveDetails = txtSolveDetails.Text.Trim();
             //状态
             model.Complain_Status = Convert.ToInt32(rbtComplainStatus.SelectedValue);
             //解决时间
             model.Complain_SolvePeriod = Convert.ToInt32(dpdSolvePeriod.SelectedValue);
             //客户回复
-            model.Complain_CustomerReply = txtCustomerReply.Text.Trim().ToString();
+            model.Complain_CustomerReply = txtCustomerReply.Text.Trim();
             //复查
-            model.Complain_DoubleCheck = txtDoubleCheck.Text.Trim().ToString();
+            model.Complain_DoubleCheck = txtDoubleCheck.Text.Trim();
             //备注
-            model.Complain_Note = txtNote.Text.Trim().ToString();
+            model.Complain_Note = txtNote.Text.Trim();
 
 
             model.Created_Date = DateTime.Now;

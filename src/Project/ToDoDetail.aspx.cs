@@ -58,7 +58,7 @@ namespace PelriBex.Project
                 }
                 if (ett.ToDo_Name != null)
                 {
-                    txtToDoName.Text = ett.ToDo_Name.ToString();
+                    txtToDoName.Text = ett.ToDo_Name;
                 }
                 else
                 {
@@ -66,7 +66,7 @@ namespace PelriBex.Project
                 }
                 if (ett.User_ChsName != null)
                 {
-                    dpdChsName.Text = ett.User_ChsName.ToString();
+                    dpdChsName.Text = ett.User_ChsName;
                 }
                 else
                 {

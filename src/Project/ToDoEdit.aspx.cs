@@ -75,7 +75,7 @@ namespace PelriBex.Project
                             EPMS_ToDo ett = padaa.GetToDoId(Convert.ToInt32(Request.QueryString["id"])).ToList()[0];
                             if (ett.ToDo_Name != null)
                             {
-                                txtToDoName.Text = ett.ToDo_Name.ToString();
+                                txtToDoName.Text = ett.ToDo_Name;
                             }
                             else
                             {
