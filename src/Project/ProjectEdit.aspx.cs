@@ -21,10 +21,10 @@ namespace PelriBex.Project
                 if (Request.QueryString["count"] != null)
                 {
                     Customer_Name.Items.Insert(0, new ExtAspNet.ListItem("——下列为选中的客户——", "-1"));
-                    string[] ss = Request.QueryString["count"].Split(new char[] { ',' });
-                    for (int i = 0; i < ss.ToList<string>().Count() - 1; i++)
+                    string[] customerCodes = Request.QueryString["count"].Split(new char[] { ',' });
+                    for (int i = 0; i < customerCodes.ToList<string>().Count() - 1; i++)
                     {
-                        Customer_Name.Items.Add(cda.GetCustomerCode(ss.ToList<string>()[i]).ToList()[0].Customer_Name, ss.ToList<string>()[i]);
+                        Customer_Name.Items.Add(cda.GetCustomerCode(customerCodes.ToList<string>()[i]).ToList()[0].Customer_Name, customerCodes.ToList<string>()[i]);
                     }
                     Customer_Name.DataBind();
                 }
@@ -129,10 +129,10 @@ namespace PelriBex.Project
 
             if (Request.QueryString["count"] != null)
             {
-                string[] ss = Request.QueryString["count"].Split(new char[] { ',' });
-                for (int i = 0; i < ss.ToList<string>().Count() - 1; i++)
+                string[] customerCodes = Request.QueryString["count"].Split(new char[] { ',' });
+                for (int i = 0; i < customerCodes.ToList<string>().Count() - 1; i++)
                 {
-                    epms_project.Customer_Code = ss.ToList<string>()[i];
+                    epms_project.Customer_Code = customerCodes.ToList<string>()[i];
                     //客户代码
                     int rtn = pda.AddProject(epms_project);
                     if (rtn > 0)
