@@ -48,8 +48,8 @@ namespace PelriBex.Project
             if (!IsPostBack)
             {
                 btnsave.OnClientClick = ActiveWindow.GetHideRefreshReference();
-                ProjectAfterSalesDA padaa = new ProjectAfterSalesDA();
-                EPMS_Summary es = padaa.GetSummaryID(Convert.ToInt32(Request.QueryString["id"])).ToList()[0];
+                ProjectAfterSalesDA afterSalesDA = new ProjectAfterSalesDA();
+                EPMS_Summary es = afterSalesDA.GetSummaryID(Convert.ToInt32(Request.QueryString["id"])).ToList()[0];
                 txtSumaryName.Text = es.Summary_Name.ToString();
 
 

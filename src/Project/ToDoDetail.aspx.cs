@@ -48,13 +48,13 @@ namespace PelriBex.Project
             if (!IsPostBack)
             {
                 btnSave.OnClientClick = ActiveWindow.GetHideRefreshReference();
-                ProjectAfterSalesDA padaa = new ProjectAfterSalesDA();
-                EPMS_ToDo ett = padaa.GetToDoId(Convert.ToInt32(Request.QueryString["id"])).ToList()[0];
+                ProjectAfterSalesDA afterSalesDA = new ProjectAfterSalesDA();
+                EPMS_ToDo ett = afterSalesDA.GetToDoId(Convert.ToInt32(Request.QueryString["id"])).ToList()[0];
                 //更新详情点击数量
                 if (Session["UserName"].ToString() == ett.User_ChsName)
                 {
                     ett.ToDo_Clicks = ett.ToDo_Clicks + 1;
-                    padaa.UpdateToDoClicks(ett);
+                    afterSalesDA.UpdateToDoClicks(ett);
                 }
                 if (ett.ToDo_Name != null)
                 {

@@ -60,7 +60,7 @@ namespace PelriBex.Project
                 rtbStatus.Items[1].Selected = true;
                 rtbUrgent.Items[1].Selected = true;
                 DPDstage.Hidden = true;
-                ProjectAfterSalesDA padaa;
+                ProjectAfterSalesDA afterSalesDA;
                 if (Request.QueryString["staus"] != "jump")
                 {
                     //修改操作
@@ -71,8 +71,8 @@ namespace PelriBex.Project
                         {
 
                             DPDstage.Hidden = false;
-                            padaa = new ProjectAfterSalesDA();
-                            EPMS_ToDo ett = padaa.GetToDoId(Convert.ToInt32(Request.QueryString["id"])).ToList()[0];
+                            afterSalesDA = new ProjectAfterSalesDA();
+                            EPMS_ToDo ett = afterSalesDA.GetToDoId(Convert.ToInt32(Request.QueryString["id"])).ToList()[0];
                             if (ett.ToDo_Name != null)
                             {
                                 txtToDoName.Text = ett.ToDo_Name;
@@ -348,7 +348,7 @@ namespace PelriBex.Project
                 }
                 else
                 {
-                    padaa = new ProjectAfterSalesDA();
+                    afterSalesDA = new ProjectAfterSalesDA();
                     //从项目详情跳转过来时初始化一条信息
                     txtToDoName.Text = Request.QueryString["tittle"].ToString();
                     dpdType.SelectedValue = "0";
@@ -360,7 +360,7 @@ namespace PelriBex.Project
 
         protected void btnSave_Click(object sender, EventArgs e)
         {
-            ProjectAfterSalesDA padaa = new ProjectAfterSalesDA();
+            ProjectAfterSalesDA afterSalesDA = new ProjectAfterSalesDA();
             EPMS_ToDo ett = new EPMS_ToDo();
             ett.Project_Id = Convert.ToInt32(Request.QueryString["Pid"]);
             ett.ToDo_Name = txtToDoName.Text.ToString();
@@ -398,7 +398,7 @@ namespace PelriBex.Project
                 ett.Modified_By = Session["UserName"].ToString();
                 ett.Modified_Date = DateTime.Now;
                 ett.ToDo_Clicks = ett.ToDo_Clicks;
-                int rows = padaa.UpdateToDo(ett);
+                int rows = afterSalesDA.UpdateToDo(ett);
                 if (rows > 0)
                 {
                     Alert.ShowInTop("修改成功!", "提示", MessageBoxIcon.Information, ActiveWindow.GetHideRefreshReference());
@@ -413,7 +413,7 @@ namespace PelriBex.Project
                 ett.Modified_Date = DateTime.Now;
                 ett.ToDo_Clicks = 0;
 
-                int rows = padaa.AddTodo(ett);
+                int rows = afterSalesDA.AddTodo(ett);
                 if (rows > 0)
                 {
                     Alert.ShowInTop("添加成功!", "提示", MessageBoxIcon.Information, ActiveWindow.GetHideRefreshReference());
