@@ -48,17 +48,17 @@ namespace PelriBex.Project
             if (!IsPostBack)
             {
                 btnSave.OnClientClick = ActiveWindow.GetHideRefreshReference();
-                ProjectAfterSalesDA padaa = new ProjectAfterSalesDA();
-                EPMS_ToDo ett = padaa.GetToDoId(Convert.ToInt32(Request.QueryString["id"])).ToList()[0];
+                ProjectAfterSalesDA afterSalesDA = new ProjectAfterSalesDA();
+                EPMS_ToDo ett = afterSalesDA.GetToDoId(Convert.ToInt32(Request.QueryString["id"])).ToList()[0];
                 //更新详情点击数量
                 if (Session["UserName"].ToString() == ett.User_ChsName)
                 {
                     ett.ToDo_Clicks = ett.ToDo_Clicks + 1;
-                    padaa.UpdateToDoClicks(ett);
+                    afterSalesDA.UpdateToDoClicks(ett);
                 }
                 if (ett.ToDo_Name != null)
                 {
-                    txtToDoName.Text = ett.ToDo_Name.ToString();
+                    txtToDoName.Text = ett.ToDo_Name;
                 }
                 else
                 {
@@ -66,7 +66,7 @@ namespace PelriBex.Project
                 }
                 if (ett.User_ChsName != null)
                 {
-                    dpdChsName.Text = ett.User_ChsName.ToString();
+                    dpdChsName.Text = ett.User_ChsName;
                 }
                 else
                 {
