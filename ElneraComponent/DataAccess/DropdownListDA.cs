@@ -15,26 +15,26 @@ namespace ElneraComponent.DataAccess
         private const string Header = "EPMS_DropdownListHeader";
 
         /// <summary>The entries of one list, in the order they were added.</summary>
-        public List<EMPS_DropdownList> GetDropdownList(string target)
+        public List<EPMS_DropdownList> GetDropdownList(string target)
         {
-            return Db.Query<EMPS_DropdownList>(
+            return Db.Query<EPMS_DropdownList>(
                 "SELECT * FROM `EPMS_DropdownList` WHERE `List_Target` = @p0 ORDER BY `List_ID`", target);
         }
 
         /// <summary>The entry with this List_ID, or null.</summary>
-        public EMPS_DropdownList GetDropdownList(int id)
+        public EPMS_DropdownList GetDropdownList(int id)
         {
-            return Db.Query<EMPS_DropdownList>("SELECT * FROM `EPMS_DropdownList` WHERE `List_ID` = @p0", id).FirstOrDefault();
+            return Db.Query<EPMS_DropdownList>("SELECT * FROM `EPMS_DropdownList` WHERE `List_ID` = @p0", id).FirstOrDefault();
         }
 
         /// <summary>Adds an entry; returns the rows added.</summary>
-        public int AddDropdownList(EMPS_DropdownList item)
+        public int AddDropdownList(EPMS_DropdownList item)
         {
             return Db.Insert(List, item, "List_ID");
         }
 
         /// <summary>Renames the entry with this List_ID; returns the rows matched.</summary>
-        public int UpdateDropdownList(EMPS_DropdownList item)
+        public int UpdateDropdownList(EPMS_DropdownList item)
         {
             return Db.Update(List, item, "List_ID", "List_Name");
         }

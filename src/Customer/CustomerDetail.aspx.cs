@@ -174,7 +174,7 @@ namespace PelriBex.Customer
         }
 
         // A project's stage is a List_ID of the Project_Stage list; its position there (0..3) is what counts, as ProjectList reads it.
-        private List<ElneraComponent.Model.EMPS_DropdownList> stages;
+        private List<ElneraComponent.Model.EPMS_DropdownList> stages;
 
         private int Stage(int listId)
         {

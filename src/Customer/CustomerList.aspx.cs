@@ -94,11 +94,11 @@ namespace PelriBex.Customer
         protected void Grid1_RowDataBound(object sender, ExtAspNet.GridRowEventArgs e)
         {
             DropdownListDA ddlda = new DropdownListDA();
-            List<EMPS_DropdownList> list = ddlda.GetDropdownList("Customer_Category");
+            List<EPMS_DropdownList> list = ddlda.GetDropdownList("Customer_Category");
             EPMS_Customer model = (EPMS_Customer)e.DataItem;
             if (model != null)
             {
-                foreach (EMPS_DropdownList item in list)
+                foreach (EPMS_DropdownList item in list)
                 {
                     if (model.Customer_Category == -1 && model.Customer_Category != null)
                     {

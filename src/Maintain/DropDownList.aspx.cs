@@ -44,7 +44,7 @@ namespace PelriBex.Maintain
             int intCode = 0;
             // This one object is reused for every list. List_Target and List_Name are overwritten
             // before each add, so the earlier values never carry over.
-            EMPS_DropdownList ddlvo = new EMPS_DropdownList();
+            EPMS_DropdownList ddlvo = new EPMS_DropdownList();
             if (Status.Text != "")
             {
                 // List_Target is the key that puts the entry in this list. It must match the key
@@ -246,7 +246,7 @@ namespace PelriBex.Maintain
         {
             if (Drop.Text != "")
             {
-                EMPS_DropdownList ddlvo = new EMPS_DropdownList();
+                EPMS_DropdownList ddlvo = new EPMS_DropdownList();
                 ddlvo.List_Name = Drop.Text;
                 foreach (ExtAspNet.GridRow gr in FieldList.Rows)
                 {
@@ -282,7 +282,7 @@ namespace PelriBex.Maintain
             {
                 DropdownListDA DLDA = new DropdownListDA();
                 int intCode = 0;
-                EMPS_DropdownList ddlvo = new EMPS_DropdownList();
+                EPMS_DropdownList ddlvo = new EPMS_DropdownList();
                 if (Status.Text != "")
                 {
                     // Convert.ToInt32 throws if ID does not hold a number. Every non-empty box
@@ -445,7 +445,7 @@ namespace PelriBex.Maintain
                     {
                         // Loading the stored record, not the grid cell, puts the stored name and
                         // ID in the boxes.
-                        EMPS_DropdownList ddlvo = new DropdownListDA().GetDropdownList(Convert.ToInt32(gr.Values[0]));
+                        EPMS_DropdownList ddlvo = new DropdownListDA().GetDropdownList(Convert.ToInt32(gr.Values[0]));
                         ClearBoxes();
                         Status.Text = ddlvo.List_Name;
                         // This overwrites any ID loaded from another grid, so the next
@@ -475,7 +475,7 @@ namespace PelriBex.Maintain
                 {
                     if (gr.RowIndex == e.RowIndex)
                     {
-                        EMPS_DropdownList ddlvo = new DropdownListDA().GetDropdownList(Convert.ToInt32(gr.Values[0]));
+                        EPMS_DropdownList ddlvo = new DropdownListDA().GetDropdownList(Convert.ToInt32(gr.Values[0]));
                         ClearBoxes();
                         Stage.Text = ddlvo.List_Name;
                         ID.Text = ddlvo.List_ID.ToString();
@@ -503,7 +503,7 @@ namespace PelriBex.Maintain
                 {
                     if (gr.RowIndex == e.RowIndex)
                     {
-                        EMPS_DropdownList ddlvo = new DropdownListDA().GetDropdownList(Convert.ToInt32(gr.Values[0]));
+                        EPMS_DropdownList ddlvo = new DropdownListDA().GetDropdownList(Convert.ToInt32(gr.Values[0]));
                         ClearBoxes();
                         PresalesStage.Text = ddlvo.List_Name;
                         ID.Text = ddlvo.List_ID.ToString();
@@ -532,7 +532,7 @@ namespace PelriBex.Maintain
                 {
                     if (gr.RowIndex == e.RowIndex)
                     {
-                        EMPS_DropdownList ddlvo = new DropdownListDA().GetDropdownList(Convert.ToInt32(gr.Values[0]));
+                        EPMS_DropdownList ddlvo = new DropdownListDA().GetDropdownList(Convert.ToInt32(gr.Values[0]));
                         ClearBoxes();
                         Category.Text = ddlvo.List_Name;
                         ID.Text = ddlvo.List_ID.ToString();
@@ -561,7 +561,7 @@ namespace PelriBex.Maintain
                 {
                     if (gr.RowIndex == e.RowIndex)
                     {
-                        EMPS_DropdownList ddlvo = new DropdownListDA().GetDropdownList(Convert.ToInt32(gr.Values[0]));
+                        EPMS_DropdownList ddlvo = new DropdownListDA().GetDropdownList(Convert.ToInt32(gr.Values[0]));
                         ClearBoxes();
                         Source.Text = ddlvo.List_Name;
                         ID.Text = ddlvo.List_ID.ToString();
@@ -590,7 +590,7 @@ namespace PelriBex.Maintain
                 {
                     if (gr.RowIndex == e.RowIndex)
                     {
-                        EMPS_DropdownList ddlvo = new DropdownListDA().GetDropdownList(Convert.ToInt32(gr.Values[0]));
+                        EPMS_DropdownList ddlvo = new DropdownListDA().GetDropdownList(Convert.ToInt32(gr.Values[0]));
                         ClearBoxes();
                         Industry.Text = ddlvo.List_Name;
                         ID.Text = ddlvo.List_ID.ToString();
@@ -623,7 +623,7 @@ namespace PelriBex.Maintain
                 {
                     if (gr.RowIndex == e.RowIndex)
                     {
-                        EMPS_DropdownList ddlvo = new DropdownListDA().GetDropdownList(Convert.ToInt32(gr.Values[0]));
+                        EPMS_DropdownList ddlvo = new DropdownListDA().GetDropdownList(Convert.ToInt32(gr.Values[0]));
                         ClearBoxes();
                         ActivityFid.Text = ddlvo.List_Name;
                         ID.Text = ddlvo.List_ID.ToString();
@@ -713,7 +713,7 @@ namespace PelriBex.Maintain
                 {
                     if (gr.RowIndex == e.RowIndex)
                     {
-                        EMPS_DropdownList ddlvo = new DropdownListDA().GetDropdownList(Convert.ToInt32(gr.Values[0]));
+                        EPMS_DropdownList ddlvo = new DropdownListDA().GetDropdownList(Convert.ToInt32(gr.Values[0]));
                         ClearBoxes();
                         Drop.Text = ddlvo.List_Name;
                         ID.Text = ddlvo.List_ID.ToString();

@@ -24,7 +24,7 @@ namespace PelriBex.Project
             int page = Convert.ToInt32(Request.QueryString["page"]);
             if (page >= 1 && page <= 3)
             {
-                List<EMPS_DropdownList> stages = new DropdownListDA().GetDropdownList("Project_Stage");
+                List<EPMS_DropdownList> stages = new DropdownListDA().GetDropdownList("Project_Stage");
                 int stage = stages.Count >= page ? stages[page - 1].List_ID : -1;
                 projects = projects.Where(p => p.Project_Stage == stage).ToList();
             }
