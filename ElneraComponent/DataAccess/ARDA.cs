@@ -18,7 +18,7 @@ namespace ElneraComponent.DataAccess
         // ------------------------------------------------------------ plans
 
         /// <summary>The receivable plans of a project, in the order they were added (the name is as the pages call it).</summary>
-        public List<EPMS_ARPlan> GetARlanByFK(int pid)
+        public List<EPMS_ARPlan> GetARPlanByFK(int pid)
         {
             return Db.Query<EPMS_ARPlan>("SELECT * FROM `EPMS_ARPlan` WHERE `Project_ID` = @p0 ORDER BY `ARPlan_ID`", pid);
         }

@@ -431,7 +431,7 @@ namespace PelriBex.Project
 
                 //回款计划
                 ARDA arDA = new ARDA();
-                List<EPMS_ARPlan> epmsARPlanlist = arDA.GetARlanByFK(Convert.ToInt32(Request.QueryString["pid"])).ToList();
+                List<EPMS_ARPlan> epmsARPlanlist = arDA.GetARPlanByFK(Convert.ToInt32(Request.QueryString["pid"])).ToList();
                 Literal literal7 = new Literal();
                 literal7.Text = "<ol style='margin:0px; padding:0px; list-style:none;'>";
                 foreach (EPMS_ARPlan item in epmsARPlanlist)
