@@ -381,15 +381,7 @@ namespace PelriBex.Maintain
                 // cleared.
                 if (intCode > 0)
                 {
-                    Drop.Text = "";
-                    Field.Text = "";
-                    Status.Text = "";
-                    Stage.Text = "";
-                    PresalesStage.Text = "";
-                    Category.Text = "";
-                    Source.Text = "";
-                    Industry.Text = "";
-                    ActivityFid.Text = "";
+                    ClearBoxes();
                     ExtAspNet.Alert.ShowInTop("修改成功!", "提示");
                 }
             }
